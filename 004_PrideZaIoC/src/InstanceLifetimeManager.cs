@@ -1,0 +1,10 @@
+namespace PrideZa.IoC
+{
+	public enum InstanceLifetimeManager
+	{
+		ContainerControlled,
+		Singleton,
+		ExternallyControlled,
+		PerResolve
+	}
+}

@@ -1,0 +1,27 @@
+using IdeaRS.OpenModel;
+using IdeaRS.OpenModel.Material;
+
+namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
+{
+	/// <summary>
+	/// Chooses the bolt grade material class by design code; the name is passed on as given.
+	/// </summary>
+	public class BoltGradeMaterialCreator : IMaterialCreator
+    {
+        public IdeaRS.OpenModel.Material.Material CreateMaterial(string name, CountryCode countryCode)
+        {
+            switch (countryCode)
+            {
+                case CountryCode.EC3_EN: 
+                    return new MaterialBoltGradeEc2() { Name = name };
+                case CountryCode.AISC: 
+                    return new MaterialBoltGradeAISC() { Name = name };
+                case CountryCode.AUS_ASNZ: 
+                    return new MaterialBoltGradeAUS() { Name = name };
+                // Codes with no case here get the same material as EC3_EN instead of an error.
+                default: 
+                    return new MaterialBoltGradeEc2() { Name = name };
+            }      
+        }      
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PrideZa.IOM2Rhino.RhinoObjects;
+using PrideZa.IOM2Rhino.Interfaces;
+using PrideZa.IOM2Rhino.Storages;
+using IdeaRS.OpenModel.CrossSection;
+using Object = IdeaRS.OpenModel.Object;
+using Parameter = IdeaRS.OpenModel.CrossSection.Parameter;
+using Rhino.Geometry;
+using IdeaRS.OpenModel;
+using IdeaRS.OpenModel.Material;
+using CrossSectionType = IdeaRS.OpenModel.CrossSection.CrossSectionType;
+
+namespace PrideZa.IOM2Rhino.Factories
+{
+    /// <summary>
+    /// Builds the Rhino shape object that matches a cross-section type, either from an Open Model
+    /// parameter set or from a bare list of dimensions.
+    /// </summary>
+    public static class RhinoCrossSectionShapeFactory
+    {
+        /// <summary>
+        /// The type comes from ValidateTypeAgainstParameters rather than straight from the input,
+        /// so a parameter set carrying a "UniqueName" string is always built as a shape by name,
+        /// whatever type it declares.
+        /// </summary>
+        internal static RhinoCrossSectionShapeParametric CreateShape(CrossSectionParameter parameterCrossSection)
+        {
+            CrossSectionType crossSectionType = ValidateTypeAgainstParameters(parameterCrossSection);
+            switch (crossSectionType)
+            {
+                case CrossSectionType.ShapeIProfile:
+                    return new RhinoCrossSection_I(parameterCrossSection);
+                case CrossSectionType.ShapeChannel:
+                    return new RhinoCrossSection_Channel(parameterCrossSection);
+                case CrossSectionType.ShapeRhs:
+                    return new RhinoCrossSection_RHS(parameterCrossSection);
+                case CrossSectionType.ShapeAngle:
+                    return new RhinoCrossSection_Angle(parameterCrossSection);
+                case CrossSectionType.ShapeChs:
+                    return new RhinoCrossSection_CHS(parameterCrossSection);
+                case CrossSectionType.ShapeBoxFL:
+                    return new RhinoCrossSection_BoxFl(parameterCrossSection);
+                case CrossSectionType.ShapeCircle:
+                    return new RhinoCrossSection_Circle(parameterCrossSection);
+                case CrossSectionType.ShapeRectangle:
+                    return new RhinoCrossSection_Rect(parameterCrossSection);
+                case CrossSectionType.PolygonCrossSection:
+                    return new RhinoCrossSection_CFPolygon(parameterCrossSection);
+                case CrossSectionType.ShapeIwn:
+                    return new RhinoCrossSection_Iwn(parameterCrossSection);
+                case CrossSectionType.ShapeIw:
+                    return new RhinoCrossSection_Iw(parameterCrossSection);
+                case CrossSectionType.CustomCrossSection:
+                    return new RhinoCrossSectionShapeByName(parameterCrossSection);
+            }
+            // Types with no case here do not throw; they yield an empty shape whose message names
+            // the unsupported type, so import carries on.
+            return new RhinoDefaultEmptyShape(parameterCrossSection, "Geometry Import of " + crossSectionType.ToString() + " Not Implemented");
+        }
+
+
+
+
+        /// <summary>
+        /// Takes the dimensions as a plain list and reads uniqueName only for CustomCrossSection;
+        /// every other type ignores it.
+        /// </summary>
+        public static RhinoCrossSectionShape CreateShape(CrossSectionType type, List<double> parameters, string uniqueName = "")
+        {
+            switch (type)
+            {
+                case CrossSectionType.ShapeIProfile:
+                    return new RhinoCrossSection_I(parameters);
+                case CrossSectionType.ShapeChannel:
+                    return new RhinoCrossSection_Channel(parameters);
+                case CrossSectionType.ShapeRhs:
+                    return new RhinoCrossSection_RHS(parameters);
+                case CrossSectionType.ShapeAngle:
+                    return new RhinoCrossSection_Angle(parameters);
+                case CrossSectionType.ShapeChs:
+                    return new RhinoCrossSection_CHS(parameters);
+                case CrossSectionType.ShapeBoxFL:
+                    return new RhinoCrossSection_BoxFl(parameters);
+                case CrossSectionType.ShapeCircle:
+                    return new RhinoCrossSection_Circle(parameters);
+                case CrossSectionType.ShapeRectangle:
+                    return new RhinoCrossSection_Rect(parameters);
+                case CrossSectionType.PolygonCrossSection:
+                    return new RhinoCrossSection_CFPolygon(parameters);
+                case CrossSectionType.ShapeIwn:
+                    return new RhinoCrossSection_Iwn(parameters);
+                case CrossSectionType.ShapeIw:
+                    return new RhinoCrossSection_Iw(parameters);
+                case CrossSectionType.CustomCrossSection:
+                    return new RhinoCrossSectionShapeByName( uniqueName);
+            }
+            // Unknown types fall back to an empty shape holding the given dimensions instead of
+            // throwing.
+            return new RhinoDefaultEmptyShape(parameters);
+        }
+
+        /// <summary>
+        /// A "UniqueName" string parameter, matched with any letter case, overrides the declared
+        /// type and marks the section as custom.
+        /// </summary>
+        private static CrossSectionType ValidateTypeAgainstParameters(CrossSectionParameter parameter)
+        {
+            if (parameter.Parameters.OfType<ParameterString>().Any(p => string.Equals(p.Name, "UniqueName", StringComparison.OrdinalIgnoreCase)))
+            {
+                return CrossSectionType.CustomCrossSection;
+            }
+            return parameter.CrossSectionType;
+        }
+    }
+}

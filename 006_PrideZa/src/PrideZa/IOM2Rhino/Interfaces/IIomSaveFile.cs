@@ -1,0 +1,19 @@
+using IdeaRS.OpenModel;
+using PrideZa.IOM2Rhino.OpenModelRS;
+using System.Text.Json;
+using System.Xml.Serialization;
+
+namespace PrideZa.IOM2Rhino.Interfaces
+{
+    /// <summary>
+    /// Writes the model to disk.
+    /// </summary>
+    public interface IIomSaveFile
+    {
+
+        /// <summary>
+        /// Returns a string for the given path.
+        /// </summary>
+        string SaveFile(string path);
+    }
+}

@@ -1,0 +1,88 @@
+using IdeaRS.OpenModel;
+using IdeaRS.OpenModel.Loading;
+using PrideZa.IOM2Rhino.Factories;
+using PrideZa.IOM2Rhino.Interfaces;
+using PrideZa.IOM2Rhino.OpenModelRS;
+using PrideZa.IOM2Rhino.RhinoObjects;
+using System;
+
+namespace PrideZa.IOM2Rhino.RhinoObjects
+{
+    /// <summary>
+    /// Load case that refers to its load group by reference; ReferenceElement lets combinations
+    /// point to it.
+    /// </summary>
+    public class RhinoLoadCase : OpenModelRS.OpenModelObject<IdeaRS.OpenModel.Loading.LoadCase>, ILoading
+    {
+        public IdeaRS.OpenModel.ReferenceElement ReferenceElement
+        {
+            get
+            {
+                return new IdeaRS.OpenModel.ReferenceElement()
+                {
+                    TypeName = "LoadCase",
+                    Id = this.Id
+                };
+            }
+        }
+        public RhinoLoadGroup LoadGroup;
+        public IdeaRS.OpenModel.Loading.LoadCaseType LoadCaseType;
+        /// <summary>
+        /// Defaults are cast from raw enum numbers and apply only when no source load case supplies
+        /// them.
+        /// </summary>
+        public IdeaRS.OpenModel.Loading.LoadCaseSubType LoadCaseSubType = (IdeaRS.OpenModel.Loading.LoadCaseSubType)1;
+        public IdeaRS.OpenModel.Loading.VariableType VariableType = (IdeaRS.OpenModel.Loading.VariableType)3;
+        public string Description = "";
+
+        public RhinoLoadCase(LoadCase loadCase, RhinoLoadGroup loadGroup) : base(loadCase, loadCase.Name)
+        {
+            LoadGroup = loadGroup;
+            LoadCaseType = loadCase.LoadType;
+            LoadCaseSubType = loadCase.Type;
+            VariableType = loadCase.Variable;
+            Description = loadCase.Description;
+        }
+
+        public RhinoLoadCase(int id, string name, RhinoLoadGroup loadGroup, LoadCaseType type, LoadCaseSubType subType, VariableType variableType, 
+            string description) : base(name, id)
+        {
+            _iomObject = new LoadCase();
+            LoadGroup = loadGroup;
+            LoadCaseType = type;
+            LoadCaseSubType = subType;
+            VariableType = variableType;
+            Description = description;
+        }
+
+        internal override void SetIomObject()
+        {
+            _iomObject.Id = Id;
+            _iomObject.Name = Name;
+            // LoadGroup must be set and have its own object, or this line throws.
+            _iomObject.LoadGroup = new IdeaRS.OpenModel.ReferenceElement(LoadGroup.IomObject);
+            _iomObject.LoadType = LoadCaseType;
+            _iomObject.Type = LoadCaseSubType;
+            // VariableType is kept on this object but is not written back here.
+            _iomObject.Description = Description;
+        }
+
+        public override void BakeToRhino(Rhino.RhinoDoc doc, RhinoImportOptions options)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override string DefaultPrefix()
+        {
+            return "LoadCase";
+        }
+
+        /// <summary>
+        /// The copy keeps the same id and shares the same load group instance.
+        /// </summary>
+        public override object Duplicate()
+        {
+            return new RhinoLoadCase(Id, Name, LoadGroup, LoadCaseType, LoadCaseSubType, VariableType, Description);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+/*
+ * Outputs the JSON text of any input that implements IGH_XmlOutputObject; it shares GetXmlString
+ * with Inspect XML and differs only in passing true.
+ */
+using Grasshopper;
+using Grasshopper.Kernel;
+using System;
+
+namespace PrideZa.Grasshopper
+{
+    public class ItemToJson : GH_Component
+    {
+
+
+        public ItemToJson()
+          : base("Inspect JSON (IOM)", "iomJson", "Returns the IOM Json definition of avaliable IOM objects", "IDEA StatiCa", "  Open Model")
+        {
+        }
+
+        public override GH_Exposure Exposure => GH_Exposure.quarternary | GH_Exposure.obscure;
+
+        protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
+        {
+            pManager.AddGenericParameter("Open Model Object", "I", "Item which Can be represented as Json string", GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_Component.GH_OutputParamManager pManager)
+        {
+            pManager.AddTextParameter("Json", "Json", "Output Json string", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            IGH_XmlOutputObject item = null;
+            DA.GetData(0, ref item);
+
+            string json = "";
+            // Passing true selects JSON from the same method that returns XML when given false.
+            json = item.GetXmlString(true);
+            DA.SetData(0, json);
+        }
+
+        protected override System.Drawing.Bitmap Icon => VeltaLio.Properties.Resources.document_iom_eye;
+
+        public override Guid ComponentGuid => new Guid("9BD1EF0E-B87C-48CB-8BB7-EA7D9F6A7440");
+    }
+}

@@ -1,0 +1,46 @@
+using PrideZa.Grasshopper;
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Types;
+using VeltaLio.GHGoo.Interfaces;
+using System;
+using Rhino.Geometry;
+
+
+namespace VeltaLio.Components.OpenModel
+{
+    public class InspectXml : GH_Component
+    {
+        public InspectXml()
+          : base("Inspect XML (IOM)", "iomXML",
+              "Returns the IOM XML definition of avaliable objects",
+              "IDEA StatiCa", "   Open Model")
+        {
+        }
+
+        protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
+        {
+            pManager.AddGenericParameter("Open Model Object", "O",
+                "Item which Can be represented as IOM Xml string",
+                GH_ParamAccess.item);
+        }
+
+        public override GH_Exposure Exposure => GH_Exposure.quarternary | GH_Exposure.obscure;
+
+        protected override void RegisterOutputParams(GH_Component.GH_OutputParamManager pManager)
+        {
+            pManager.AddTextParameter("XML", "XML", "Output XML string", GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            IGH_XmlOutputObject modelItem = null;
+            DA.GetData<IGH_XmlOutputObject>(0, ref modelItem);
+            string xml = "";
+            xml = modelItem.GetXmlString(false);
+            DA.SetData(0, xml);
+        }
+        protected override System.Drawing.Bitmap Icon => Properties.Resources.document_xml_eye;
+
+        public override Guid ComponentGuid => new Guid("9D26B0D0-18B6-4230-9CBC-6B98AB1C564C");
+    }
+}

@@ -1,0 +1,89 @@
+using Grasshopper.Kernel;
+using System;
+using Grasshopper.Kernel.Parameters;
+using Grasshopper.Kernel.Types;
+using IdeaRS.OpenModel.Model;
+using IdeaRS.OpenModel;
+using IdeaStatiCa.Api.Project;
+using PrideZa.IOM2Rhino.RhinoObjects;
+using PrideZa.Plugin.Api;
+using PrideZa.SAF2IOM;
+using PrideZa.Plugin;
+using VeltaLio.GHGoo;
+using VeltaLio.GHGoo.RcsModels;
+using Microsoft.Win32;
+using Rhino.Geometry;
+using PrideZa.IOM2Rhino.RhinoObjects.RCS;
+
+namespace VeltaLio.Components.OpenModelCreate;
+
+public class IomCrossSectionView : GH_Component
+{
+    public IomCrossSectionView() : base("Cross-section View (IOM)",
+        "IOMCssView",
+        "Get Different Geometry Representations of IOM Geometry",
+        "IDEA StatiCa",
+        "  Open Model Create")
+    {
+    }
+
+    protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
+    {
+        pManager.AddGenericParameter("Cross-section", "Css", "IOM Cross Section to view.", GH_ParamAccess.item);
+        pManager.AddPlaneParameter("Plane", "P", "Plane where to display cross-section", GH_ParamAccess.item, Plane.WorldXY);
+    }
+
+    public override GH_Exposure Exposure => GH_Exposure.senary | GH_Exposure.obscure;
+
+    protected override void RegisterOutputParams(GH_Component.GH_OutputParamManager pManager)
+    {
+        pManager.AddCurveParameter("Outlines", "C", "Centre Brep", GH_ParamAccess.list);
+        pManager.AddCircleParameter("Longitudinal Bars", "V", "Volume Brep", GH_ParamAccess.list);
+        pManager.AddCurveParameter("Stirrup CL", "Scl", "Centre Plane of Plate", GH_ParamAccess.list);
+        pManager.AddBrepParameter("Stirrup A", "Sa", "Stirrups as a surface", GH_ParamAccess.list);
+    }
+
+    protected override void SolveInstance(IGH_DataAccess DA)
+    {
+        IGH_Goo csObject = null;
+        if (!DA.GetData(0, ref csObject))
+            return;
+
+        if (csObject is GH_IdeaCrossSectionShape shape)
+        {
+            DA.SetDataList(0, shape.Value.Outlines);
+            return;
+        }
+
+        if (csObject is GH_IdeaCrossSection css)
+        {
+            DA.SetDataList(0, css.Value.Outlines);
+            return;
+        }
+
+        if (csObject is GH_IdeaCrossSectionComponent component)
+        {
+            DA.SetDataList(0, component.Value.CrossSection.Outlines);
+            return;
+        }
+
+        if (csObject is GH_IdeaReinforcedCrossSection rcs)
+        {
+            var rcsShape = rcs.Value;
+            DA.SetDataList(0, rcsShape.CrossSection.Outlines);
+            DA.SetDataList(1, rcsShape.GetBarOutlines());
+            DA.SetDataList(2, rcsShape.GetStirrupOutlines());
+            DA.SetDataList(3, rcsShape.GetStirrupSurfaces());
+            return;
+        }
+
+        AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Provide cross-section shape, cross-section or reinforced cross-section");
+    }
+
+    protected override System.Drawing.Bitmap Icon => Properties.Resources.cross_section_view;
+
+    public override Guid ComponentGuid
+    {
+        get { return new Guid("{c6a9d01d-c87e-4458-a282-45d93f3939b4}"); }
+    }
+}

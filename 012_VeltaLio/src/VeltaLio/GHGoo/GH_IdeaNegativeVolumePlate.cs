@@ -1,0 +1,75 @@
+using Grasshopper.Kernel.Types;
+using IdeaRS.OpenModel;
+using IdeaRS.OpenModel.Connection;
+using PrideZa.IOM2Rhino;
+using PrideZa.IOM2Rhino.Interfaces;
+using PrideZa.IOM2Rhino.OpenModelRS;
+using PrideZa.IOM2Rhino.RhinoObjects;
+using VeltaLio.GHGoo.Interfaces;
+using System;
+
+namespace VeltaLio.GHGoo
+{
+    public class GH_IdeaNegativeVolumePlate : GH_Goo<RhinoNegativeVolumePlate>, IGH_XmlOutputObject, IGH_CuttingObject, IGH_NegativeVolume, IGH_IdeaOpenObject
+    {
+        public GH_IdeaNegativeVolumePlate() : base() { }
+
+        public GH_IdeaNegativeVolumePlate(RhinoNegativeVolumePlate NegativeVolumePlate) : base(NegativeVolumePlate) { }
+
+        public GH_IdeaNegativeVolumePlate(GH_IdeaNegativeVolumePlate ghNegativeVolumePlate) : base(ghNegativeVolumePlate.Value) { }
+
+        public override string ToString()
+        {
+            return Value.ToString();
+        }
+
+        public override IGH_Goo Duplicate()
+        {
+            return new GH_IdeaNegativeVolumePlate(this);
+        }
+
+        public override bool IsValid
+        {
+            get { return true; }
+        }
+
+        public override string TypeDescription
+        {
+            get { return "IDEANegativeVolumePlate"; }
+        }
+
+        public override string TypeName
+        {
+            get { return "IDEAStatiCaNegativeVolumePlate"; }
+        }
+
+        public override bool Read(GH_IO.Serialization.GH_IReader reader)
+        {
+            return false;
+        }
+
+        public override bool Write(GH_IO.Serialization.GH_IWriter writer)
+        {
+            return true;
+        }
+
+        public string GetXmlString(bool Json = false)
+        {
+            if (Json)
+                return Value.DeserializeJson();
+            return Value.DeserializeXML();
+        }
+        #region IGH_OpenModelObject interface
+        public int Id { get => Value.Id; }
+
+        public string Name { get => Value.Name; }
+
+        public string UId { get => Value.Guid.ToString(); }
+
+        public INegativeVolume GetValue()
+        {
+            return Value;
+        }
+        #endregion
+    }
+}

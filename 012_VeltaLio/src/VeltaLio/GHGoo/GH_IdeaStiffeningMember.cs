@@ -1,0 +1,77 @@
+using Grasshopper;
+using Grasshopper.Kernel.Types;
+using IdeaRS.OpenModel;
+using IdeaRS.OpenModel.Connection;
+using PrideZa.IOM2Rhino;
+using PrideZa.IOM2Rhino.Interfaces;
+using PrideZa.IOM2Rhino.OpenModelRS;
+using PrideZa.IOM2Rhino.RhinoObjects;
+using VeltaLio.GHGoo.Interfaces;
+using System;
+
+namespace VeltaLio.GHGoo
+{
+    public class GH_IdeaStiffeningMember : GH_Goo<RhinoStiffeningMember>, IGH_XmlOutputObject, IGH_CuttingObject, IGH_ConnectedPart, IGH_AddedMember, IGH_IdeaOpenObject
+    {
+        public GH_IdeaStiffeningMember() : base() { }
+
+        public GH_IdeaStiffeningMember(RhinoStiffeningMember AddedMember) : base(AddedMember) { }
+
+        public GH_IdeaStiffeningMember(GH_IdeaStiffeningMember ghAddedMember) : base(ghAddedMember.Value) { }
+
+        public override string ToString()
+        {
+            return Value.ToString();
+        }
+
+        public override IGH_Goo Duplicate()
+        {
+            return new GH_IdeaStiffeningMember(this);
+        }
+
+        public override bool IsValid
+        {
+            get { return true; }
+        }
+
+        public override string TypeDescription
+        {
+            get { return "IDEAAddedMember"; }
+        }
+
+        public override string TypeName
+        {
+            get { return "IDEAStatiCaAddedMember"; } 
+        }
+
+        public override bool Read(GH_IO.Serialization.GH_IReader reader)
+        {
+            return false;
+        }
+
+        public override bool Write(GH_IO.Serialization.GH_IWriter writer)
+        {
+            return true;
+        }
+
+        public string GetXmlString(bool Json = false)
+        {
+            if (Json)
+                return Value.DeserializeJson();
+            return Value.DeserializeXML();
+        }
+
+        public IAddedMember GetValue()
+        {
+            return Value;
+        }
+
+        #region IGH_OpenModelObject interface
+        public int Id { get => Value.Id; }
+
+        public string Name { get => Value.Name; }
+
+        public string UId { get => Value.Guid.ToString(); }
+        #endregion
+    }
+}
