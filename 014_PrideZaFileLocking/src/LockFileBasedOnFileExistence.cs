@@ -163,7 +163,7 @@ namespace PrideZa.FileLocking
 
 
 				// failed to lock -> examine reason
-				int lastWin32Error = Marshal.GetLastWin32Error();
+				int lastWin32Error = Native.GetLastError();
 
 				if (_logger != null)
 				{
