@@ -7,9 +7,9 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Result;
-using IdeaRS.OpenModel.Message;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Result;
+using SyneLin.OpenModel.Message;
 
 namespace PrideZa.Plugin
 {

@@ -12,8 +12,8 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using MessagePack;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Result;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Result;
 
 namespace PrideZa.Plugin
 {
@@ -126,8 +126,8 @@ namespace PrideZa.Plugin
 				readModels: (isList) =>
 				{
 					return isList ?
-						IdeaRS.OpenModel.Tools.DeserializeModelFromFile<List<ModelBIM>>(modelsXmlPath) :
-						new List<ModelBIM> { IdeaRS.OpenModel.Tools.DeserializeModelFromFile<ModelBIM>(modelsXmlPath) };
+						SyneLin.OpenModel.Tools.DeserializeModelFromFile<List<ModelBIM>>(modelsXmlPath) :
+						new List<ModelBIM> { SyneLin.OpenModel.Tools.DeserializeModelFromFile<ModelBIM>(modelsXmlPath) };
 				},
 				readResults: () =>
 				{

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Material;
-using RmaMaterial = IdeaRS.OpenModel.Material.Material;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Material;
+using RmaMaterial = SyneLin.OpenModel.Material.Material;
 
 
 public static class MaterialExtensions

@@ -2,9 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
-using IdeaStatiCa.Api.Common;
+using PrideZa.Api.Common;
 using PrideZa.ConnectionApi;
-using IdeaStatiCa.RcsApi;
+using PrideZa.RcsApi;
 
 namespace IdeaConnectionApiWrapper
 {

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
 using IdeaConnectionApiWrapper.Adapters;
-using IdeaStatiCa.Api.Common;
+using PrideZa.Api.Common;
 using PrideZa.ConnectionApi;
-using IdeaStatiCa.RcsApi;
+using PrideZa.RcsApi;
 
 namespace IdeaConnectionApiWrapper
 {

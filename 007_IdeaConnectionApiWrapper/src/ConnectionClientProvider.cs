@@ -1,4 +1,4 @@
-using IdeaStatiCa.Api.Common;
+using PrideZa.Api.Common;
 using PrideZa.ConnectionApi;
 using System;
 using System.Threading.Tasks;

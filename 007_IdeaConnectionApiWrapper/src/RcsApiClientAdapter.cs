@@ -1,5 +1,5 @@
 using IdeaConnectionApiWrapper.Adapters;
-using IdeaStatiCa.RcsApi;
+using PrideZa.RcsApi;
 using System.Threading.Tasks;
 
 namespace IdeaConnectionApiWrapper

@@ -16,8 +16,8 @@ using System.Threading.Tasks;
 using PrideZa.ConnectionApi.Client;
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
 
 
 

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using IdeaRS.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Geometry3D;
 using Rhino;
 using Rhino.Geometry;
 using Rhino.Runtime;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Geometry2D;
-using IdeaRS.OpenModel.Model;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Geometry2D;
+using SyneLin.OpenModel.Model;
+using SyneLin.OpenModel.Connection;
 using Point3d = Rhino.Geometry.Point3d;
 using Vector3d = Rhino.Geometry.Vector3d;
 using Exception = System.Exception;
@@ -18,7 +18,7 @@ using System.Runtime.Remoting.Contexts;
 namespace PrideZa.IOM2Rhino
 {
     /// <summary>
-    /// Extension methods that map IdeaRS.OpenModel geometry to RhinoCommon types and back;
+    /// Extension methods that map SyneLin.OpenModel geometry to RhinoCommon types and back;
     /// coordinates are copied as is, with no unit scaling.
     /// </summary>
     public static class Convert

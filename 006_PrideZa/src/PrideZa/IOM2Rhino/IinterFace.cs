@@ -1,6 +1,6 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Loading;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Loading;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.Geometry;

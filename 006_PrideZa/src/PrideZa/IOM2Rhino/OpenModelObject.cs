@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.Plugin;
 using Rhino;
 using Rhino.DocObjects;

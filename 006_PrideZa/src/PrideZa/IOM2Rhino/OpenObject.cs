@@ -1,8 +1,8 @@
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 
 namespace PrideZa.IOM2Rhino
 {
-    public abstract class OpenObject<T> : IdeaRS.OpenModel.OpenObject
+    public abstract class OpenObject<T> : SyneLin.OpenModel.OpenObject
     {
         protected T _iomObject;
 

@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.Factories;
 using Rhino.Geometry;
 using System.Collections.Generic;
@@ -92,7 +92,7 @@ namespace PrideZa.IOM2Rhino
             _iomObject.Name = Name;
             _iomObject.IsAdded = IsAdded;
             if (IsAdded)
-                _iomObject.AddedMember = new IdeaRS.OpenModel.ReferenceElement() { TypeName = "Member1D", Id = _conMember.Member.Id };
+                _iomObject.AddedMember = new SyneLin.OpenModel.ReferenceElement() { TypeName = "Member1D", Id = _conMember.Member.Id };
             _iomObject.IsNegativeObject = IsNegative;
             _iomObject.IsBearingMember = IsBearing;
             _iomObject.OriginalModelId = OriginalModelId;

@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Material;
 using Newtonsoft.Json;
 using System;
 using PrideZa.IOM2Rhino.Factories;

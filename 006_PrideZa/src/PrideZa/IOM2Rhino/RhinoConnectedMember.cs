@@ -1,11 +1,11 @@
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using System;
 using System.Collections.Generic;
 using PrideZa.IOM2Rhino.Factories;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using Rhino.Geometry;
 using Rhino;
-using IdeaRS.OpenModel.Result;
+using SyneLin.OpenModel.Result;
 using System.Drawing;
 
 namespace PrideZa.IOM2Rhino

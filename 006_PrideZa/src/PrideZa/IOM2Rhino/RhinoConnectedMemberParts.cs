@@ -1,6 +1,6 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Geometry3D;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Geometry3D;
 using PrideZa.IOM2Rhino.Factories;
 using Rhino;
 using Rhino.Geometry;

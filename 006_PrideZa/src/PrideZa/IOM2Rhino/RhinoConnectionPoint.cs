@@ -1,9 +1,9 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Geometry3D;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino.Factories;
-using ISection = IdeaRS.OpenModel.Material.ISection;
+using ISection = SyneLin.OpenModel.Material.ISection;
 using Rhino;
 using Rhino.Geometry;
 using System;
@@ -26,7 +26,7 @@ namespace PrideZa.IOM2Rhino {
 
         public RhinoPoint ReferencePoint => OriginPoint;
 
-        public IdeaRS.OpenModel.Connection.ConnectionData IomConnectionData {
+        public SyneLin.OpenModel.Connection.ConnectionData IomConnectionData {
             get {
                 if ((_iomConnectionData == null) || (!_isConnectionDataSet)) {
                     SetConnectionData();
@@ -446,7 +446,7 @@ namespace PrideZa.IOM2Rhino {
         internal override void SetIomObject() {
             _iomObject.Id = this.Id;
             _iomObject.Name = this.Name;
-            _iomObject.ConnectedMembers = new List<IdeaRS.OpenModel.Connection.ConnectedMember>();
+            _iomObject.ConnectedMembers = new List<SyneLin.OpenModel.Connection.ConnectedMember>();
             foreach (var memberEntity in _connectedMembers.Values)
             {
                 _iomObject.ConnectedMembers.Add(memberEntity.IomObject);

@@ -1,6 +1,6 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.CrossSection;
-using IdeaRS.OpenModel.Geometry2D;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.CrossSection;
+using SyneLin.OpenModel.Geometry2D;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.RhinoObjects;

@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 using Rhino.Geometry;
 using System;
 using System.Linq;

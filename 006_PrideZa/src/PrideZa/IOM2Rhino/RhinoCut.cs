@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
 using Rhino;
 using Rhino.Geometry;
 using System;
@@ -25,7 +25,7 @@ namespace PrideZa.IOM2Rhino
         public CutOrientation CutOrientation { get; set; }
         public CutPart CutPart { get; set; }
 
-        public RhinoCut(IdeaRS.OpenModel.Connection.CutBeamByBeamData iomCut, RhinoConnectionPoint conPoint) : base(new CutWrapper(iomCut), "")
+        public RhinoCut(SyneLin.OpenModel.Connection.CutBeamByBeamData iomCut, RhinoConnectionPoint conPoint) : base(new CutWrapper(iomCut), "")
         {
             _connectionPoint = conPoint;
             processCut();

@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Loading;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Loading;
 using System;
 using System.Collections.Generic;
 

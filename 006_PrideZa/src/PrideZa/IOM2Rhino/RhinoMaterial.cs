@@ -1,12 +1,12 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Material;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.RhinoObjects.Enums;
 using Rhino;
 using Rhino.Geometry;
 using System;
 
-using IM_Material = IdeaRS.OpenModel.Material.Material;
+using IM_Material = SyneLin.OpenModel.Material.Material;
 
 namespace PrideZa.IOM2Rhino
 {
@@ -14,7 +14,7 @@ namespace PrideZa.IOM2Rhino
     /// Wraps an OpenModel material and keeps the country code and material type needed to rebuild
     /// it.
     /// </summary>
-    public class RhinoMaterial : OpenModelObject<IdeaRS.OpenModel.Material.Material>
+    public class RhinoMaterial : OpenModelObject<SyneLin.OpenModel.Material.Material>
     {
         protected CountryCode CountryCode { get; private set; }
         internal MaterialType MaterialType { get; private set; }

@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.Plugin;

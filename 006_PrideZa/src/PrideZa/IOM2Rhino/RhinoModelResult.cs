@@ -1,7 +1,7 @@
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.RhinoObjects;
-using IdeaRS.OpenModel.Result;
+using SyneLin.OpenModel.Result;
 using System;
 using System.Collections.Generic;
 using System.Linq;

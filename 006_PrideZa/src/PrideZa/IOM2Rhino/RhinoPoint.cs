@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Geometry3D;
 using Rhino;
 using Rhino.Geometry;
 using System;

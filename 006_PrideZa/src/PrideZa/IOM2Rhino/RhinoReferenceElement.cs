@@ -1,8 +1,8 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Geometry2D;
-using IdeaRS.OpenModel.Geometry3D;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Geometry2D;
+using SyneLin.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Model;
 using Rhino.Geometry;
 using Rhino.Input.Custom;
 using System;
@@ -124,7 +124,7 @@ namespace PrideZa.IOM2Rhino
 
         public override string ToString()
         {
-            return string.Format("{0} (RefType={1} Ref={2})", typeof(IdeaRS.OpenModel.ReferenceElement).Name, ReferenceType, getReferenceItem());
+            return string.Format("{0} (RefType={1} Ref={2})", typeof(SyneLin.OpenModel.ReferenceElement).Name, ReferenceType, getReferenceItem());
         }
 
         private string getReferenceItem()

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 using Rhino.Geometry;
 
 namespace PrideZa.IOM2Rhino

@@ -1,8 +1,8 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.CrossSection;
-using IdeaRS.OpenModel.Geometry2D;
-using IdeaRS.OpenModel.Geometry3D;
-using IdeaRS.OpenModel.Loading;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.CrossSection;
+using SyneLin.OpenModel.Geometry2D;
+using SyneLin.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Loading;
 using Rhino.Geometry;
 
 namespace PrideZa.IOM2Rhino

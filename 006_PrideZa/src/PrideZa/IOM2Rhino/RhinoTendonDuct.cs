@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 using Rhino.Geometry;
 
 namespace PrideZa.IOM2Rhino

@@ -1,4 +1,4 @@
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using VeltaLio.GHGoo;
 
 namespace VeltaLio.GHGoo

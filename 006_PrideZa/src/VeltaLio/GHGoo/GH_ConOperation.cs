@@ -1,4 +1,4 @@
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 
 namespace VeltaLio.GHGoo
 {

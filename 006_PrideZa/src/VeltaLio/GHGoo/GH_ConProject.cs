@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using RenviVel.Grasshopper.GHGoo.GHProperties;
 using VeltaLio.GHGoo;
 using VeltaLio.GHGoo.Tools;

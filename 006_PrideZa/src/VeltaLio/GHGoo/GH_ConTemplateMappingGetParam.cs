@@ -1,7 +1,7 @@
 using System.IO;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using RenviVel.Grasshopper.GHGoo.GHProperties;
 
 namespace VeltaLio.GHGoo

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using VeltaLio.GHGoo.Tools;
 
 namespace VeltaLio.GHGoo

@@ -1,7 +1,7 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Data;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using VeltaLio.Documenation;
 using VeltaLio.GHGoo.Interfaces;
 using VeltaLio.GHGoo.Tools;

@@ -5,15 +5,15 @@ using System;
 using Rhino.Geometry;
 using System.Collections.Generic;
 using Rhino.Display;
-using IdeaRS.OpenModel.Model;
-using IdeaRS.OpenModel.Result;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel.Model;
+using SyneLin.OpenModel.Result;
+using SyneLin.OpenModel;
 using VeltaLio.GHGoo.Interfaces;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using IdeaStatiCaPlugin;
 using VeltaLio.Goo;
 using System.Xml.Linq;
-using IdeaStatiCa.BimApi.Extensions;
+using PrideZa.BimApi.Extensions;
 
 namespace VeltaLio.GHGoo
 {

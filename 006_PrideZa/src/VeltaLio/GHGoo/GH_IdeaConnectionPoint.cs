@@ -5,8 +5,8 @@ using System;
 using Rhino.Geometry;
 using Rhino.Display;
 using VeltaLio.GHGoo.Interfaces;
-using IdeaRS.OpenModel.Model;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Model;
+using SyneLin.OpenModel.Connection;
 using IdeaStatiCaPlugin;
 
 namespace VeltaLio.GHGoo

@@ -1,10 +1,10 @@
 using Grasshopper.Kernel.Types;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using VeltaLio.GHGoo.Tools;
-using RMA = IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Result;
-using IdeaRS.OpenModel.Model;
-using IdeaRS.OpenModel.Geometry3D;
+using RMA = SyneLin.OpenModel;
+using SyneLin.OpenModel.Result;
+using SyneLin.OpenModel.Model;
+using SyneLin.OpenModel.Geometry3D;
 
 
 namespace VeltaLio.GHGoo

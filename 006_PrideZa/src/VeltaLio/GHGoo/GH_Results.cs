@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using RenviVel.Grasshopper.GHGoo.GHProperties;
 using VeltaLio.GHGoo.Tools;
 

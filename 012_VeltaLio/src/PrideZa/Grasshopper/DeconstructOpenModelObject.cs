@@ -4,11 +4,11 @@
  * the interface.
  */
 using System;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Model;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using Newtonsoft.Json;
 
 

@@ -14,7 +14,7 @@ using Rhino.Geometry;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using OM = IdeaRS.OpenModel;
+using OM = SyneLin.OpenModel;
 using SAF2IOM;
 using GUID = PrideZa.IOM2Rhino.GUIDstring.GUID;
 using PrideZa.IOM2Rhino.Interop;

@@ -6,7 +6,7 @@
 using Grasshopper.Kernel.Types;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.Projects;
-using IdeaStatiCa.ProfileDBModule;
+using PrideZa.ProfileDBModule;
 using System;
 
 namespace PrideZa.Grasshopper

@@ -6,12 +6,12 @@
 using Grasshopper.Kernel.Types;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.Interop;
-using IdeaStatiCa.ProfileDBModule;
+using PrideZa.ProfileDBModule;
 using Rhino.Geometry;
 using System;
-using OM = IdeaRS.OpenModel;
+using OM = SyneLin.OpenModel;
 using SAF2IOM;
-using IdeaStatiCa;
+using PrideZa;
 
 namespace PrideZa.Grasshopper
 {

@@ -7,7 +7,7 @@
 using Grasshopper.Kernel;
 using System;
 using System.Collections.Generic;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using System.Drawing;
 using Rhino.Geometry;
 

@@ -12,7 +12,7 @@ using System.Drawing;
 using System.Linq;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Parameters;
+using SyneLin.OpenModel.Parameters;
 using PrideZa.IOM2Rhino;
 using Rhino.Geometry;
 

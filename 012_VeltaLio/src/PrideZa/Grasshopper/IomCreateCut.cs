@@ -12,7 +12,7 @@ using System;
 using System.Linq;
 using IOM2Rhino = PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.Grasshopper;
 using System.Drawing;
 

@@ -12,9 +12,9 @@ using System;
 using System.ComponentModel;
 using Rhino.Geometry;
 using PrideZa.IOM2Rhino;
-using IdeaRS.OpenModel.Model;
-using IdeaRS.OpenModel.Geometry3D;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel.Model;
+using SyneLin.OpenModel.Geometry3D;
+using SyneLin.OpenModel;
 
 
 namespace PrideZa.Grasshopper
@@ -43,19 +43,19 @@ namespace PrideZa.Grasshopper
             // Tools.ListEnums returns the text used as this parameter's description and fills the
             // name and value arrays that the next line turns into dropdown entries; pManager[2]
             // refers to this parameter only because it is the third one added.
-            pManager.AddIntegerParameter("Load Case Type", "T", Tools.ListEnums(typeof(IdeaRS.OpenModel.Loading.LoadCaseType), out enumNames, out enumValues), GH_ParamAccess.item);
+            pManager.AddIntegerParameter("Load Case Type", "T", Tools.ListEnums(typeof(SyneLin.OpenModel.Loading.LoadCaseType), out enumNames, out enumValues), GH_ParamAccess.item);
             pManager[2].AddNamedValuesFromEnum(enumNames, enumValues);
 
             string[] subTypenames;
             int[] subTypevalues;
             // Unlike the load case type, the sub type and variable type carry defaults (9 and 0),
             // so they may be left unconnected.
-            pManager.AddIntegerParameter("Load Case Sub Type", "ST", Tools.ListEnums(typeof(IdeaRS.OpenModel.Loading.LoadCaseSubType), out subTypenames, out subTypevalues), GH_ParamAccess.item, 9);
+            pManager.AddIntegerParameter("Load Case Sub Type", "ST", Tools.ListEnums(typeof(SyneLin.OpenModel.Loading.LoadCaseSubType), out subTypenames, out subTypevalues), GH_ParamAccess.item, 9);
             pManager[3].AddNamedValuesFromEnum(subTypenames, subTypevalues);
 
             string[] variableTypenames;
             int[] variabletypevalues;
-            pManager.AddIntegerParameter("Load Case Variable Type", "VT", Tools.ListEnums(typeof(IdeaRS.OpenModel.Loading.VariableType), out variableTypenames, out variabletypevalues), GH_ParamAccess.item, 0);
+            pManager.AddIntegerParameter("Load Case Variable Type", "VT", Tools.ListEnums(typeof(SyneLin.OpenModel.Loading.VariableType), out variableTypenames, out variabletypevalues), GH_ParamAccess.item, 0);
             pManager[4].AddNamedValuesFromEnum(variableTypenames, variabletypevalues);
 
             pManager.AddTextParameter("Description", "D", "Load Case Description", GH_ParamAccess.item, "");
@@ -89,7 +89,7 @@ namespace PrideZa.Grasshopper
 
                 // The id is passed as 0, and each integer is cast without a range check, so a
                 // number that is not a defined member passes through as an undefined enum value.
-                RhinoLoadCase rhinoLoadCase = new RhinoLoadCase(0, name, loadGroup.Value, (IdeaRS.OpenModel.Loading.LoadCaseType)caseType, (IdeaRS.OpenModel.Loading.LoadCaseSubType)caseSubType, (IdeaRS.OpenModel.Loading.VariableType)caseVarType, caseDescription);
+                RhinoLoadCase rhinoLoadCase = new RhinoLoadCase(0, name, loadGroup.Value, (SyneLin.OpenModel.Loading.LoadCaseType)caseType, (SyneLin.OpenModel.Loading.LoadCaseSubType)caseSubType, (SyneLin.OpenModel.Loading.VariableType)caseVarType, caseDescription);
                 DA.SetData(0, new GH_IdeaLoadCase(rhinoLoadCase));
 
 

@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using PrideZa.IOM2Rhino;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 
 namespace PrideZa.Grasshopper
 {

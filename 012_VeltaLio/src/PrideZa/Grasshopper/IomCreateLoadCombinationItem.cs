@@ -8,9 +8,9 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using System;
-using IdeaRS.OpenModel.Loading;
-using IdeaRS.OpenModel.Result;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Loading;
+using SyneLin.OpenModel.Result;
+using SyneLin.OpenModel.Model;
 
 using PrideZa.IOM2Rhino;
 

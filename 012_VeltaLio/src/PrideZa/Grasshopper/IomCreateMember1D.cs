@@ -6,7 +6,7 @@
  * receives the underlying integer.
  */
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino;
 using Rhino.Geometry;
 using System.Collections.Generic;

@@ -13,9 +13,9 @@ using Rhino.Geometry;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IdeaRS.OpenModel.Loading;
-using IdeaRS.OpenModel.Result;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Loading;
+using SyneLin.OpenModel.Result;
+using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino;
 
 namespace PrideZa.Grasshopper

@@ -8,9 +8,9 @@ using Grasshopper.Kernel;
 using Rhino.Geometry;
 
 using System;
-using IdeaRS.OpenModel.Loading;
-using IdeaRS.OpenModel.Result;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Loading;
+using SyneLin.OpenModel.Result;
+using SyneLin.OpenModel.Model;
 
 using System.Collections.Generic;
 using PrideZa.IOM2Rhino;
@@ -35,12 +35,12 @@ namespace PrideZa.Grasshopper
             int[] enumValuesAbs;
             // Input 2 holds an AbsoluteRelative value with default 1; input 3 below holds a
             // ResultLocalSystemType value with default 0.
-            pManager.AddIntegerParameter("Absolute Pos", "A", Tools.ListEnums(typeof(IdeaRS.OpenModel.Result.AbsoluteRelative), out enumNamesAbs, out enumValuesAbs), GH_ParamAccess.item, 1);
+            pManager.AddIntegerParameter("Absolute Pos", "A", Tools.ListEnums(typeof(SyneLin.OpenModel.Result.AbsoluteRelative), out enumNamesAbs, out enumValuesAbs), GH_ParamAccess.item, 1);
             pManager[2].AddNamedValuesFromEnum(enumNamesAbs, enumValuesAbs);
 
             string[] enumNamesPrinciple;
             int[] enumValuesPrinciple;
-            pManager.AddIntegerParameter("Principle", "P", Tools.ListEnums(typeof(IdeaRS.OpenModel.Result.ResultLocalSystemType), out enumNamesPrinciple, out enumValuesPrinciple), GH_ParamAccess.item, 0);
+            pManager.AddIntegerParameter("Principle", "P", Tools.ListEnums(typeof(SyneLin.OpenModel.Result.ResultLocalSystemType), out enumNamesPrinciple, out enumValuesPrinciple), GH_ParamAccess.item, 0);
             pManager[3].AddNamedValuesFromEnum(enumNamesPrinciple, enumValuesPrinciple);
 
             // The model is optional, so a result can be built without one; in that case null is
@@ -82,7 +82,7 @@ namespace PrideZa.Grasshopper
            
             // The constructor takes the model, the by-element flag, the local system type and then
             // the absolute or relative mode, in that order.
-            RhinoModelResult rhinoIomResults = new RhinoModelResult(rhinoModel, byElement, (IdeaRS.OpenModel.Result.ResultLocalSystemType)enumAbs, (IdeaRS.OpenModel.Result.AbsoluteRelative)enumPrin);
+            RhinoModelResult rhinoIomResults = new RhinoModelResult(rhinoModel, byElement, (SyneLin.OpenModel.Result.ResultLocalSystemType)enumAbs, (SyneLin.OpenModel.Result.AbsoluteRelative)enumPrin);
             DA.SetData(0, new GH_IdeaModelResult(rhinoIomResults));
         }
 

@@ -10,7 +10,7 @@ using Grasshopper.Kernel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.IOM2Rhino;
 using Rhino.Geometry;
 using System.Drawing;

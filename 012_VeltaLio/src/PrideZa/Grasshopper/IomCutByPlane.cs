@@ -6,13 +6,13 @@
  */
 using Grasshopper.Kernel;
 using System;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using Rhino.Geometry;
 using System.Drawing;
-using IOMConnection = IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Geometry3D;
-using IdeaRS.OpenModel.Structure;
-using IdeaRS.OpenModel.Connection;
+using IOMConnection = SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Structure;
+using SyneLin.OpenModel.Connection;
 
 namespace PrideZa.Grasshopper
 {

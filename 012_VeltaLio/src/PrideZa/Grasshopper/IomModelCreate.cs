@@ -6,7 +6,7 @@ using System;
 using System.Drawing;
 using Grasshopper.Kernel;
 
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.IOM2Rhino;
 
 namespace PrideZa.Grasshopper

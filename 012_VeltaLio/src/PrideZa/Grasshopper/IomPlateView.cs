@@ -5,7 +5,7 @@
  */
 using Grasshopper.Kernel;
 using System;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using System.Drawing;
 using Rhino.Geometry;
 using PrideZa.IOM2Rhino;

@@ -74,7 +74,7 @@ namespace PrideZa.Grasshopper
                         {
                             // The country code is always ECEN here, whatever the spreadsheet
                             // contains.
-                            ModelBIM model = new SAF2IOMConverter().Convert(new SafConvertInput(IdeaRS.OpenModel.CountryCode.ECEN, fileStream, memoryStream));
+                            ModelBIM model = new SAF2IOMConverter().Convert(new SafConvertInput(SyneLin.OpenModel.CountryCode.ECEN, fileStream, memoryStream));
 
                             string MappingInput = "";
 

@@ -67,7 +67,7 @@ namespace PrideZa.Grasshopper
                         using (var fileStream = new FileStream(value, FileMode.Open, FileAccess.Read))
                         {
                             // The country code is always ECEN, whatever the file contains.
-                            ModelBIM model = new SAF2IOMConverter().Convert(new SafConvertInput(IdeaRS.OpenModel.CountryCode.ECEN, fileStream, memoryStream));
+                            ModelBIM model = new SAF2IOMConverter().Convert(new SafConvertInput(SyneLin.OpenModel.CountryCode.ECEN, fileStream, memoryStream));
                             DA.SetData(0, new GH_IdeaModel(new RhinoModel(model.Model)));
                             DA.SetData(1, new GH_IdeaModelResult(new RhinoModelResult(model.Results)));
 

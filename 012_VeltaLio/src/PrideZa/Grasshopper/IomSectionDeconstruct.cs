@@ -9,7 +9,7 @@
  * results leave wrapped in the GH_Idea wrapper types.
  */
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 using PrideZa.IOM2Rhino;
 using System;
 using System.Collections.Generic;
@@ -531,9 +531,9 @@ namespace PrideZa.Grasshopper
         protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
         {
             pManager.AddTextParameter("Name", "N", "Bolt Assembly to Search in Database", GH_ParamAccess.item, "M20 8.8");
-            // The country code list comes from the IdeaRS.OpenModel.CountryCode enum through
+            // The country code list comes from the SyneLin.OpenModel.CountryCode enum through
             // Tools.ListEnums, with 1 as the unconnected default.
-            pManager.AddIntegerParameter("Country Code", "C", Tools.ListEnums(typeof(IdeaRS.OpenModel.CountryCode), out string[] enumNames, out int[] values), GH_ParamAccess.item, 1);
+            pManager.AddIntegerParameter("Country Code", "C", Tools.ListEnums(typeof(SyneLin.OpenModel.CountryCode), out string[] enumNames, out int[] values), GH_ParamAccess.item, 1);
             pManager[1].AddNamedValuesFromEnum(enumNames, values);
         }
         protected override void RegisterOutputParams(GH_Component.GH_OutputParamManager pManager)
@@ -557,7 +557,7 @@ namespace PrideZa.Grasshopper
 
                 // The integer becomes a CountryCode by direct cast, and whatever
                 // GetItemByCountryCodeAndName returns is wrapped as it is.
-                IOM2Rhino.Libraries.RhinoBoltAssembly ba = IOM2Rhino.Libraries.BoltAssemblyDatabase.Instance.GetItemByCountryCodeAndName(name, (IdeaRS.OpenModel.CountryCode)index);
+                IOM2Rhino.Libraries.RhinoBoltAssembly ba = IOM2Rhino.Libraries.BoltAssemblyDatabase.Instance.GetItemByCountryCodeAndName(name, (SyneLin.OpenModel.CountryCode)index);
                 DA.SetData(0, new GH_IdeaBoltAssembly(ba));
             }
 
@@ -587,9 +587,9 @@ namespace PrideZa.Grasshopper
             pManager.AddTextParameter("Name", "N", "Name of Load Group", GH_ParamAccess.item);
             // Relation and group type each get their own name and value arrays from
             // Tools.ListEnums, so each dropdown lists only its own enum.
-            pManager.AddIntegerParameter("Relation", "R", Tools.ListEnums(typeof(IdeaRS.OpenModel.Loading.Relation), out string[] relationEnumNames, out int[] relationValues), GH_ParamAccess.item, 0);
+            pManager.AddIntegerParameter("Relation", "R", Tools.ListEnums(typeof(SyneLin.OpenModel.Loading.Relation), out string[] relationEnumNames, out int[] relationValues), GH_ParamAccess.item, 0);
             pManager[1].AddNamedValuesFromEnum(relationEnumNames, relationValues);
-            pManager.AddIntegerParameter("GroupType", "T", Tools.ListEnums(typeof(IdeaRS.OpenModel.Loading.LoadGroupType), out string[] groupTypeEnumNames, out int[] values), GH_ParamAccess.item, 0);
+            pManager.AddIntegerParameter("GroupType", "T", Tools.ListEnums(typeof(SyneLin.OpenModel.Loading.LoadGroupType), out string[] groupTypeEnumNames, out int[] values), GH_ParamAccess.item, 0);
             pManager[2].AddNamedValuesFromEnum(groupTypeEnumNames, values);
             pManager.AddNumberParameter("GammaQ", "Q", "GammaQ", GH_ParamAccess.item, 1);
             pManager.AddNumberParameter("Dzeta", "Dz", "Dzeta", GH_ParamAccess.item, 1);
@@ -625,8 +625,8 @@ namespace PrideZa.Grasshopper
             DA.GetData(6, ref gammaGSup);
             // Both integers are cast straight to their enums; values outside the enum pass through
             // unchecked.
-            var relation = (IdeaRS.OpenModel.Loading.Relation)relInd;
-            var groupType = (IdeaRS.OpenModel.Loading.LoadGroupType)groupTypeIndex;
+            var relation = (SyneLin.OpenModel.Loading.Relation)relInd;
+            var groupType = (SyneLin.OpenModel.Loading.LoadGroupType)groupTypeIndex;
             // The four factors go in the order gammaQ, dzeta, gammaGInf, gammaGSup, which matches
             // the input order 3 to 6. Swapping two inputs here would silently mix up the factors.
             var loadGroup = new IOM2Rhino.RhinoLoadGroup(0, name, relation, groupType, gammaQ, dzeta, gammaGInf, gammaGSup);

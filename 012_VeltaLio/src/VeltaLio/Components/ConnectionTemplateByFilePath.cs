@@ -10,7 +10,7 @@ using System.IO;
 using Grasshopper.Kernel;
 using VeltaLio.GHGoo;
 using VeltaLio.Properties;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 
 namespace VeltaLio.Components;
 

@@ -10,7 +10,7 @@ namespace VeltaLio.Components
     using System;
     using Grasshopper.Kernel;
     using PrideZa.Grasshopper;
-    using IdeaRS.OpenModel;
+    using SyneLin.OpenModel;
     using PrideZa.IOM2Rhino.Libraries;
 
     /// <summary>

@@ -7,7 +7,7 @@
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using VeltaLio.GHGoo;
 using VeltaLio.Properties;
 

@@ -3,7 +3,7 @@ using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
 using Rhino.Geometry;
 
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using VeltaLio.GHGoo.Tools;
 
 namespace VeltaLio.GHGoo

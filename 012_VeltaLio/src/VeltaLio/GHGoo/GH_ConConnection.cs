@@ -1,7 +1,7 @@
 using VeltaLio.GHGoo.Tools;
 using Grasshopper.Kernel.Types;
 using System;
-using IC = IdeaStatiCa.Api.Connection.Model;
+using IC = PrideZa.Api.Connection.Model;
 
 namespace VeltaLio.GHGoo
 {

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using Newtonsoft.Json;
 using System.Linq;
 using System.Collections.Generic;

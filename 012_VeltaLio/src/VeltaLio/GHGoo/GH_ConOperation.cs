@@ -1,5 +1,5 @@
 using Grasshopper.Kernel.Types;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using VeltaLio.GHGoo.Tools;
 
 namespace VeltaLio.GHGoo;

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace VeltaLio.GHGoo;
 
-public class GH_ConProject : GH_Goo<IdeaStatiCa.Api.Connection.Model.ConProject>
+public class GH_ConProject : GH_Goo<PrideZa.Api.Connection.Model.ConProject>
 {
     public override bool IsValid => Value != null;
 
@@ -14,7 +14,7 @@ public class GH_ConProject : GH_Goo<IdeaStatiCa.Api.Connection.Model.ConProject>
 
     public override string TypeDescription => "Represents a Connection Project";
     public GH_ConProject() : base() { }
-    public GH_ConProject(IdeaStatiCa.Api.Connection.Model.ConProject Project) : base(Project) { }
+    public GH_ConProject(PrideZa.Api.Connection.Model.ConProject Project) : base(Project) { }
     public GH_ConProject(GH_ConProject ghProject) : base(ghProject.Value) { }
     public override IGH_Goo Duplicate() => new GH_ConProject(VeltaLio.GHGoo.Tools.DeepCopyHelper.DeepCopyJson(Value));
     public override string ToString() => $"Connection Project ({Value?.ProjectId})";
@@ -23,11 +23,11 @@ public class GH_ConProject : GH_Goo<IdeaStatiCa.Api.Connection.Model.ConProject>
     [GHProperty(false, "")]
     public Guid ProjectId { get => Value?.ProjectId ?? Guid.Empty; }
     [GHProperty(true, "")]
-    public IdeaStatiCa.Api.Connection.Model.ConProjectData ProjectInfo { get => Value?.ProjectInfo; set { if (Value != null) Value.ProjectInfo = value; } }
+    public PrideZa.Api.Connection.Model.ConProjectData ProjectInfo { get => Value?.ProjectInfo; set { if (Value != null) Value.ProjectInfo = value; } }
     [GHProperty(false, "")]
     public List<GH_ConConnection> Connections
     {
         get => Value?.Connections?.Select(c => ToGhConnection(c)).ToList() ?? new List<GH_ConConnection>();
     }
-    private GH_ConConnection ToGhConnection(IdeaStatiCa.Api.Connection.Model.ConConnection c) => new GH_ConConnection(c, this);
+    private GH_ConConnection ToGhConnection(PrideZa.Api.Connection.Model.ConConnection c) => new GH_ConConnection(c, this);
 }

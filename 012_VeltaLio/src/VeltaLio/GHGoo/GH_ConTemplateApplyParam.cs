@@ -1,7 +1,7 @@
 using GH_IO.Serialization;
 using Grasshopper.Kernel.Attributes;
 using Grasshopper.Kernel.Types;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using PrideZa.Plugin.Utilities;
 
 namespace VeltaLio.GHGoo

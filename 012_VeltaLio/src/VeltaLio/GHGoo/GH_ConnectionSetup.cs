@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using VeltaLio.GHGoo.Tools;
 using System.Reflection;
 using System.Text;

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
 using VeltaLio.GHGoo.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using Newtonsoft.Json;

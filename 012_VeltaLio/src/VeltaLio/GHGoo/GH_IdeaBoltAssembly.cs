@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using VeltaLio.GHGoo.Interfaces;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.OpenModelRS;

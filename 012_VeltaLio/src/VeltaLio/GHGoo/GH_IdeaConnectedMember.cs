@@ -4,7 +4,7 @@ using System.Linq;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using VeltaLio.GHGoo.Interfaces;

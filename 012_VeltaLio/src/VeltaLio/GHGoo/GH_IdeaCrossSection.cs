@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.IOM.Serialization;
 using PrideZa.IOM2Rhino;
 using VeltaLio.GHGoo.Interfaces;

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.Plugin;
 using VeltaLio.GHGoo.Interfaces;
 using Newtonsoft.Json;

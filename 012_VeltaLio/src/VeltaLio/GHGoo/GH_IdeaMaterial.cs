@@ -1,7 +1,7 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Material;
 using PrideZa.IOM.Serialization;
 using PrideZa.IOM2Rhino;
 using VeltaLio.GHGoo.Interfaces;

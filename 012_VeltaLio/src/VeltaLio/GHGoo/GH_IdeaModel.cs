@@ -1,7 +1,7 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM.Serialization;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.RhinoObjects;

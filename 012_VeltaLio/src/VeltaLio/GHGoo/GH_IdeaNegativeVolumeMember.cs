@@ -1,6 +1,6 @@
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;

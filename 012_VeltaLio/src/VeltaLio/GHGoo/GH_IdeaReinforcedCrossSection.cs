@@ -1,9 +1,9 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection.Flexus;
-using IdeaRS.OpenModel.CrossSection;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection.Flexus;
+using SyneLin.OpenModel.CrossSection;
+using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.RhinoObjects.RCS;
 using VeltaLio.GHGoo.GH_RCSModel;

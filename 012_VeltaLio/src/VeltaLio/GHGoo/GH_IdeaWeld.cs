@@ -1,7 +1,7 @@
 using Grasshopper;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Geometry3D;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.RhinoObjects;

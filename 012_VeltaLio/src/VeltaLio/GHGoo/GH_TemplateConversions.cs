@@ -3,7 +3,7 @@ namespace VeltaLio.GHGoo
     using GH_IO.Serialization;
     using Grasshopper.Kernel.Attributes;
     using Grasshopper.Kernel.Types;
-    using IdeaStatiCa.Api.Connection.Model;
+    using PrideZa.Api.Connection.Model;
     using System.Collections.Generic;
 
     /// <summary>

@@ -1,5 +1,5 @@
 using PrideZa.IOM2Rhino.RhinoObjects;
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 
 namespace PrideZa.IOM2Rhino.Factories
 {

@@ -4,13 +4,13 @@ using System.Linq;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.Storages;
-using IdeaRS.OpenModel.CrossSection;
-using Object = IdeaRS.OpenModel.Object;
-using Parameter = IdeaRS.OpenModel.CrossSection.Parameter;
+using SyneLin.OpenModel.CrossSection;
+using Object = SyneLin.OpenModel.Object;
+using Parameter = SyneLin.OpenModel.CrossSection.Parameter;
 using Rhino.Geometry;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Material;
-using CrossSectionType = IdeaRS.OpenModel.CrossSection.CrossSectionType;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Material;
+using CrossSectionType = SyneLin.OpenModel.CrossSection.CrossSectionType;
 
 namespace PrideZa.IOM2Rhino.Factories
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.RhinoObjects;
 

@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using Rhino;
 using Rhino.Geometry;

@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.CrossSection;
 using Rhino;
 using Rhino.Geometry;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using System.Text.Json;
 using System.Xml.Serialization;

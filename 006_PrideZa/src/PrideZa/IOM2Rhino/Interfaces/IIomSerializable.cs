@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using System.Text.Json;
 
 namespace PrideZa.IOM2Rhino.Interfaces

@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Result;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Result;
 using PrideZa.IntermediateModel;
 using PrideZa.IntermediateModel.IRModel;
 using PrideZa.IOM.VersioningService.Configuration;

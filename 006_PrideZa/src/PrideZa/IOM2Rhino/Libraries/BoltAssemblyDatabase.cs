@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using Newtonsoft.Json;
 using System;

@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

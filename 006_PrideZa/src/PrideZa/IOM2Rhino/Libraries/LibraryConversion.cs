@@ -1,7 +1,7 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Geometry3D;
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Material;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.IOM2Rhino.Settings;

@@ -1,6 +1,6 @@
 using System;
 using Newtonsoft.Json;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 
 namespace PrideZa.IOM2Rhino.Libraries
 {

@@ -1,9 +1,9 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.CrossSection;
-using IdeaRS.OpenModel.Loading;
-using IdeaRS.OpenModel.Material;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.CrossSection;
+using SyneLin.OpenModel.Loading;
+using SyneLin.OpenModel.Material;
+using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.IOM2Rhino.RhinoObjects.Member;
 using System.Linq;

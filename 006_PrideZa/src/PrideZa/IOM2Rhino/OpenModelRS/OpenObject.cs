@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 
 namespace PrideZa.IOM2Rhino.OpenModelRS
 {

@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.CrossSection;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.Utils;
 using Rhino.FileIO;

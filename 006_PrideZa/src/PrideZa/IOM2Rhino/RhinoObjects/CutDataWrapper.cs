@@ -1,8 +1,8 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Geometry3D;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Geometry3D;
 using PrideZa.ConnectionApi.Objects.ConItemWrappers;
 using PrideZa.IOM2Rhino.OpenModelRS;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects
 {
@@ -10,9 +10,9 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
     /// Thin property view over a plane cut; every get and set goes straight to the wrapped CutData,
     /// so changes land in that object.
     /// </summary>
-    public class CutDataWrapper : ConItemWrapper<IdeaRS.OpenModel.Connection.CutData>
+    public class CutDataWrapper : ConItemWrapper<SyneLin.OpenModel.Connection.CutData>
     {
-        public CutDataWrapper(IdeaRS.OpenModel.Connection.CutData data)
+        public CutDataWrapper(SyneLin.OpenModel.Connection.CutData data)
         {
             Item = data;
         }

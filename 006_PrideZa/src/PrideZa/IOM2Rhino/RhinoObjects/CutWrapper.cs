@@ -1,17 +1,17 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Geometry3D;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Geometry3D;
 using PrideZa.ConnectionApi.Objects.ConItemWrappers;
 using PrideZa.IOM2Rhino.OpenModelRS;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects
 {
     /// <summary>
     /// Property view over a beam-by-beam cut; all members read and write the wrapped item directly.
     /// </summary>
-    public class CutWrapper : ConItemWrapper<IdeaRS.OpenModel.Connection.CutBeamByBeamData>
+    public class CutWrapper : ConItemWrapper<SyneLin.OpenModel.Connection.CutBeamByBeamData>
     {
-        public CutWrapper(IdeaRS.OpenModel.Connection.CutBeamByBeamData cut)
+        public CutWrapper(SyneLin.OpenModel.Connection.CutBeamByBeamData cut)
         {
             Item = cut;
         }

@@ -10,9 +10,9 @@ using PrideZa.IOM2Rhino.Attributes;
 using PrideZa.IOM2Rhino.Layers;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.Interfaces;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Parameters;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Parameters;
+using SyneLin.OpenModel;
 using PrideZa.Plugin;
 namespace PrideZa.IOM2Rhino.RhinoObjects
 {

@@ -1,13 +1,13 @@
 using System.Collections.Generic;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.QueryStorage;
 using Newtonsoft.Json;
 using PrideZa.IOM2Rhino.OpenModelRS;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using Rhino;
 using Rhino.Geometry.Intersect;
 using Rhino.Geometry;
-using IdeaRS.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Geometry3D;
 using PrideZa.IOM2Rhino.Factories;
 using System.Diagnostics.Eventing.Reader;
 using System.Text.Json.Serialization;

@@ -6,13 +6,13 @@ using Rhino.Collections;
 using Rhino.DocObjects;
 using Rhino.FileIO;
 using Rhino.Geometry;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.Attributes;
 using PrideZa.IOM2Rhino.Layers;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.Interfaces;
-using IdeaRS.OpenModel.Parameters;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel.Parameters;
+using SyneLin.OpenModel;
 using System.Drawing;
 using PrideZa.Plugin;
 namespace PrideZa.IOM2Rhino.RhinoObjects

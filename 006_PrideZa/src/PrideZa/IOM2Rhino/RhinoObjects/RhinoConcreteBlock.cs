@@ -1,7 +1,7 @@
 using PrideZa.IOM2Rhino.OpenModelRS;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.RhinoObjects.Enums;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects
 {

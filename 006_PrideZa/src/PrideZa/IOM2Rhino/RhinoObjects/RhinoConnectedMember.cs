@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Geometry3D;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Geometry3D;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using Rhino;
 using Rhino.Geometry;

@@ -1,6 +1,6 @@
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Geometry3D;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino.Factories;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;
@@ -375,7 +375,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             {
                 // First cannot fail here because DoesConnectionDataExist was checked just above
                 // for the same Id.
-                IdeaRS.OpenModel.Connection.ConnectionData conData = model.Connections.Where(x => x.ConnectionPoint.Id == conPointId).Select(x => x).First();
+                SyneLin.OpenModel.Connection.ConnectionData conData = model.Connections.Where(x => x.ConnectionPoint.Id == conPointId).Select(x => x).First();
                 for (int i = 0; i < _iomObject.ConnectedMembers.Count; i++)
                 {
                     var iomConMem = _iomObject.ConnectedMembers[i];
@@ -418,7 +418,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 
             if (model.DoesConnectionDataExist(conPointId))
             {
-                IdeaRS.OpenModel.Connection.ConnectionData conData = model.Connections.Where(x => x.ConnectionPoint.Id == conPointId).Select(x => x).First();
+                SyneLin.OpenModel.Connection.ConnectionData conData = model.Connections.Where(x => x.ConnectionPoint.Id == conPointId).Select(x => x).First();
 
                 foreach (var plateData in conData.Plates)
                 {
@@ -547,7 +547,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         /// <summary>
         /// ConnectionData to OpenModel including all connected members
         /// </summary>
-        public IdeaRS.OpenModel.OpenModel CreateConnectionPointOpenModel()
+        public SyneLin.OpenModel.OpenModel CreateConnectionPointOpenModel()
         {
             if (_model is null) throw new Exception("Connection Point is not Assigned to a Model.");
             return _model.ExtractConnectionPointModel(this.Id);
@@ -564,7 +564,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             return stringToData;
         }
 
-        public override void AddToOpenModel(IdeaRS.OpenModel.OpenModel model)
+        public override void AddToOpenModel(SyneLin.OpenModel.OpenModel model)
         {
             // The base entry is added before the connection data, so the model holds the point
             // that the connection data refers to.
@@ -587,7 +587,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             }
             // OriginPoint must be set before this runs. The constructor that takes only a name
             // leaves it null.
-            _iomObject.Node = new IdeaRS.OpenModel.ReferenceElement(this.OriginPoint.IomObject);
+            _iomObject.Node = new SyneLin.OpenModel.ReferenceElement(this.OriginPoint.IomObject);
             // An existing ProjectFileName is kept. Otherwise it defaults to Name plus ".ideaCon",
             // for example "CP1.ideaCon".
             if (String.IsNullOrEmpty(_iomObject.ProjectFileName))
@@ -600,7 +600,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             ConnectionData conData = new ConnectionData();
             // This reads IomObject, so the connection point header is built before the connection
             // data that refers to it.
-            conData.ConnectionPoint = new IdeaRS.OpenModel.ReferenceElement(this.IomObject);
+            conData.ConnectionPoint = new SyneLin.OpenModel.ReferenceElement(this.IomObject);
             foreach (KeyValuePair<string, RhinoConnectedMember> kvp in _connectedMembers)
             {
                 // Each list is created only when its storage has an entry, so empty storages leave
@@ -654,7 +654,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             {
                 if (conData.Welds is null)
                 {
-                    conData.Welds = new List<IdeaRS.OpenModel.Connection.WeldData>();
+                    conData.Welds = new List<SyneLin.OpenModel.Connection.WeldData>();
                 }
                 // Welds and cuts expose their exchange data through Item rather than directly as
                 // IomObject.
@@ -677,7 +677,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 
         }
 
-        internal void AddConnectionDataToOpenModel(IdeaRS.OpenModel.OpenModel model)
+        internal void AddConnectionDataToOpenModel(SyneLin.OpenModel.OpenModel model)
         {
             model.Connections.Add(this.IomConnectionData);
         }

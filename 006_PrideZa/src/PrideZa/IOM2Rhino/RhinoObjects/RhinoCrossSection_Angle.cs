@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using IOM = IdeaStatiCa.BimApi;
+using IOM = PrideZa.BimApi;
 using Geometry = Rhino.Geometry;
 
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.CrossSection;
-using IdeaStatiCa.BimApi;
-using IdeaRS.OpenModel.Parameter;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.CrossSection;
+using PrideZa.BimApi;
+using SyneLin.OpenModel.Parameter;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects
 {

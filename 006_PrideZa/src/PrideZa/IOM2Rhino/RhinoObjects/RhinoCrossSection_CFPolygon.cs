@@ -1,7 +1,7 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.CrossSection;
-using IdeaRS.OpenModel.Parameter;
-using IdeaStatiCa.BimApi;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.CrossSection;
+using SyneLin.OpenModel.Parameter;
+using PrideZa.BimApi;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 using IOM2Rhino.RhinoObjects;
 using IOM2Rhino.RhinoObjects.Geometry;
 using Rhino.Geometry;
@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects
 {
-    [IomType(IdeaRS.OpenModel.CrossSection.CrossSectionType.RolledCHS)]
+    [IomType(SyneLin.OpenModel.CrossSection.CrossSectionType.RolledCHS)]
     public class RhinoCrossSection_CHS : RhinoCrossSectionShapeParametric
     {
         [Summary("Radius")]

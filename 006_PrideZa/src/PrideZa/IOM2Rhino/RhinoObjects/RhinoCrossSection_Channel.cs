@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 using IOM2Rhino.RhinoObjects;
 using IOM2Rhino.RhinoObjects.Geometry;
 using Rhino.Geometry;
@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects
 {
-    [IomType(IdeaRS.OpenModel.CrossSection.CrossSectionType.RolledU)]
+    [IomType(SyneLin.OpenModel.CrossSection.CrossSectionType.RolledU)]
     public class RhinoCrossSection_Channel : RhinoCrossSectionShapeParametric
     {
         [Summary("Depth")]

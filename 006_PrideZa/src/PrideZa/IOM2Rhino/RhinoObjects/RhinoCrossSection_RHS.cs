@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Rhino.Geometry;
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Input.Custom;
 using Grasshopper.Kernel;
 using PrideZa.IOM2Rhino.OpenModelRS;
-using IdeaStatiCa.Public;
+using PrideZa.Public;
 using PrideZa.Plugin;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects

@@ -3,10 +3,10 @@ using System;
 
 using Rhino;
 using Rhino.Geometry;
-using IdeaRS.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Geometry3D;
 using static PrideZa.IOM2Rhino.Convert;
 using PrideZa.IOM2Rhino.Factories;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.RhinoObjects;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects

@@ -1,6 +1,6 @@
 using PrideZa.IOM2Rhino.Factories;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using Rhino;
@@ -37,12 +37,12 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 
         internal RhinoSegment3D _segment;
 
-        internal RhinoElement(Element1D iomElement, IdeaRS.OpenModel.Geometry3D.Segment3D segment, OpenModel iomModel, PointStorage pointStorage)
+        internal RhinoElement(Element1D iomElement, SyneLin.OpenModel.Geometry3D.Segment3D segment, OpenModel iomModel, PointStorage pointStorage)
          : base(iomElement, iomElement.Name)
         {
             // The segment is cast to a line segment, so any other segment kind reaches
             // RhinoSegment3D as null.
-            _segment = new RhinoSegment3D(segment as IdeaRS.OpenModel.Geometry3D.LineSegment3D, iomModel, pointStorage);
+            _segment = new RhinoSegment3D(segment as SyneLin.OpenModel.Geometry3D.LineSegment3D, iomModel, pointStorage);
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using PrideZa.IOM2Rhino.Factories;
 using PrideZa.IOM2Rhino.Interfaces;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using Rhino.Geometry;
 using System;

@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 using System;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects

@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Loading;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Loading;
 using PrideZa.IOM2Rhino.Factories;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;
@@ -12,13 +12,13 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
     /// Load case that refers to its load group by reference; ReferenceElement lets combinations
     /// point to it.
     /// </summary>
-    public class RhinoLoadCase : OpenModelRS.OpenModelObject<IdeaRS.OpenModel.Loading.LoadCase>, ILoading
+    public class RhinoLoadCase : OpenModelRS.OpenModelObject<SyneLin.OpenModel.Loading.LoadCase>, ILoading
     {
-        public IdeaRS.OpenModel.ReferenceElement ReferenceElement
+        public SyneLin.OpenModel.ReferenceElement ReferenceElement
         {
             get
             {
-                return new IdeaRS.OpenModel.ReferenceElement()
+                return new SyneLin.OpenModel.ReferenceElement()
                 {
                     TypeName = "LoadCase",
                     Id = this.Id
@@ -26,13 +26,13 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             }
         }
         public RhinoLoadGroup LoadGroup;
-        public IdeaRS.OpenModel.Loading.LoadCaseType LoadCaseType;
+        public SyneLin.OpenModel.Loading.LoadCaseType LoadCaseType;
         /// <summary>
         /// Defaults are cast from raw enum numbers and apply only when no source load case supplies
         /// them.
         /// </summary>
-        public IdeaRS.OpenModel.Loading.LoadCaseSubType LoadCaseSubType = (IdeaRS.OpenModel.Loading.LoadCaseSubType)1;
-        public IdeaRS.OpenModel.Loading.VariableType VariableType = (IdeaRS.OpenModel.Loading.VariableType)3;
+        public SyneLin.OpenModel.Loading.LoadCaseSubType LoadCaseSubType = (SyneLin.OpenModel.Loading.LoadCaseSubType)1;
+        public SyneLin.OpenModel.Loading.VariableType VariableType = (SyneLin.OpenModel.Loading.VariableType)3;
         public string Description = "";
 
         public RhinoLoadCase(LoadCase loadCase, RhinoLoadGroup loadGroup) : base(loadCase, loadCase.Name)
@@ -60,7 +60,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             _iomObject.Id = Id;
             _iomObject.Name = Name;
             // LoadGroup must be set and have its own object, or this line throws.
-            _iomObject.LoadGroup = new IdeaRS.OpenModel.ReferenceElement(LoadGroup.IomObject);
+            _iomObject.LoadGroup = new SyneLin.OpenModel.ReferenceElement(LoadGroup.IomObject);
             _iomObject.LoadType = LoadCaseType;
             _iomObject.Type = LoadCaseSubType;
             // VariableType is kept on this object but is not written back here.

@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Loading;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Loading;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using System.Collections.Generic;
 
@@ -8,13 +8,13 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
     /// <summary>
     /// Combination of load cases and other combinations, each weighted by a coefficient.
     /// </summary>
-    public class RhinoLoadCombination : OpenModelRS.OpenModelObject<IdeaRS.OpenModel.Loading.CombiInput>, Interfaces.ILoading
+    public class RhinoLoadCombination : OpenModelRS.OpenModelObject<SyneLin.OpenModel.Loading.CombiInput>, Interfaces.ILoading
     {
-        public IdeaRS.OpenModel.ReferenceElement ReferenceElement
+        public SyneLin.OpenModel.ReferenceElement ReferenceElement
         {
             get
             {
-                return new IdeaRS.OpenModel.ReferenceElement()
+                return new SyneLin.OpenModel.ReferenceElement()
                 {
                     TypeName = "LoadCombi",
                     Id = this.Id

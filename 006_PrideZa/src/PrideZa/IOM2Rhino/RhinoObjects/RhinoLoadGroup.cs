@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Loading;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Loading;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using System;
 
@@ -8,10 +8,10 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
     /// <summary>
     /// Load group with its partial and combination factors, all defaulting to 1.
     /// </summary>
-    public class RhinoLoadGroup : OpenModelRS.OpenModelObject<IdeaRS.OpenModel.Loading.LoadGroup>
+    public class RhinoLoadGroup : OpenModelRS.OpenModelObject<SyneLin.OpenModel.Loading.LoadGroup>
     {
-        public IdeaRS.OpenModel.Loading.Relation Relation;
-        public IdeaRS.OpenModel.Loading.LoadGroupType LoadGroupType;
+        public SyneLin.OpenModel.Loading.Relation Relation;
+        public SyneLin.OpenModel.Loading.LoadGroupType LoadGroupType;
         public double GammaQ = 1;
         public double Dzeta = 1;
         public double GammaGinf = 1;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.Factories;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.Plugin;

@@ -6,9 +6,9 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
     /// Typed view over WeldData. Every property reads and writes straight through to Item, so
     /// changes show up in the wrapped object.
     /// </summary>
-    public class WeldWrapper : ConItemWrapper<IdeaRS.OpenModel.Connection.WeldData>
+    public class WeldWrapper : ConItemWrapper<SyneLin.OpenModel.Connection.WeldData>
     {
-        public WeldWrapper(IdeaRS.OpenModel.Connection.WeldData data)
+        public WeldWrapper(SyneLin.OpenModel.Connection.WeldData data)
         {
             Item = data;
             // Id is copied once at construction. Later changes to data.Id are not reflected unless
@@ -22,12 +22,12 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 
         public string Material { get { return Item.Material; } set { Item.Material = value; } }
 
-        public IdeaRS.OpenModel.Connection.WeldType WeldType { get { return Item.WeldType; } set { Item.WeldType = value; } }
+        public SyneLin.OpenModel.Connection.WeldType WeldType { get { return Item.WeldType; } set { Item.WeldType = value; } }
 
         public System.Collections.Generic.List<string> ConnectedPartIds { get { return Item.ConnectedPartIds; } set { Item.ConnectedPartIds = value; } }
 
-        public IdeaRS.OpenModel.Geometry3D.Point3D Start { get { return Item.Start; } set { Item.Start = value; } }
+        public SyneLin.OpenModel.Geometry3D.Point3D Start { get { return Item.Start; } set { Item.Start = value; } }
 
-        public IdeaRS.OpenModel.Geometry3D.Point3D End { get { return Item.End; } set { Item.End = value; } }
+        public SyneLin.OpenModel.Geometry3D.Point3D End { get { return Item.End; } set { Item.End = value; } }
     }
 }

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel.Types;
 
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using VeltaLio.GHGoo.Tools;
 
 

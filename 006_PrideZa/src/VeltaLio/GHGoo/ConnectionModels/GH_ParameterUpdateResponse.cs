@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 using Grasshopper.Kernel.Types;
 
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using VeltaLio.GHGoo.Tools;
 
 namespace VeltaLio.GHGoo.ConnectionModels

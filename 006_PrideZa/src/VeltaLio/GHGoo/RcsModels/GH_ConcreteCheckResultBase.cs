@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Concrete.CheckResult;
+using SyneLin.OpenModel.Concrete.CheckResult;
 using VeltaLio.GHGoo.Tools;
-using IdeaRS.OpenModel.Message;
+using SyneLin.OpenModel.Message;
 
 namespace VeltaLio.GHGoo.RcsModels
 {

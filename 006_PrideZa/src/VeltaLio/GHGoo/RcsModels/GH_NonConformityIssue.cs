@@ -2,8 +2,8 @@ using System;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Message;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Message;
 using VeltaLio.GHGoo.Tools;
 
 namespace VeltaLio.GHGoo.RcsModels

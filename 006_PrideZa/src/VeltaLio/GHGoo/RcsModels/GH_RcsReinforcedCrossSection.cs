@@ -1,4 +1,4 @@
-using IdeaStatiCa.Api.RCS.Model;
+using PrideZa.Api.RCS.Model;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
 using VeltaLio.GHGoo.Tools;

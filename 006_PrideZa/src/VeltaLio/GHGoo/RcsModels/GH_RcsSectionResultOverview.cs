@@ -1,7 +1,7 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Concrete.CheckResult;
-using IdeaStatiCa.Api.RCS.Model;
+using SyneLin.OpenModel.Concrete.CheckResult;
+using PrideZa.Api.RCS.Model;
 using VeltaLio.GHGoo.Tools;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Result;
+using SyneLin.OpenModel.Result;
 using VeltaLio.GHGoo.Tools;
 
 namespace VeltaLio.GHGoo.RcsModels

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Concrete.CheckResult;
+using SyneLin.OpenModel.Concrete.CheckResult;
 using VeltaLio.GHGoo.Tools;
 using System.Collections.Generic;
 using System.Linq;

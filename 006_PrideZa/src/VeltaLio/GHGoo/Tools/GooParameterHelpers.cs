@@ -2,10 +2,10 @@ using System.IO;
 using System;
 using Grasshopper.Kernel.Types;
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Result;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Result;
 using PrideZa.IOM2Rhino.RhinoObjects;
-using RCS = IdeaRS.OpenModel.CrossSection;
+using RCS = SyneLin.OpenModel.CrossSection;
 
 namespace VeltaLio.GHGoo.Tools
 {
@@ -59,7 +59,7 @@ namespace VeltaLio.GHGoo.Tools
 
                 try
                 {
-                    IdeaRS.OpenModel.Tools.OpenModelContainerToFile(oContainer, PathToSave);
+                    SyneLin.OpenModel.Tools.OpenModelContainerToFile(oContainer, PathToSave);
                 }
                 catch (Exception)
                 {

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
 using IdeaConnectionApiWrapper;
-using IdeaStatiCa.Api.Common;
+using PrideZa.Api.Common;
 
 namespace VeltaLio.Components.ApiCommon
 {

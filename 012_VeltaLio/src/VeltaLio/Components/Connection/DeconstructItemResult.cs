@@ -1,7 +1,7 @@
 using Grasshopper.Kernel;
-using IdeaStatiCa.Api.Connection.Model;
-using IdeaStatiCa.Api.Connection.Object;
-using IdeaStatiCa.Api.Project;
+using PrideZa.Api.Connection.Model;
+using PrideZa.Api.Connection.Object;
+using PrideZa.Api.Project;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.Plugin;
 using PrideZa.Plugin.Api;

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.CrossSection;
-using IdeaStatiCa.Api.Connection.Model.Material;
+using SyneLin.OpenModel.CrossSection;
+using PrideZa.Api.Connection.Model.Material;
 using PrideZa.ConnectionApi;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.RhinoObjects;
@@ -62,22 +62,22 @@ namespace VeltaLio.Components.Connection
         {
             foreach (var material in materials)
             {
-                if(material is IdeaRS.OpenModel.Material.MatSteel steel && crossSection.Id == steel.Id)
+                if(material is SyneLin.OpenModel.Material.MatSteel steel && crossSection.Id == steel.Id)
                 {
                     return new RhinoMaterial(steel, Enums.MaterialType.Steel);
                 }
 
-                if (material is IdeaRS.OpenModel.Material.MatConcrete concrete && crossSection.Id == concrete.Id)
+                if (material is SyneLin.OpenModel.Material.MatConcrete concrete && crossSection.Id == concrete.Id)
                 {
                     return new RhinoMaterial(concrete, Enums.MaterialType.Concrete);
                 }
 
-                if (material is IdeaRS.OpenModel.Material.MatWelding welding && crossSection.Id == welding.Id)
+                if (material is SyneLin.OpenModel.Material.MatWelding welding && crossSection.Id == welding.Id)
                 {
                     return new RhinoMaterial(welding, Enums.MaterialType.Weld);
                 }
 
-                if (material is IdeaRS.OpenModel.Material.MaterialBoltGrade boltGrade && crossSection.Id == boltGrade.Id)
+                if (material is SyneLin.OpenModel.Material.MaterialBoltGrade boltGrade && crossSection.Id == boltGrade.Id)
                 {
                     return new RhinoMaterial(boltGrade, Enums.MaterialType.BoltGrade);
                 }

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.Material;
-using IdeaStatiCa.Api.Connection.Model.Material;
+using SyneLin.OpenModel.Material;
+using PrideZa.Api.Connection.Model.Material;
 using PrideZa.ConnectionApi;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.RhinoObjects;

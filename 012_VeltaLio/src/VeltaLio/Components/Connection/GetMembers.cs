@@ -45,7 +45,7 @@ namespace VeltaLio.Components.Connection
     {
         GH_ConConnection connection = null;
         List<int> memberIds = new List<int>();
-        List<IdeaStatiCa.Api.Connection.Model.ConMember> members = new List<IdeaStatiCa.Api.Connection.Model.ConMember>();
+        List<PrideZa.Api.Connection.Model.ConMember> members = new List<PrideZa.Api.Connection.Model.ConMember>();
 
         public GetMembersWorker(GH_Component component) : base(component)
         {

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using static Grasshopper.Instances;
 using VeltaLio.GHGoo;
 using System.Linq;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 
 namespace VeltaLio.Components.Connection
 {

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
-using IdeaStatiCa.Api.Connection.Model;
-using IdeaStatiCa.Api.Connection.Object;
+using PrideZa.Api.Connection.Model;
+using PrideZa.Api.Connection.Object;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.Plugin;
 using PrideZa.Plugin.Api;

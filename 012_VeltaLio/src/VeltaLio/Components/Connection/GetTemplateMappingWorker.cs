@@ -1,4 +1,4 @@
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using PrideZa.ConnectionApi;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;

@@ -34,7 +34,7 @@ namespace VeltaLio.Components.Connection
         public override async Task ExecuteApiCall(PrideZa.ConnectionApi.IConnectionApiClient client)
         {
             await client.Material.AddCrossSectionAsync(project.ProjectId,
-            new IdeaStatiCa.Api.Connection.Model.Material.ConMprlCrossSection
+            new PrideZa.Api.Connection.Model.Material.ConMprlCrossSection
             { MaterialName = conCrossSection.Value.Material.Name, MprlName = conCrossSection.Value.Name });
         }
     }

@@ -1,6 +1,6 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
-using IdeaStatiCa.Api.Connection.Model;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using PrideZa.Api.Connection.Model;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
 

@@ -1,5 +1,5 @@
 using Grasshopper.Kernel;
-using IdeaStatiCa.Api.Connection.Model.Material;
+using PrideZa.Api.Connection.Model.Material;
 using PrideZa.ConnectionApi;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
 
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.Libraries;

@@ -6,15 +6,15 @@
  */
 using Grasshopper.Kernel;
 using PrideZa.IOM2Rhino;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.CrossSection;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using VeltaLio.GHGoo;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.Plugin;
 
 namespace VeltaLio.Components.OpenModel

@@ -1,7 +1,7 @@
 using PrideZa.Grasshopper;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Result;
+using SyneLin.OpenModel.Result;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.IOM2Rhino.RhinoObjects.Enums;

@@ -7,14 +7,14 @@
  */
 using Grasshopper.Kernel;
 using PrideZa.IOM2Rhino;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Result;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Result;
 using PrideZa.IOM2Rhino.IomTools;
 using System;
 
 using VeltaLio.GHGoo;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino.OpenModelRS;
 
 namespace VeltaLio.Components.OpenModel
@@ -60,7 +60,7 @@ namespace VeltaLio.Components.OpenModel
             // imported and both outputs stay empty.
             if (DA.GetData(0, ref filepath))
             {
-                (string Type, IdeaRS.OpenModel.OpenModel? Model, OpenModelResult? Result) = IomXmlImportFactory.Import(filepath);
+                (string Type, SyneLin.OpenModel.OpenModel? Model, OpenModelResult? Result) = IomXmlImportFactory.Import(filepath);
 
                 // The two outputs are filled independently, so a file that yields only results
                 // leaves the model output empty, and the reverse.

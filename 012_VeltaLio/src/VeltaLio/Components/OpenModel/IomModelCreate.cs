@@ -5,7 +5,7 @@
  * on, and then wraps the new RhinoModel for output.
  */
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino;
 using System;

@@ -6,11 +6,11 @@
  */
 using Grasshopper.Kernel;
 using PrideZa.IOM2Rhino;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.CrossSection;
 using System;
 using System.Collections.Generic;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using static Grasshopper.Kernel.GH_ParamData;
 using Grasshopper.Kernel.Types;

@@ -10,11 +10,11 @@ using Grasshopper.Kernel;
 using PrideZa.IOM2Rhino;
 using System;
 using System.Collections.Generic;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using VeltaLio.GHGoo;
 using static Grasshopper.Kernel.GH_ParamData;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino.OpenModelRS;
 
 namespace VeltaLio.Components.OpenModel

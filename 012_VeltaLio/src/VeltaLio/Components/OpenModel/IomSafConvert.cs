@@ -14,7 +14,7 @@ using System.IO;
 using PrideZa.SAF2IOM;
 using PrideZa.IOM2Rhino.Libraries;
 using Newtonsoft.Json;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.SAF2IOM.ContentConverter.Inputs;
 
 namespace VeltaLio.Components.OpenModel

@@ -77,7 +77,7 @@ namespace VeltaLio.Components.OpenModel
                             {
 
                                 SAF2IOMConverter converter = new SAF2IOMConverter();
-                                var modelBim = converter.Convert(new SafConvertInput(IdeaRS.OpenModel.CountryCode.CountryCode_CZ, bookFileStream, bookmemoryStream));
+                                var modelBim = converter.Convert(new SafConvertInput(SyneLin.OpenModel.CountryCode.CountryCode_CZ, bookFileStream, bookmemoryStream));
 
                                 RhinoModel omImport2 = new RhinoModel(modelBim.Model);
                                 DA.SetData(0, new GHGoo.GH_IdeaModel(omImport2));

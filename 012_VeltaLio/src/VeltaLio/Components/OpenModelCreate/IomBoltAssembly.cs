@@ -2,7 +2,7 @@ using Grasshopper.Kernel;
 
 using PrideZa.Grasshopper;
 
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using PrideZa.IOM2Rhino.Libraries;
 using VeltaLio.Properties;
 using PrideZa.IOM2Rhino;

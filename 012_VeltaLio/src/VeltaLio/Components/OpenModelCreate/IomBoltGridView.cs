@@ -1,12 +1,12 @@
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.Plugin;
 using VeltaLio.GHGoo;
 using System;
 using System.Linq;
 using Grasshopper.Kernel.Parameters;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Model;
 using Rhino.Geometry;
 
 namespace VeltaLio.Components.OpenModelCreate;

@@ -1,5 +1,5 @@
 using Grasshopper.Kernel;
-using IdeaStatiCa.BimApi;
+using PrideZa.BimApi;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using VeltaLio.GHGoo;

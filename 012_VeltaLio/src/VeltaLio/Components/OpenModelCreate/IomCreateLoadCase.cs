@@ -2,7 +2,7 @@ using Grasshopper.Kernel;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using VeltaLio.GHGoo;
-using IdeaRS.OpenModel.Loading;
+using SyneLin.OpenModel.Loading;
 using System;
 
 using System.Linq.Expressions;

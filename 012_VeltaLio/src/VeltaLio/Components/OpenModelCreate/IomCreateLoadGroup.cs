@@ -5,7 +5,7 @@ using VeltaLio.GHGoo;
 using System;
 using System.Linq;
 
-using IdeaRS.OpenModel.Loading;
+using SyneLin.OpenModel.Loading;
 
 namespace VeltaLio.Components.OpenModelCreate
 {

@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.Geometry3D;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Model;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using VeltaLio.GHGoo;
@@ -8,7 +8,7 @@ using VeltaLio.Properties;
 using Rhino.Geometry;
 using System;
 using System.Collections.Generic;
-using IdeaStatiCa.BimApi;
+using PrideZa.BimApi;
 
 namespace VeltaLio.Components.OpenModelCreate;
 public class IomCreateMember1D : GH_Component

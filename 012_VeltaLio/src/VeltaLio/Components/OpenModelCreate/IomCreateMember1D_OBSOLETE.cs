@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.Geometry3D;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Geometry3D;
+using SyneLin.OpenModel.Model;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using VeltaLio.GHGoo;

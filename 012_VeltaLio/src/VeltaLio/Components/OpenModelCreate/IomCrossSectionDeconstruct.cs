@@ -2,7 +2,7 @@ using Grasshopper;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Data;
 using Grasshopper.Kernel.Parameters;
-using IdeaStatiCa.BimApi;
+using PrideZa.BimApi;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using VeltaLio.GHGoo;
 using VeltaLio.Properties;

@@ -4,7 +4,7 @@ using Grasshopper.Kernel;
 using VeltaLio.Components.Interactive;
 using VeltaLio.GHGoo;
 using VeltaLio.Properties;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using Rhino.Geometry;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.RhinoObjects;

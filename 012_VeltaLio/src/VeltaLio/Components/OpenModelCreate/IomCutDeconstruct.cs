@@ -1,5 +1,5 @@
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using VeltaLio.GHGoo;
 using VeltaLio.GHGoo.Interfaces;
 using VeltaLio.Properties;

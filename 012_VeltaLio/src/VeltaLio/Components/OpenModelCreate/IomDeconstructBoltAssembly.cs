@@ -1,6 +1,6 @@
 using Grasshopper.Kernel;
 
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel.Material;
 
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino;

@@ -21,7 +21,7 @@ namespace VeltaLio.Components.OpenModelCreate
         protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
         {
             pManager.AddTextParameter("Name", "N", "Name of Material. Provide Name which corresponds to that in IDEA StatiCa Library", GH_ParamAccess.item);
-            var enums = Tools.ListEnums(typeof(IdeaRS.OpenModel.CountryCode), out var names, out var values);
+            var enums = Tools.ListEnums(typeof(SyneLin.OpenModel.CountryCode), out var names, out var values);
             pManager.AddIntegerParameter("Country Code", "C", enums, GH_ParamAccess.item, 1);
             pManager.GetIntParam(1).AddNamedValuesFromEnum(names, values);
             var enumsMT = Tools.ListEnums(typeof(MaterialType), out var namesMT, out var valuesMT);
@@ -47,7 +47,7 @@ namespace VeltaLio.Components.OpenModelCreate
             DA.GetData(1, ref ccInt);
             DA.GetData(2, ref matType);
 
-            rMat = new RhinoMaterialByName(name, (IdeaRS.OpenModel.CountryCode)ccInt, (MaterialType)matType);
+            rMat = new RhinoMaterialByName(name, (SyneLin.OpenModel.CountryCode)ccInt, (MaterialType)matType);
 
             DA.SetData(0, new GH_IdeaMaterial(rMat));
 

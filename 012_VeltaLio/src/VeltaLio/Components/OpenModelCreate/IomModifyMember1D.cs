@@ -4,8 +4,8 @@ using System.Windows.Forms;
 
 using Grasshopper.Kernel;
 using Grasshopper.Plugin;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Model;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;

@@ -1,5 +1,5 @@
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using VeltaLio.GHGoo;
 using VeltaLio.Properties;
 using System;

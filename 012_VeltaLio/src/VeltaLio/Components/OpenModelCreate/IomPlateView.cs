@@ -3,7 +3,7 @@ using PrideZa.Plugin;
 using VeltaLio.GHGoo;
 using System;
 using Grasshopper.Kernel.Parameters;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Model;
 using Rhino.Geometry;
 
 namespace VeltaLio.Components.OpenModelCreate;

@@ -1,7 +1,7 @@
 using Grasshopper;
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.CrossSection;
-using IdeaStatiCa.BimApi;
+using SyneLin.OpenModel.CrossSection;
+using PrideZa.BimApi;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.Factories;
 using PrideZa.IOM2Rhino.Libraries;

@@ -1,6 +1,6 @@
 using Grasshopper;
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.Factories;
 using PrideZa.IOM2Rhino.RhinoObjects;

@@ -1,7 +1,7 @@
 using Grasshopper;
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Material;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.RhinoObjects.RhinoWeld;
 using VeltaLio.GHGoo;

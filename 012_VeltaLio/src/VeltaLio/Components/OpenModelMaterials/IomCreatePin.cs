@@ -2,7 +2,7 @@ using Grasshopper.Kernel;
 
 using PrideZa.Grasshopper;
 
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 
 using VeltaLio.Properties;
 

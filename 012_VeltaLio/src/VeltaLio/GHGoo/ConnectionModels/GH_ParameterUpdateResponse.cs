@@ -1,4 +1,4 @@
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using VeltaLio.GHGoo.Tools;
 using System.Collections.Generic;
 

@@ -2,8 +2,8 @@ using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
 using System.Collections.Generic;
 using VeltaLio.GHGoo.Tools;
-using IdeaRS.OpenModel.Concrete.CheckResult;
-using IdeaRS.OpenModel.Message;
+using SyneLin.OpenModel.Concrete.CheckResult;
+using SyneLin.OpenModel.Message;
 
 namespace VeltaLio.GHGoo.RcsModels;
 /// <summary>

@@ -3,8 +3,8 @@ using GH_IO.Serialization;
 using System.Collections.Generic;
 using System.Linq;
 using VeltaLio.GHGoo.Tools;
-using IdeaRS.OpenModel.Concrete.CheckResult;
-using IdeaRS.OpenModel.Concrete.Capacity;
+using SyneLin.OpenModel.Concrete.CheckResult;
+using SyneLin.OpenModel.Concrete.Capacity;
 
 namespace VeltaLio.GHGoo.RcsModels;
 /// <summary>

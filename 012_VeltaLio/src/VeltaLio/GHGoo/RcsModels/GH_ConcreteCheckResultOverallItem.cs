@@ -1,7 +1,7 @@
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
 using VeltaLio.GHGoo.Tools;
-using IdeaRS.OpenModel.Concrete.CheckResult;
+using SyneLin.OpenModel.Concrete.CheckResult;
 
 namespace VeltaLio.GHGoo.RcsModels;
 /// <summary>

@@ -3,7 +3,7 @@ using GH_IO.Serialization;
 using System.Collections.Generic;
 using System.Linq;
 using VeltaLio.GHGoo.Tools;
-using IdeaRS.OpenModel.Concrete.CheckResult;
+using SyneLin.OpenModel.Concrete.CheckResult;
 
 namespace VeltaLio.GHGoo.RcsModels;
 /// <summary>

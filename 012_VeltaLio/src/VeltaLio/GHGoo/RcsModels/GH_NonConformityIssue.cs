@@ -2,7 +2,7 @@ using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
 using System;
 using VeltaLio.GHGoo.Tools;
-using IdeaRS.OpenModel.Message;
+using SyneLin.OpenModel.Message;
 
 namespace VeltaLio.GHGoo.RcsModels;
 /// <summary>

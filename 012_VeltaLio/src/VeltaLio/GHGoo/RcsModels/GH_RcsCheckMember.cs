@@ -1,6 +1,6 @@
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
-using IdeaStatiCa.Api.RCS.Model;
+using PrideZa.Api.RCS.Model;
 using VeltaLio.GHGoo.Tools;
 
 namespace VeltaLio.GHGoo.RcsModels;

@@ -1,7 +1,7 @@
 using System;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaStatiCa.Api.RCS.Model;
+using PrideZa.Api.RCS.Model;
 using VeltaLio.GHGoo.Tools;
 
 namespace VeltaLio.GHGoo.RcsModels

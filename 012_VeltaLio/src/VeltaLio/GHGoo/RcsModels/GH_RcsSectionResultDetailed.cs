@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaStatiCa.Api.RCS.Model;
+using PrideZa.Api.RCS.Model;
 using VeltaLio.GHGoo.Tools;
 
 namespace VeltaLio.GHGoo.RcsModels

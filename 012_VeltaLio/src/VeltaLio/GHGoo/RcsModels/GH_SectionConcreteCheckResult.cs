@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel.Concrete.CheckResult;
+using SyneLin.OpenModel.Concrete.CheckResult;
 using VeltaLio.GHGoo.Tools;
 
 namespace VeltaLio.GHGoo.RcsModels

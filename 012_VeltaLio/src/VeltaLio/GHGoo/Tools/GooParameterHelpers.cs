@@ -1,18 +1,18 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel;
 using VeltaLio.GHGoo.GH_RCSModel;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using System;
 using System.IO;
-using IdeaRS.OpenModel.Message;
+using SyneLin.OpenModel.Message;
 
 namespace VeltaLio.GHGoo.Tools;
 public static class GooParameterHelpers {
 
     public static string SaveContainerToDisk(IGH_Goo conGoo, IGH_Goo resultGoo, string directory, string suffixtoAdd, GH_Component refComponent) {
         OpenModel model = null!;
-        IdeaRS.OpenModel.Result.OpenModelResult? modelResult = null;
+        SyneLin.OpenModel.Result.OpenModelResult? modelResult = null;
         string cpName = "";
         string filePath = "";
 

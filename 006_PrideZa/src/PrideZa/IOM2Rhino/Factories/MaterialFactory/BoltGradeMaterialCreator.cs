@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Material;
 
 namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
 {
@@ -8,7 +8,7 @@ namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
 	/// </summary>
 	public class BoltGradeMaterialCreator : IMaterialCreator
     {
-        public IdeaRS.OpenModel.Material.Material CreateMaterial(string name, CountryCode countryCode)
+        public SyneLin.OpenModel.Material.Material CreateMaterial(string name, CountryCode countryCode)
         {
             switch (countryCode)
             {

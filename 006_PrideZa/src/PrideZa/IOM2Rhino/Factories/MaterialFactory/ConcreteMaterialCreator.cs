@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel.Material;
 
 namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
 {
@@ -7,26 +7,26 @@ namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
     /// </summary>
     public class ConcreteMaterialCreator : IMaterialCreator
     {
-        public Material CreateMaterial(string name, IdeaRS.OpenModel.CountryCode countryCode)
+        public Material CreateMaterial(string name, SyneLin.OpenModel.CountryCode countryCode)
         {
             // Any country code without its own case falls through to the Eurocode material, so a
             // caller never gets null for an unlisted country.
             switch (countryCode) {
-                case IdeaRS.OpenModel.CountryCode.Australia:
+                case SyneLin.OpenModel.CountryCode.Australia:
                     return new MatConcreteAUS() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.American:
+                case SyneLin.OpenModel.CountryCode.American:
                     return new MatConcreteACI() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.ECEN:
+                case SyneLin.OpenModel.CountryCode.ECEN:
                     return new MatConcreteEc2() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.Canada:
+                case SyneLin.OpenModel.CountryCode.Canada:
                     return new MatConcreteCAN() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.RUS:
+                case SyneLin.OpenModel.CountryCode.RUS:
                     return new MatConcreteRUS() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.CHN:
+                case SyneLin.OpenModel.CountryCode.CHN:
                     return new MatConcreteCHN() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.HKG:
+                case SyneLin.OpenModel.CountryCode.HKG:
                     return new MatConcreteHKG() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.India:
+                case SyneLin.OpenModel.CountryCode.India:
                     return new MatConcreteIND() { Name = name };
                 // Unlisted countries get the Eurocode material; add a case here to give a country
                 // its own material.

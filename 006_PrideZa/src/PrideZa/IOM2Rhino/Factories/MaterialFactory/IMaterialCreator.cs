@@ -1,5 +1,5 @@
-using IdeaRS.OpenModel.CrossSection;
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel.CrossSection;
+using SyneLin.OpenModel.Material;
 using PrideZa.IOM2Rhino.RhinoObjects;
 
 namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
@@ -13,6 +13,6 @@ namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
         /// Returns a new material carrying only the given name; all other properties keep their
         /// defaults.
         /// </summary>
-        Material CreateMaterial(string name, IdeaRS.OpenModel.CountryCode countryCode);
+        Material CreateMaterial(string name, SyneLin.OpenModel.CountryCode countryCode);
     }
 }

@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel.Material;
 using PrideZa.IOM2Rhino.RhinoObjects.Enums;
 using System;
 using System.Collections.Generic;
@@ -28,7 +28,7 @@ namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
         };
         }
 
-        public static Material CreateMaterial(string name, IdeaRS.OpenModel.CountryCode countryCode, MaterialType materialType)
+        public static Material CreateMaterial(string name, SyneLin.OpenModel.CountryCode countryCode, MaterialType materialType)
         {
             // Prestress and None have no creator and reach the exception below.
             if (_creators.TryGetValue(materialType, out var creator))

@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel.Material;
 
 namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
 {
@@ -7,26 +7,26 @@ namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
     /// </summary>
     public class ReinforcementMaterialCreator : IMaterialCreator
     {
-        public Material CreateMaterial(string name, IdeaRS.OpenModel.CountryCode countryCode)
+        public Material CreateMaterial(string name, SyneLin.OpenModel.CountryCode countryCode)
         {
             // Country codes without a case fall back to the Eurocode reinforcement material, so
             // null is never returned.
             switch (countryCode) {
-                case IdeaRS.OpenModel.CountryCode.Australia:
+                case SyneLin.OpenModel.CountryCode.Australia:
                     return new MatReinforcementAUS() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.American:
+                case SyneLin.OpenModel.CountryCode.American:
                     return new MatReinforcementACI() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.ECEN:
+                case SyneLin.OpenModel.CountryCode.ECEN:
                     return new MatReinforcementEc2() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.Canada:
+                case SyneLin.OpenModel.CountryCode.Canada:
                     return new MatReinforcementCAN() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.RUS:
+                case SyneLin.OpenModel.CountryCode.RUS:
                     return new MatReinforcementRUS() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.CHN:
+                case SyneLin.OpenModel.CountryCode.CHN:
                     return new MatReinforcementCHN() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.HKG:
+                case SyneLin.OpenModel.CountryCode.HKG:
                     return new MatReinforcementHKG() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.India:
+                case SyneLin.OpenModel.CountryCode.India:
                     return new MatReinforcementIND() { Name = name };
                 // Unlisted countries get the Eurocode material; keep this in step with the other
                 // creators when adding countries.

@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel.Material;
 
 namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
 {
@@ -7,26 +7,26 @@ namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
     /// </summary>
     public class SteelMaterialCreator : IMaterialCreator
     {
-        public Material CreateMaterial(string name, IdeaRS.OpenModel.CountryCode countryCode)
+        public Material CreateMaterial(string name, SyneLin.OpenModel.CountryCode countryCode)
         {
             // American and Canadian codes map to the AISC and CISC classes; every other unlisted
             // code gets the Eurocode steel.
             switch (countryCode) {
-                case IdeaRS.OpenModel.CountryCode.Australia:
+                case SyneLin.OpenModel.CountryCode.Australia:
                     return new MatSteelAUS() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.American:
+                case SyneLin.OpenModel.CountryCode.American:
                     return new MatSteelAISC() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.ECEN:
+                case SyneLin.OpenModel.CountryCode.ECEN:
                     return new MatSteelEc2() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.Canada:
+                case SyneLin.OpenModel.CountryCode.Canada:
                     return new MatSteelCISC() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.RUS:
+                case SyneLin.OpenModel.CountryCode.RUS:
                     return new MatSteelRUS() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.CHN:
+                case SyneLin.OpenModel.CountryCode.CHN:
                     return new MatSteelCHN() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.HKG:
+                case SyneLin.OpenModel.CountryCode.HKG:
                     return new MatSteelHKG() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.India:
+                case SyneLin.OpenModel.CountryCode.India:
                     return new MatSteelIND() { Name = name };
                 // Default keeps the result non-null for any country code not matched above.
                 default:

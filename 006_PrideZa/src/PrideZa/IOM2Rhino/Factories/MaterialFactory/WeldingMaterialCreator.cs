@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.Material;
+using SyneLin.OpenModel.Material;
 
 namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
 {
@@ -7,26 +7,26 @@ namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
     /// </summary>
     public class WeldingMaterialCreator : IMaterialCreator
     {
-        public Material CreateMaterial(string name, IdeaRS.OpenModel.CountryCode countryCode)
+        public Material CreateMaterial(string name, SyneLin.OpenModel.CountryCode countryCode)
         {
             // India maps to the IS class here, unlike the IND classes used for steel, concrete and
             // reinforcement.
             switch (countryCode) {
-                case IdeaRS.OpenModel.CountryCode.Australia:
+                case SyneLin.OpenModel.CountryCode.Australia:
                     return new MatWeldingAUS() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.American:
+                case SyneLin.OpenModel.CountryCode.American:
                     return new MatWeldingAISC() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.ECEN:
+                case SyneLin.OpenModel.CountryCode.ECEN:
                     return new MatWeldingEc2() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.Canada:
+                case SyneLin.OpenModel.CountryCode.Canada:
                     return new MatWeldingCISC() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.RUS:
+                case SyneLin.OpenModel.CountryCode.RUS:
                     return new MatWeldingRUS() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.CHN:
+                case SyneLin.OpenModel.CountryCode.CHN:
                     return new MatWeldingCHN() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.HKG:
+                case SyneLin.OpenModel.CountryCode.HKG:
                     return new MatWeldingHKG() { Name = name };
-                case IdeaRS.OpenModel.CountryCode.India:
+                case SyneLin.OpenModel.CountryCode.India:
                     return new MatWeldingIS() { Name = name };
                 // Unlisted countries get the Eurocode weld material, so null is never returned.
                 default:

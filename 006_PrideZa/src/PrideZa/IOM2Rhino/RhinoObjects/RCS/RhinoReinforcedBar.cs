@@ -11,7 +11,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
     /// <summary>
     /// Rhino representation of a reinforcement bar (IOM: ReinforcedBar).
     /// </summary>
-    public class RhinoReinforcedBar : OpenObject<IdeaRS.OpenModel.CrossSection.ReinforcedBar>, IGH_Goo, GH_ISerializable
+    public class RhinoReinforcedBar : OpenObject<SyneLin.OpenModel.CrossSection.ReinforcedBar>, IGH_Goo, GH_ISerializable
     {
         /// <summary>
         /// Held in SI units. The Location property converts to and from the current Rhino units.
@@ -36,7 +36,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
             set
             {
                 if (_iomObject == null)
-                    _iomObject = new IdeaRS.OpenModel.CrossSection.ReinforcedBar();
+                    _iomObject = new SyneLin.OpenModel.CrossSection.ReinforcedBar();
                 _iomObject.Diameter = value;
             }
         }
@@ -71,7 +71,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
 
         public RhinoReinforcedBar()
         {
-            _iomObject = new IdeaRS.OpenModel.CrossSection.ReinforcedBar();
+            _iomObject = new SyneLin.OpenModel.CrossSection.ReinforcedBar();
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
         /// </summary>
         public RhinoReinforcedBar(Point3d location, double diameter, RhinoMaterial material)
         {
-            _iomObject = new IdeaRS.OpenModel.CrossSection.ReinforcedBar();
+            _iomObject = new SyneLin.OpenModel.CrossSection.ReinforcedBar();
             Location = location;
             Material = material;
             Diameter = diameter;
@@ -90,13 +90,13 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
         {
             if (other == null)
             {
-                _iomObject = new IdeaRS.OpenModel.CrossSection.ReinforcedBar();
+                _iomObject = new SyneLin.OpenModel.CrossSection.ReinforcedBar();
                 return;
             }
 
             // The IOM bar is copied field by field, so the copy does not share the other bar's IOM
             // object. Material is still shared by reference.
-            _iomObject = new IdeaRS.OpenModel.CrossSection.ReinforcedBar
+            _iomObject = new SyneLin.OpenModel.CrossSection.ReinforcedBar
             {
                 Diameter = other._iomObject?.Diameter ?? 0.0,
                 Material = other._iomObject?.Material
@@ -156,7 +156,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
             // the wrapper itself, not the IOM bar.
             if (typeof(Q).IsAssignableFrom(typeof(RhinoReinforcedBar)))
                 result = this;
-            else if (typeof(Q).IsAssignableFrom(typeof(IdeaRS.OpenModel.CrossSection.ReinforcedBar)))
+            else if (typeof(Q).IsAssignableFrom(typeof(SyneLin.OpenModel.CrossSection.ReinforcedBar)))
                 result = _iomObject;
             else if (typeof(Q).IsAssignableFrom(typeof(object)))
                 result = this;

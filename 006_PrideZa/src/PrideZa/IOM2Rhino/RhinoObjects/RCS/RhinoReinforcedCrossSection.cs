@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.CrossSection;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using VeltaLio.GHGoo.Interfaces;
 using VeltaLio.GHGoo;
@@ -132,9 +132,9 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
                 Name = other._iomObject?.Name,
                 CrossSection = other._iomObject?.CrossSection,
                 Bars = other._iomObject?.Bars ?? new List<ReinforcedBar>(),
-                Stirrups = other._iomObject?.Stirrups ?? new List<IdeaRS.OpenModel.CrossSection.Stirrup>(),
-                TendonBars = other._iomObject?.TendonBars ?? new List<IdeaRS.OpenModel.CrossSection.TendonBar>(),
-                TendonDucts = other._iomObject?.TendonDucts ?? new List<IdeaRS.OpenModel.CrossSection.TendonDuct>()
+                Stirrups = other._iomObject?.Stirrups ?? new List<SyneLin.OpenModel.CrossSection.Stirrup>(),
+                TendonBars = other._iomObject?.TendonBars ?? new List<SyneLin.OpenModel.CrossSection.TendonBar>(),
+                TendonDucts = other._iomObject?.TendonDucts ?? new List<SyneLin.OpenModel.CrossSection.TendonDuct>()
             };
 
             // Geometry, layout and plane are shared references, so the copy and the source point

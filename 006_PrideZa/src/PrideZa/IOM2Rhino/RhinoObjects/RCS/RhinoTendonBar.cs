@@ -1,4 +1,4 @@
-using IdeaRS.OpenModel.CrossSection;
+using SyneLin.OpenModel.CrossSection;
 using System;
 using VeltaLio.GHGoo;
 using PrideZa.IOM2Rhino.OpenModelRS;

@@ -1,5 +1,5 @@
 using Grasshopper.Kernel;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using PrideZa.Grasshopper;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.Properties;

@@ -1,7 +1,7 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Data;
 using Grasshopper.Kernel.Types;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
 using System;

@@ -1,7 +1,7 @@
 using Grasshopper.Kernel;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using Rhino;
 using Rhino.Geometry;
 using System;

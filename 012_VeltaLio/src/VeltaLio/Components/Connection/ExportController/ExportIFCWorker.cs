@@ -2,7 +2,7 @@ using Grasshopper.Kernel;
 using PrideZa.ConnectionApi;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using System.Threading.Tasks;
 using VeltaLio.GHGoo.Tools;
 

@@ -1,7 +1,7 @@
 using Grasshopper.Kernel;
-using IdeaRS.OpenModel;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Model;
 using PrideZa.ConnectionApi;
 using PrideZa.IOM2Rhino;
 using VeltaLio.Components.ApiCommon;
@@ -39,7 +39,7 @@ namespace VeltaLio.Components.Connection.ExportController
         public override async Task ExecuteApiCall(IConnectionApiClient client)
         {
             string xmlContent = await client.Export.ExportIomAsync(connection.ConProjectId, connection.Value.Id);
-            OpenModelContainer OpenModelContainer = IdeaRS.OpenModel.Tools.OpenModelContainerFromXml(xmlContent);
+            OpenModelContainer OpenModelContainer = SyneLin.OpenModel.Tools.OpenModelContainerFromXml(xmlContent);
             ideaModel = new GH_IdeaModel(new RhinoModel(OpenModelContainer.OpenModel));
             ideaResult = new GH_IdeaModelResult(new RhinoModelResult(OpenModelContainer.OpenModelResult));
         }

@@ -3,14 +3,14 @@ using PrideZa.ConnectionApi;
 using PrideZa.ConnectionApi.Api;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
-using IdeaRS.OpenModel.Connection;
-using IdeaRS.OpenModel.Material;
-using IdeaRS.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Material;
+using SyneLin.OpenModel;
 using PrideZa.IOM2Rhino;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using IdeaRS.OpenModel.Model;
+using SyneLin.OpenModel.Model;
 
 namespace VeltaLio.Components.Connection.MaterialController
 {
@@ -44,7 +44,7 @@ namespace VeltaLio.Components.Connection.MaterialController
         {
             //Request
             var boltAssemblyObjects = await client.Material.GetBoltAssembliesAsync(project.ProjectId);
-            var boltAssemblies = boltAssemblyObjects.ConvertAll(boltAssembly => (IdeaRS.OpenModel.Material.BoltAssembly)boltAssembly);
+            var boltAssemblies = boltAssemblyObjects.ConvertAll(boltAssembly => (SyneLin.OpenModel.Material.BoltAssembly)boltAssembly);
 
             var boltGradesObjects = await client.Material.GetBoltGradeMaterialsAsync(project.ProjectId);
             var boltGrades = boltGradesObjects.ConvertAll(bgo => (MaterialBoltGrade)bgo);
@@ -54,7 +54,7 @@ namespace VeltaLio.Components.Connection.MaterialController
             this.boltAssemblies = rhinoBoltAssemblies.Select(ba => new GH_IdeaBoltAssembly(ba)).ToList();
         }
 
-        private RhinoMaterial GetBoltGradeForAssembly(IdeaRS.OpenModel.Material.BoltAssembly boltAssembly, List<MaterialBoltGrade> boltGrades)
+        private RhinoMaterial GetBoltGradeForAssembly(SyneLin.OpenModel.Material.BoltAssembly boltAssembly, List<MaterialBoltGrade> boltGrades)
         {
             MaterialBoltGrade boltGrade = boltGrades.FirstOrDefault(bg => bg.Id == boltAssembly.BoltGrade.Id);
             return boltGrade == null ? null : new RhinoMaterial(boltGrade, PrideZa.IOM2Rhino.RhinoObjects.Enums.MaterialType.BoltGradeEN1993);

@@ -1,6 +1,6 @@
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using Grasshopper.Kernel;
 using System;
 using VeltaLio.Properties;

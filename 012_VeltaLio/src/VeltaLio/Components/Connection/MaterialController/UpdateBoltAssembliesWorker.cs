@@ -2,11 +2,11 @@ using Grasshopper.Kernel;
 using PrideZa.ConnectionApi;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
-using IdeaRS.OpenModel.Connection;
+using SyneLin.OpenModel.Connection;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using PrideZa.IOM2Rhino;
-using IdeaStatiCa.Api.Connection.Model.Material;
+using PrideZa.Api.Connection.Model.Material;
 
 namespace VeltaLio.Components.Connection.MaterialController
 {

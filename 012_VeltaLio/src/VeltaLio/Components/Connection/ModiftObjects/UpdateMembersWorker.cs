@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using VeltaLio.GHGoo;
 using Grasshopper.Kernel;
 using VeltaLio.GHGoo.ConnectionModels;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 
 namespace VeltaLio.Components.Connection.ModiftObjects
 {

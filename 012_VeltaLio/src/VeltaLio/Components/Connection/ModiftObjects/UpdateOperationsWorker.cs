@@ -5,7 +5,7 @@ using VeltaLio.GHGoo;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using IdeaStatiCa.Api.Connection.Model;
+using PrideZa.Api.Connection.Model;
 using PrideZa.ConnectionApi.Model;
 
 namespace VeltaLio.Components.Connection.ModiftObjects
