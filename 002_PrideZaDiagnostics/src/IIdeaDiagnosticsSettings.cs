@@ -21,5 +21,11 @@ namespace PrideZa.Diagnostics
 		string TestingGAEndPointUri { get; }
 		string ProductionGAEndPointUri { get; }
 		string TestingGAMeasurementId { get; }
+
+		/// <summary>
+		/// The Seq server logs also go to; none when null or empty.
+		/// </summary>
+		string SeqServerUrl { get; }
+		string SeqApiKey { get; }
 	}
 }

@@ -159,9 +159,9 @@ namespace PrideZa.Diagnostics
                 return;
             }
 
-            // Writes from the start but never truncates, so a shorter JSON than before leaves
-            // trailing old bytes after it.
+            // Writes from the start over an emptied stream, so a shorter JSON leaves no old bytes.
             stream.Seek(0, SeekOrigin.Begin);
+            stream.SetLength(0);
 
             JsonTextWriter writer = new JsonTextWriter(new StreamWriter(stream, Encoding.UTF8));
           

@@ -1,11 +1,10 @@
 using PrideZa.Diagnostics.Internal;
 using PrideZa.Diagnostics;
-using PrideZa.FileLock;
+using PrideZa.FileLocking;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using Serilog;
 using Serilog.Core;
-using Serilog.Enrichers.Span;
 using Serilog.Events;
 using Unity;
 

@@ -71,7 +71,7 @@ namespace PrideZa.Diagnostics.Extensions
 			// It's recommended in remote sinks having a Timeout in HttpClient https://learn.microsoft.com/en-us/dotnet/api/system.net.http.httpclient.timeout?view=net-8.0
 
 			return loggerSinkConfiguration.Seq(serverUrl, restrictedToMinimumLevel, batchPostingLimit,
-					period ?? DefaultPeriod, apiKey, bufferBaseFileName: null, bufferSizeLimitBytes: null,
+					period ?? DefaultPeriod, apiKey, bufferBaseFilename: null, bufferSizeLimitBytes: null,
 					eventBodyLimitBytes: eventBodyLimitBytes, messageHandler: messageHandler,
 					queueSizeLimit: queueSizeLimit);
 		}

@@ -48,6 +48,14 @@ namespace PrideZa.Diagnostics.Internal
 		}
 	}
 
+	/// <summary>
+	/// Starts the out-of-process reporter and hands it the report on its standard input.
+	/// </summary>
+	public interface IOutOfProcessSentryProcessRunner
+	{
+		void RunOutOfProcessSentry(string fileName, string arguments, string stdinContent);
+	}
+
 	internal class OutOfProcessSentryProcessRunner : IOutOfProcessSentryProcessRunner
 	{
 		public void RunOutOfProcessSentry(string fileName, string arguments, string stdinContent)

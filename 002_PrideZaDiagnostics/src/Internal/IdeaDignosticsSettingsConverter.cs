@@ -42,18 +42,18 @@ namespace PrideZa.Diagnostics.Internal
 			{
 				case "verbose":
 				case "trace":
-					return LogLevel.VERBOSE;
+					return LogLevel.Trace;
 				case "debug":
-					return LogLevel.DEBUG;
+					return LogLevel.Debug;
 				case "information":
-					return LogLevel.INFORMATION;
+					return LogLevel.Information;
 				case "warning":
-					return LogLevel.WARNING;
+					return LogLevel.Warning;
 				case "error":
-					return LogLevel.ERROR;
+					return LogLevel.Error;
 				case "fatal":
 				case "critical":
-					return LogLevel.FATAL;
+					return LogLevel.Critical;
 				default:
 					throw new ArgumentException("Unsupported logging severity value \"" + level + "\".");
 			}

@@ -32,9 +32,9 @@ public class OutofProcessSentryCollector : IIdeaSentryCollector, IDisposable
 
     public SentryId CaptureException(Exception exception, LogLevel level, Action<IIdeaAttachmentAppender> appendAttachments)
     {
-        // Each capture overwrites the previous exception; earlier message data stays in the
-        // payload and is sent again.
+        // Each capture sends only its own exception or message.
         sentryData.Exception = new ExceptionData(exception, level);
+        sentryData.Message = null;
         // Tags are read at capture time, so they reflect state when the event happens; before Init
         // they are left unset.
         if (getTagsBeforeSend != null)
@@ -52,6 +52,7 @@ public class OutofProcessSentryCollector : IIdeaSentryCollector, IDisposable
     public SentryId CaptureMessage(string message, LogLevel level, Action<IIdeaAttachmentAppender> appendAttachments)
     {
         sentryData.Message = new MessageData(message, level);
+        sentryData.Exception = null;
         if (getTagsBeforeSend != null)
         {
             sentryData.EventTags = getTagsBeforeSend();
