@@ -87,6 +87,54 @@ namespace VeltaLio.Tests
 			return path;
 		}
 
+		/// <summary>Starts 009 from beside PrideZa.Diagnostics.dll, as the out-of-process collector does.</summary>
+		private static (string Output, int ExitCode) RunOoPSentry(string stdin, params string[] args)
+		{
+			string exe = Path.Combine(Path.GetDirectoryName(typeof(IdeaDiagnostics).Assembly.Location), "PrideZa.Diagnostics.OoPSentry.exe");
+			var info = new ProcessStartInfo(exe, string.Join(" ", args)) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+			using (var process = Process.Start(info))
+			{
+				process.StandardInput.Write(stdin);
+				process.StandardInput.Close();
+				string output = process.StandardOutput.ReadToEnd();
+				Assert.True(process.WaitForExit(60000));
+				return (output.Replace("\r\n", "\n"), process.ExitCode);
+			}
+		}
+
+		[Fact]
+		public void OoPSentryMockPrintsWhatItWouldSend()
+		{
+			string report = "{\"SentryDsn\":\"http://key@127.0.0.1:9/1\",\"Environment\":\"beta\",\"UserId\":\"u1\",\"ScopeTags\":{\"s\":\"x\"},\"EventTags\":{\"t\":\"v\"},"
+				+ "\"Breadcrumbs\":[{\"Message\":\"first\",\"Category\":\"c\",\"Level\":1},{\"Message\":\"second\",\"Category\":\"c\",\"Level\":\"Warning\"}],"
+				+ "\"Exception\":{\"Message\":\"boom\",\"StackTrace\":\"at X\",\"Source\":\"s\",\"HResult\":5,\"Level\":4},\"Message\":null}";
+
+			var (output, exitCode) = RunOoPSentry(report, "--mock-sentry-to-console");
+
+			Assert.Equal(0, exitCode);
+			Assert.EndsWith("Configuring mocked Sentry collector...\n"
+				+ "Init: DSN = \"http://key@127.0.0.1:9/1\".\n"
+				+ "Init: Environment = \"beta\".\n"
+				+ "User id = \"u1\".\n"
+				+ "Scope tags = [\"s\" = \"x\"].\n"
+				+ "AddBreadCrumb: message = \"first\", category = \"c\", level = Debug.\n"
+				+ "AddBreadCrumb: message = \"second\", category = \"c\", level = Warning.\n"
+				+ "CaptureException: message = \"boom\", type = \"PrideZa.Diagnostics.Internal.ReconstructedException\", level = Error.\n"
+				+ "Event tags: [\"t\" = \"v\"].\n", output);
+		}
+
+		[Theory]
+		[InlineData("", "{\"SentryDsn\":\"d\"}", "Error Expecting 1 command line argument.")]
+		[InlineData("--send", "{\"SentryDsn\":\"d\"}", "Error Unsupported command line argument \"--send\".")]
+		[InlineData("--mock-sentry-to-console", "{\"Environment\":\"beta\"}", "Error Received data don't contain Sentry DSN.")]
+		public void OoPSentryRefusesWrongArgumentsAndReportsWithoutDsn(string argument, string report, string error)
+		{
+			var (output, exitCode) = RunOoPSentry(report, argument);
+
+			Assert.Equal(1, exitCode);
+			Assert.Contains(error + "\nError diagnostics:", output);
+		}
+
 		[Fact]
 		public void NamedLoggerWritesToFileConsoleAndSeqWithContextProperties()
 		{
@@ -153,6 +201,26 @@ namespace VeltaLio.Tests
 
 				Assert.NotEqual(SentryId.Empty, id);
 				Assert.Contains(sentry.Bodies("/api/1/envelope/"), body => body.Contains(id.ToString()) && body.Contains("disk full"));
+			}
+		}
+
+		[Fact]
+		public void MessageAndLaterExceptionAreReportedOutOfProcess()
+		{
+			using (var sentry = new LoopbackServer())
+			{
+				using (IdeaDiagnostics.Init(sentryDsn: sentry.SentryDsn, outOfProccess: true))
+				{
+					IIdeaLogger logger = IdeaDiagnostics.GetLogger("tests.oop");
+					logger.LogInformation("Opening project");
+					logger.LogWarning("Slow save");
+					logger.LogError("Saving failed", new InvalidOperationException("disk full"));
+				}
+
+				string[] events = sentry.Bodies("/api/1/envelope/").Where(body => body.Contains("\"type\":\"event\"")).ToArray();
+				Assert.Equal(2, events.Length);
+				Assert.Contains(events, body => body.Contains("Slow save") && body.Contains("\"level\":\"warning\""));
+				Assert.Contains(events, body => body.Contains("disk full") && body.Contains("Opening project") && !body.Contains("Slow save\""));
 			}
 		}
 

@@ -1,12 +1,14 @@
 /*
  * Picks a real or console-dumping collector from the single command-line argument, then reads all
  * of standard input as one JSON report and requires a DSN in it. It then initializes the
- * collector, replays the breadcrumbs in order and captures either the message or the exception.
+ * collector with the report's tags and user, replays the breadcrumbs in order and captures either
+ * the message or the exception.
  * Any exception thrown along the way is caught in Main, printed with its type and stack trace, and
  * turns into exit code 1.
  */
 using PrideZa.Diagnostics.Internal;
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 
 namespace PrideZa.Diagnostics.OoPSentry;
@@ -52,9 +54,13 @@ internal class Program
                 throw new Exception("Received data don't contain Sentry DSN.");
             }
 
-            // Init must run before any breadcrumb or capture call; the tags callback is passed as
-            // null here.
-            sentryCollector.Init(outOfProcessSentryData.SentryDsn, null, outOfProcessSentryData.Environment, new IdeaDiagnosticsSettings());
+            // Init must run before any breadcrumb or capture call; the event tags and the user
+            // with the scope tags of the reporting process go with the event.
+            sentryCollector.Init(outOfProcessSentryData.SentryDsn, () => outOfProcessSentryData.EventTags ?? new Dictionary<string, string>(), outOfProcessSentryData.Environment, new IdeaDiagnosticsSettings());
+            if (outOfProcessSentryData.ScopeTags != null)
+            {
+                sentryCollector.SetScopeTags(outOfProcessSentryData.UserId, outOfProcessSentryData.ScopeTags);
+            }
 
             foreach (BreadcrumbsData breadCrumb in outOfProcessSentryData.Breadcrumbs)
             {
