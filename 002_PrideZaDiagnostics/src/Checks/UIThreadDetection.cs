@@ -11,11 +11,25 @@ namespace PrideZa.Diagnostics.Checks
 	{
 		private static readonly IIdeaLogger ideaLogger = IdeaDiagnostics.GetLogger("diagnostics.uithread");
 
+		/// <summary>
+		/// Set while the warning is written, as reporting it may block on this thread again.
+		/// </summary>
+		[ThreadStatic]
+		private static bool warning;
+
 		public static void AssertNotRunningOnTheUIThread(string blockedCallLabel, Action action, bool suppressWarning)
 		{
-			if (!suppressWarning && IsRunningOnTheUIThread())
+			if (!suppressWarning && !warning && IsRunningOnTheUIThread())
 			{
-				ideaLogger.LogWarning("Blocking call {BlockedCall} runs on the UI thread", blockedCallLabel);
+				warning = true;
+				try
+				{
+					ideaLogger.LogWarning("Blocking call {BlockedCall} runs on the UI thread", blockedCallLabel);
+				}
+				finally
+				{
+					warning = false;
+				}
 			}
 
 			action();

@@ -9,7 +9,6 @@ namespace PrideZa.Diagnostics.Internal
 	{
 		string EndPointUri { get; set; }
 		string MeasurementId { get; set; }
-		string UserAgent { get; set; }
 		string ClientId { get; set; }
 		string UserLanguage { get; set; }
 		string ApplicationName { get; set; }

@@ -125,7 +125,6 @@ namespace PrideZa.Diagnostics.Internal
 					ideaGoogleAnalyticsReporter.ApplicationName = applicationName;
 					ideaGoogleAnalyticsReporter.ApplicationId = applicationId;
 					ideaGoogleAnalyticsReporter.ApplicationVersion = TextTools.FormatData(IdeaDiagnostics.GetAppVersion());
-					ideaGoogleAnalyticsReporter.UserAgent = applicationName + "/" + ideaGoogleAnalyticsReporter.ApplicationVersion;
 					ideaGoogleAnalyticsReporter.CustomDimensions = new Dictionary<int, string>
 					{
 						[Constants.IdeaGoogleAnalyticsCustomDimensionEnvironmentType] = environment,
