@@ -14,6 +14,7 @@ using System.Xml;
 using MessagePack;
 using SyneLin.OpenModel;
 using SyneLin.OpenModel.Result;
+using Tools = PrideZa.Plugin.Xml.Tools;
 
 namespace PrideZa.Plugin
 {

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Text;
+using CompressionLevel = System.IO.Compression.CompressionLevel;
 
 namespace PrideZa.Plugin.Grpc
 {
