@@ -1,6 +1,7 @@
 // Stand-in for the Open Model library: the analysis results of a model, saved and loaded as XML.
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -12,10 +13,10 @@ namespace SyneLin.OpenModel.Result
 
 		public static OpenModelResult LoadFromXmlFile(string path) => Tools.DeserializeModelFromFile<OpenModelResult>(path);
 
-		/// <summary>The stream's encoding is taken from its byte order mark or XML declaration.</summary>
+		/// <summary>The stream holds UTF-16 text, unless its byte order mark names another encoding.</summary>
 		public static OpenModelResult LoadFromStream(Stream stream)
 		{
-			using (XmlReader reader = XmlReader.Create(stream))
+			using (XmlReader reader = XmlReader.Create(new StreamReader(stream, Encoding.Unicode)))
 			{
 				return (OpenModelResult)new XmlSerializer(typeof(OpenModelResult)).Deserialize(reader);
 			}
