@@ -19,6 +19,15 @@ namespace SyneLin.OpenModel.Result
 
 		public ResultType ResultType { get; set; }
 
+		public ResultLocalSystemType LocalSystemType { get; set; }
+
 		public List<ResultBase> Results { get; set; } = new List<ResultBase>();
+	}
+
+	/// <summary>Whether the forces are in the member's local axes or its principal axes.</summary>
+	public enum ResultLocalSystemType
+	{
+		Local,
+		Principle,
 	}
 }

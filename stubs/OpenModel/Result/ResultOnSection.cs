@@ -14,6 +14,7 @@ namespace SyneLin.OpenModel.Result
 
 	public enum AbsoluteRelative
 	{
+		Absolute,
 		Relative,
 	}
 }

@@ -1,0 +1,35 @@
+// Stand-in for the Open Model library: a load case in a load group.
+namespace SyneLin.OpenModel.Loading
+{
+	public class LoadCase : OpenElementId
+	{
+		public string Name { get; set; }
+
+		public string Description { get; set; }
+
+		public ReferenceElement LoadGroup { get; set; }
+
+		public LoadCaseType LoadType { get; set; }
+
+		public LoadCaseSubType Type { get; set; }
+
+		public VariableType Variable { get; set; }
+	}
+
+	public enum LoadCaseType
+	{
+		Basic,
+	}
+
+	public enum LoadCaseSubType
+	{
+		Dead,
+		PermanentPrestress,
+	}
+
+	public enum VariableType
+	{
+		Fixed,
+		Other,
+	}
+}
