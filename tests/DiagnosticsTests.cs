@@ -254,6 +254,46 @@ namespace VeltaLio.Tests
 			}
 		}
 
+		private sealed class PublicEvent : PrideZa.Public.IIdeaUserEvent
+		{
+			public string EventCategory => "Grasshopper";
+			public string EventName => "gh_export";
+			public string EventAction => "Model exported.";
+			public string EventLabel => "xml";
+			public int EventValue => 2;
+		}
+
+		[Fact]
+		public void PluginLoggerPassesLevelsAndPublicEventsToDiagnostics()
+		{
+			string directory = NewTempDirectory();
+			using (var analytics = new LoopbackServer())
+			{
+				var settings = new IdeaDiagnosticsSettings { LogDirectoryPath = directory, DefaultLogLevel = LogLevel.Trace, ProductionGAEndPointUri = analytics.Url + "collect", TestingGAEndPointUri = analytics.Url + "collect" };
+				using (IdeaDiagnostics.Init("plugin.log", logToGoogleAnalytics: true, ideaDiagnosticsSettings: settings))
+				{
+					PrideZa.Plugin.IPluginLogger logger = PrideZa.Diagnostics.PluginAdapter.PluginLogger.GetPluginLogger("tests.plugin");
+					logger.LogTrace("t");
+					logger.LogDebug("d");
+					logger.LogInformation("i");
+					logger.LogWarning("w");
+					logger.LogError("e", new InvalidOperationException("broken"));
+					logger.LogEventInformation(new PublicEvent(), "Export");
+				}
+
+				string file = File.ReadAllText(Path.Combine(directory, "plugin.log"));
+				foreach (string line in new[] { "[VRB] tests.plugin: t", "[DBG] tests.plugin: d", "[INF] tests.plugin: i", "[WRN] tests.plugin: w", "[ERR] tests.plugin: e", "InvalidOperationException: broken" })
+				{
+					Assert.Contains(line, file);
+				}
+				string hit = Assert.Single(analytics.Bodies("/collect"));
+				Assert.Contains("ec=Grasshopper", hit);
+				Assert.Contains("el=xml", hit);
+				Assert.Contains("ev=2", hit);
+			}
+			Assert.Throws<ArgumentNullException>("ideaLogger", () => new PrideZa.Diagnostics.PluginAdapter.PluginLogger(null));
+		}
+
 		[Fact]
 		public void OperationIsTimedAsPerformanceTransaction()
 		{

@@ -18,7 +18,7 @@ namespace PrideZa.Diagnostics.PluginAdapter
         {
             if (ideaLogger is null) 
             { 
-                throw new System.ArgumentNullException("ideaLogger instance cannot be null."); 
+                throw new System.ArgumentNullException(nameof(ideaLogger), "ideaLogger instance cannot be null."); 
             }
             this.ideaLogger = ideaLogger;
         }
