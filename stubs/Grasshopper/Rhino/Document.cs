@@ -86,7 +86,7 @@ namespace Rhino.DocObjects.Tables
         private Guid Add(object geometry, ObjectAttributes attributes)
         {
             var id = Guid.NewGuid();
-            _objects.Add((id, geometry is GeometryBase g ? g.Duplicate() : geometry, attributes ?? new ObjectAttributes()));
+            _objects.Add((id, geometry, attributes ?? new ObjectAttributes()));
             return id;
         }
 

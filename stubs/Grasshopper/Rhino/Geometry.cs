@@ -154,7 +154,6 @@ namespace Rhino.Geometry
             (XAxis, YAxis) = (YAxis, XAxis);
             ZAxis = -ZAxis;
         }
-
     }
 
     public struct Line
@@ -247,7 +246,7 @@ namespace Rhino.Geometry
     {
         public BoundingBox(Point3d min, Point3d max) { Min = min; Max = max; }
 
-        /// <summary>The box around the points; Empty when there are none.</summary>
+        /// <summary>The box around the points; Unset when there are none.</summary>
         public BoundingBox(IEnumerable<Point3d> points) : this(Point3d.Unset, Point3d.Unset)
         {
             foreach (var p in points) Union(p);
