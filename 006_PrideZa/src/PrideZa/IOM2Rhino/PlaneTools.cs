@@ -4,7 +4,7 @@ namespace PrideZa.IOM2Rhino
 {
     public static class PlaneTools
     {
-        public static Plane OffsetPlaneInZ(Plane originalPlane, double offsetDistance)
+        public static Plane OffsetPlaneInZ(this Plane originalPlane, double offsetDistance)
         {
             // The origin moves along the unit normal, so offsetDistance is in model units and a
             // negative value moves it the other way.

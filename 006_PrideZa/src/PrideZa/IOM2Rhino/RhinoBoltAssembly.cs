@@ -175,10 +175,12 @@ namespace PrideZa.IOM2Rhino
 
         internal override void SetIomObject()
         {
-            // Pushes the wrapper's current Id and Name into the model object; the other values are
-            // already written through the setters.
+            // Pushes the wrapper's current Id, Name and grade into the model object; the other
+            // values are already written through the setters.
             _iomObject.Id = Id;
             _iomObject.Name = Name;
+            if (BoltGrade != null)
+                _iomObject.BoltGrade = new ReferenceElement(BoltGrade.IomObject);
         }
 
         public CountryCode GetIOMCountryCode(string dbCountryCode)
@@ -209,6 +211,21 @@ namespace PrideZa.IOM2Rhino
         public override string DefaultPrefix()
         {
             return "BoltAssembly";
+        }
+
+        public override void BakeToRhino(RhinoDoc doc, RhinoImportOptions options)
+        {
+            //do nothing
+        }
+
+        public void SerializeXML(string XMLstring)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SerializeJson(string JSONstring)
+        {
+            throw new NotImplementedException();
         }
 
         public override object Duplicate()

@@ -9,7 +9,6 @@ namespace PrideZa.IOM2Rhino
     using PrideZa.IOM2Rhino.Libraries;
     using PrideZa.IOM2Rhino.RhinoObjects;
     using PrideZa.IOM2Rhino.RhinoObjects.Enums;
-    using PrideZa.IOM2Rhino.UtilityFunctions;
     using SyneLin.OpenModel;
     using SyneLin.OpenModel.Connection;
     using SyneLin.OpenModel.CrossSection;
@@ -741,12 +740,16 @@ namespace PrideZa.IOM2Rhino
             foreach (RhinoBoltGrid boltGrid in connectionPoint._boltGridStorage.Values)
             {
                 boltGrid.BoltAssembly = _boltAssemblyStorage.GetOrAdd(boltGrid.BoltAssembly);
+                if (boltGrid.BoltAssembly.BoltGrade != null)
+                    boltGrid.BoltAssembly.BoltGrade = _materialBoltGradeStorage.GetOrAdd(boltGrid.BoltAssembly.BoltGrade);
             }
 
             // Anchor grids
             foreach (RhinoAnchorGrid boltGrid in connectionPoint._anchorGridStorage.Values)
             {
                 boltGrid.BoltAssembly = _boltAssemblyStorage.GetOrAdd(boltGrid.BoltAssembly);
+                if (boltGrid.BoltAssembly.BoltGrade != null)
+                    boltGrid.BoltAssembly.BoltGrade = _materialBoltGradeStorage.GetOrAdd(boltGrid.BoltAssembly.BoltGrade);
             }
 
             // Plates

@@ -19,13 +19,19 @@ namespace VeltaLio.GHGoo
         public string Description { get; }
 
         /// <summary>
+        /// Gets a value indicating whether the property is one of the object's key properties.
+        /// </summary>
+        public bool IsKeyProperty { get; }
+
+        /// <summary>
         /// Defaults to read-only with an empty description, so plain [GHProperty] marks a
         /// display-only property.
         /// </summary>
-        public GHPropertyAttribute(bool isEditable = false, string description = "")
+        public GHPropertyAttribute(bool isEditable = false, string description = "", bool isKeyProperty = false)
         {
             IsEditable = isEditable;
             Description = description;
+            IsKeyProperty = isKeyProperty;
         }
     }
 

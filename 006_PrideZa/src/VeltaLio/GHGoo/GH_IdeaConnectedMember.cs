@@ -7,8 +7,6 @@ using SyneLin.OpenModel;
 using SyneLin.OpenModel.Model;
 using SyneLin.OpenModel.CrossSection;
 using VeltaLio.GHGoo.Tools;
-using VeltaLio.lib;
-using IdeaStatiCaPlugin;
 using Rhino;
 using Rhino.Geometry;
 using System;

@@ -1,7 +1,6 @@
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using SyneLin.OpenModel;
-using PrideZa.IOM.Serialization;
 using PrideZa.IOM2Rhino;
 using VeltaLio.GHGoo.Interfaces;
 using Rhino.Geometry;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.IOM2Rhino.Interfaces;
-using PrideZa.IOM2Rhino.Storages;
 using SyneLin.OpenModel.CrossSection;
-using Object = SyneLin.OpenModel.Object;
 using Parameter = SyneLin.OpenModel.CrossSection.Parameter;
 using Rhino.Geometry;
 using SyneLin.OpenModel;
@@ -30,27 +28,27 @@ namespace PrideZa.IOM2Rhino.Factories
             CrossSectionType crossSectionType = ValidateTypeAgainstParameters(parameterCrossSection);
             switch (crossSectionType)
             {
-                case CrossSectionType.ShapeIProfile:
+                case CrossSectionType.RolledI:
                     return new RhinoCrossSection_I(parameterCrossSection);
-                case CrossSectionType.ShapeChannel:
+                case CrossSectionType.RolledU:
                     return new RhinoCrossSection_Channel(parameterCrossSection);
-                case CrossSectionType.ShapeRhs:
+                case CrossSectionType.RolledRHS:
                     return new RhinoCrossSection_RHS(parameterCrossSection);
-                case CrossSectionType.ShapeAngle:
+                case CrossSectionType.Angle:
                     return new RhinoCrossSection_Angle(parameterCrossSection);
-                case CrossSectionType.ShapeChs:
+                case CrossSectionType.RolledCHS:
                     return new RhinoCrossSection_CHS(parameterCrossSection);
-                case CrossSectionType.ShapeBoxFL:
+                case CrossSectionType.BoxFlange:
                     return new RhinoCrossSection_BoxFl(parameterCrossSection);
-                case CrossSectionType.ShapeCircle:
+                case CrossSectionType.Circle:
                     return new RhinoCrossSection_Circle(parameterCrossSection);
-                case CrossSectionType.ShapeRectangle:
+                case CrossSectionType.Rectangle:
                     return new RhinoCrossSection_Rect(parameterCrossSection);
-                case CrossSectionType.PolygonCrossSection:
+                case CrossSectionType.CFPolygon:
                     return new RhinoCrossSection_CFPolygon(parameterCrossSection);
-                case CrossSectionType.ShapeIwn:
+                case CrossSectionType.WeldedAsymI:
                     return new RhinoCrossSection_Iwn(parameterCrossSection);
-                case CrossSectionType.ShapeIw:
+                case CrossSectionType.WeldedI:
                     return new RhinoCrossSection_Iw(parameterCrossSection);
                 case CrossSectionType.CustomCrossSection:
                     return new RhinoCrossSectionShapeByName(parameterCrossSection);
@@ -71,27 +69,27 @@ namespace PrideZa.IOM2Rhino.Factories
         {
             switch (type)
             {
-                case CrossSectionType.ShapeIProfile:
+                case CrossSectionType.RolledI:
                     return new RhinoCrossSection_I(parameters);
-                case CrossSectionType.ShapeChannel:
+                case CrossSectionType.RolledU:
                     return new RhinoCrossSection_Channel(parameters);
-                case CrossSectionType.ShapeRhs:
+                case CrossSectionType.RolledRHS:
                     return new RhinoCrossSection_RHS(parameters);
-                case CrossSectionType.ShapeAngle:
+                case CrossSectionType.Angle:
                     return new RhinoCrossSection_Angle(parameters);
-                case CrossSectionType.ShapeChs:
+                case CrossSectionType.RolledCHS:
                     return new RhinoCrossSection_CHS(parameters);
-                case CrossSectionType.ShapeBoxFL:
+                case CrossSectionType.BoxFlange:
                     return new RhinoCrossSection_BoxFl(parameters);
-                case CrossSectionType.ShapeCircle:
+                case CrossSectionType.Circle:
                     return new RhinoCrossSection_Circle(parameters);
-                case CrossSectionType.ShapeRectangle:
+                case CrossSectionType.Rectangle:
                     return new RhinoCrossSection_Rect(parameters);
-                case CrossSectionType.PolygonCrossSection:
+                case CrossSectionType.CFPolygon:
                     return new RhinoCrossSection_CFPolygon(parameters);
-                case CrossSectionType.ShapeIwn:
+                case CrossSectionType.WeldedAsymI:
                     return new RhinoCrossSection_Iwn(parameters);
-                case CrossSectionType.ShapeIw:
+                case CrossSectionType.WeldedI:
                     return new RhinoCrossSection_Iw(parameters);
                 case CrossSectionType.CustomCrossSection:
                     return new RhinoCrossSectionShapeByName( uniqueName);

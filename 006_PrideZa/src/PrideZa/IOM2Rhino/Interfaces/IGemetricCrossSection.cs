@@ -3,7 +3,6 @@ using SyneLin.OpenModel.CrossSection;
 using Rhino;
 using Rhino.Geometry;
 using System.Collections.Generic;
-using PrideZa.IOM2Rhino.CrossSection;
 
 
 namespace PrideZa.IOM2Rhino.Interfaces

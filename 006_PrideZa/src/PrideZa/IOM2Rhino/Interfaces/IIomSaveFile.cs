@@ -1,6 +1,5 @@
 using SyneLin.OpenModel;
 using PrideZa.IOM2Rhino.OpenModelRS;
-using System.Text.Json;
 using System.Xml.Serialization;
 
 namespace PrideZa.IOM2Rhino.Interfaces

@@ -1,5 +1,4 @@
 using SyneLin.OpenModel;
-using System.Text.Json;
 
 namespace PrideZa.IOM2Rhino.Interfaces
 {

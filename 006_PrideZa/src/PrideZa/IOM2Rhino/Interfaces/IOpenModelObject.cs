@@ -1,6 +1,4 @@
-using PrideZa.IOM2Rhino.IOMMapperDictionaries;
 using PrideZa.IOM2Rhino.RhinoObjects;
-using PrideZa.IOM2Rhino.RhinoObjects.PartsWithCuts;
 using System;
 
 namespace PrideZa.IOM2Rhino.Interfaces

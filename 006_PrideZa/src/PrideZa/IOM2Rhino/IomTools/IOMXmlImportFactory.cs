@@ -109,7 +109,7 @@ namespace PrideZa.IOM2Rhino.IomTools
                         break;
                     case "OpenModelContainer":
                         {
-                            var container = Tools.DeserializeModel<OpenModelContainer>(xmlWorkingString);
+                            var container = SyneLin.OpenModel.Tools.DeserializeModel<OpenModelContainer>(xmlWorkingString);
                             openModel = container.OpenModel;
                             if (openModel != null)
                             {
@@ -121,7 +121,7 @@ namespace PrideZa.IOM2Rhino.IomTools
                         }
                     case "ModelBIM":
                         {
-                            var Bim = Tools.DeserializeModel<ModelBIM>(xmlWorkingString);
+                            var Bim = SyneLin.OpenModel.Tools.DeserializeModel<ModelBIM>(xmlWorkingString);
                             openModel = Bim.Model;
                             if (openModel != null)
                             {

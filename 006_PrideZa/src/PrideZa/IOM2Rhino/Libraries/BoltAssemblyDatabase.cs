@@ -79,7 +79,7 @@ namespace PrideZa.IOM2Rhino.Libraries
         private string GetCountryCodeString(CountryCode code)
         {
             //Australian bolts are stored under the AUS key
-            if (code == CountryCode.AUSTRALIA)
+            if (code == CountryCode.Australia)
             {
                 return "AUS";
             }

@@ -4,7 +4,6 @@ using SyneLin.OpenModel.Geometry3D;
 using SyneLin.OpenModel.Material;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.RhinoObjects;
-using PrideZa.IOM2Rhino.Settings;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.Geometry;

@@ -5,7 +5,6 @@ using SyneLin.OpenModel.Loading;
 using SyneLin.OpenModel.Material;
 using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino.RhinoObjects;
-using PrideZa.IOM2Rhino.RhinoObjects.Member;
 using System.Linq;
 
 namespace PrideZa.IOM2Rhino.OpenModelRS

@@ -1,6 +1,5 @@
 using SyneLin.OpenModel;
 using SyneLin.OpenModel.Geometry3D;
-using PrideZa.ConnectionApi.Objects.ConItemWrappers;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using SyneLin.OpenModel.Connection;
 

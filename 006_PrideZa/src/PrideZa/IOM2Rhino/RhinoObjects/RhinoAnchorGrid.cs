@@ -6,12 +6,9 @@ using Rhino.DocObjects;
 using Rhino.FileIO;
 using Rhino.Geometry;
 
-using PrideZa.IOM2Rhino.Attributes;
-using PrideZa.IOM2Rhino.Layers;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.Interfaces;
 using SyneLin.OpenModel.Connection;
-using SyneLin.OpenModel.Parameters;
 using SyneLin.OpenModel;
 using PrideZa.Plugin;
 namespace PrideZa.IOM2Rhino.RhinoObjects
@@ -119,6 +116,11 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         public override string DefaultPrefix()
         {
             return "AnchorGrid-";
+        }
+
+        public override void BakeToRhino(RhinoDoc doc, RhinoImportOptions options)
+        {
+            throw new System.NotImplementedException();
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SyneLin.OpenModel.Connection;
-using PrideZa.IOM2Rhino.QueryStorage;
 using Newtonsoft.Json;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using SyneLin.OpenModel;
@@ -10,7 +9,6 @@ using Rhino.Geometry;
 using SyneLin.OpenModel.Geometry3D;
 using PrideZa.IOM2Rhino.Factories;
 using System.Diagnostics.Eventing.Reader;
-using System.Text.Json.Serialization;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects
 {
@@ -100,6 +98,21 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         {
             _Plates.Add(plate);
             _IOMObjectSet = false;
+        }
+
+        public override void BakeToRhino(RhinoDoc doc, RhinoImportOptions options)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public override string DefaultPrefix()
+        {
+            return "BeamData";
+        }
+
+        public override object Duplicate()
+        {
+            return new RhinoBeamData(_conMember, OriginalModelId, Name, IsBearing);
         }
 
         internal override void SetIomObject()

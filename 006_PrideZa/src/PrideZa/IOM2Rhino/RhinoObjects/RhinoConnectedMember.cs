@@ -7,7 +7,6 @@ using PrideZa.IOM2Rhino.OpenModelRS;
 using Rhino;
 using Rhino.Geometry;
 using PrideZa.IOM2Rhino.Factories;
-using PrideZa.IOM2Rhino.Helpers.GeometryHelpers;
 using PrideZa.IOM2Rhino.Interfaces;
 using System.Drawing;
 
@@ -100,7 +99,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 		
 		#endregion
 		internal RhinoConnectedMember(ConnectedMember iomConnectedMember, BeamData beamData, MemberStorage memberStorage, SimpleStorage<RhinoMaterial> materialStorage)
-		: base(iomConnectedMember)
+		: base(iomConnectedMember, "")
 		{
 			// The member must already be in memberStorage under the referenced id, since its name
 			// is read when beamData is null.
@@ -209,6 +208,28 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 		public void CutVolume()
 		{
 			return;
+		}
+
+		public bool IsNegativeVolumne => BeamData.IsNegative;
+
+		public GeometryBase GetCutGeometry(CutMethod cutMethod)
+		{
+			throw new NotImplementedException();
+		}
+
+		public Brep GetCutVolume()
+		{
+			throw new NotImplementedException();
+		}
+
+		public Plane GetCutPlane(DistanceComparison distanceComparison)
+		{
+			throw new NotImplementedException();
+		}
+
+		public override void BakeToRhino(RhinoDoc doc, RhinoImportOptions options)
+		{
+			throw new NotImplementedException();
 		}
 
 		internal override void SetIomObject()

@@ -1,3 +1,4 @@
+using SyneLin.OpenModel;
 using SyneLin.OpenModel.Connection;
 using SyneLin.OpenModel.Geometry3D;
 using SyneLin.OpenModel.Model;

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using IOM = PrideZa.BimApi;
 using Geometry = Rhino.Geometry;
 
 using SyneLin.OpenModel;
 using SyneLin.OpenModel.CrossSection;
-using PrideZa.BimApi;
-using SyneLin.OpenModel.Parameter;
 
 namespace PrideZa.IOM2Rhino.RhinoObjects
 {

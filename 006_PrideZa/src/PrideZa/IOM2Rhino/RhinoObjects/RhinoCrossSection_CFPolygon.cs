@@ -1,7 +1,5 @@
 using SyneLin.OpenModel;
 using SyneLin.OpenModel.CrossSection;
-using SyneLin.OpenModel.Parameter;
-using PrideZa.BimApi;
 using System;
 using System.Collections.Generic;
 using System.Linq;

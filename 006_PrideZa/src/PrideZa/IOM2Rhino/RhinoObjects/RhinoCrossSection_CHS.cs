@@ -1,6 +1,4 @@
 using SyneLin.OpenModel.CrossSection;
-using IOM2Rhino.RhinoObjects;
-using IOM2Rhino.RhinoObjects.Geometry;
 using Rhino.Geometry;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,7 @@
 using PrideZa.IOM2Rhino.Factories;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;
-using PrideZa.IOM2Rhino.RhinoObjects.RhinoWeld;
+using static PrideZa.IOM2Rhino.RhinoObjects.RhinoWeld;
 using SyneLin.OpenModel;
 using SyneLin.OpenModel.Connection;
 using PrideZa.IOM2Rhino.RhinoObjects;
@@ -86,6 +86,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             CutMethod = _iomObject.Method;
             CutOrientation = _iomObject.Orientation;
             CutPart = _iomObject.CutPart;
+            ExtendBeforeCut = _iomObject.ExtendMember;
         }
 
         public RhinoCut(ICuttingObject modifiedObject, ICuttingObject cutter, CutMethod method, bool extendMember, CutOrientation orientation, CutPart cutPart,
@@ -104,6 +105,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             CutMethod = method;
             CutOrientation = orientation;
             CutPart = cutPart;
+            ExtendBeforeCut = extendMember;
         }
 
         public override string GetLayerName()
@@ -179,6 +181,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             _iomObject.Method = CutMethod;
             _iomObject.Orientation = CutOrientation;
             _iomObject.CutPart = CutPart;
+            _iomObject.ExtendMember = ExtendBeforeCut;
         }
 
 
@@ -194,8 +197,6 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         /// </summary>
         public override object Duplicate()
         {
-            // ExtendBeforeCut is passed into the constructor, which does not store it, so the copy
-            // keeps its default value.
             return new RhinoCut(_modifiedObject, _cuttingObject, CutMethod, ExtendBeforeCut, CutOrientation, CutPart, Offset, IsWelded, WeldProperty, Name);
         }
     }

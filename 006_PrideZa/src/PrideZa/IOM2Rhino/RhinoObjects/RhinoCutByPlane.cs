@@ -55,10 +55,10 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 
         internal override void SetIomObject()
         {
-            _iomObject.NormalVector = FromRhino(_cutPlane.Normal);
+            _iomObject.NormalVector = Convert.FromRhino(_cutPlane.Normal);
             // The origin is written in meters, while the normal is written as a direction with no
             // unit.
-            _iomObject.PlanePoint = FromRhino(_cutPlane.Origin, UnitSystem.Meters);
+            _iomObject.PlanePoint = Convert.FromRhino(_cutPlane.Origin, UnitSystem.Meters);
             _iomObject.Direction = CutOrientation;
             _iomObject.Offset = Offset;
         }

@@ -1,3 +1,4 @@
+using SyneLin.OpenModel;
 using PrideZa.IOM2Rhino.Factories;
 using PrideZa.IOM2Rhino.Interfaces;
 using SyneLin.OpenModel.Connection;
@@ -69,6 +70,13 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             // Length is stored directly on the wrapped object, which is why it must be created
             // first.
             Length = length;
+        }
+
+        protected RhinoFastenerGrid(T grid, RhinoConnectionPoint connectionPoint) : base(grid, grid.Name)
+        {
+            _connectionPoint = connectionPoint;
+            _positions = Convert.ToRhino(grid, out _basePlane);
+            ConnectedParts = GetConnectedParts(grid, connectionPoint);
         }
 
         protected static List<IConnectedPart> GetConnectedParts(FastenerGridBase grid, RhinoConnectionPoint connectionPoint)

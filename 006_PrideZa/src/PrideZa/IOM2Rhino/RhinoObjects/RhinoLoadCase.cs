@@ -63,7 +63,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             _iomObject.LoadGroup = new SyneLin.OpenModel.ReferenceElement(LoadGroup.IomObject);
             _iomObject.LoadType = LoadCaseType;
             _iomObject.Type = LoadCaseSubType;
-            // VariableType is kept on this object but is not written back here.
+            _iomObject.Variable = VariableType;
             _iomObject.Description = Description;
         }
 

@@ -1,7 +1,7 @@
+using SyneLin.OpenModel;
 using System;
 using SyneLin.OpenModel.Connection;
 using SyneLin.OpenModel.Material;
-using PrideZa.IOM2Rhino.Attributes;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using Rhino;
 

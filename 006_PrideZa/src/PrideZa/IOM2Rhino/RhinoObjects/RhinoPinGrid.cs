@@ -1,3 +1,4 @@
+using SyneLin.OpenModel;
 using System;
 using System.Collections.Generic;
 using SyneLin.OpenModel.Connection;

@@ -8,7 +8,6 @@ using SyneLin.OpenModel.Connection;
 using SyneLin.OpenModel.Geometry2D;
 using SyneLin.OpenModel.Geometry3D;
 using PrideZa.IOM2Rhino;
-using PrideZa.IOM2Rhino.Attributes;
 using PrideZa.IOM2Rhino.Factories;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;

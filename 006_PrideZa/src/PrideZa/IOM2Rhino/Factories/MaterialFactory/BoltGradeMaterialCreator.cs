@@ -12,13 +12,13 @@ namespace PrideZa.IOM2Rhino.Factories.MaterialFactory
         {
             switch (countryCode)
             {
-                case CountryCode.EC3_EN: 
+                case CountryCode.ECEN: 
                     return new MaterialBoltGradeEc2() { Name = name };
-                case CountryCode.AISC: 
+                case CountryCode.American: 
                     return new MaterialBoltGradeAISC() { Name = name };
-                case CountryCode.AUS_ASNZ: 
+                case CountryCode.Australia: 
                     return new MaterialBoltGradeAUS() { Name = name };
-                // Codes with no case here get the same material as EC3_EN instead of an error.
+                // Codes with no case here get the same material as ECEN instead of an error.
                 default: 
                     return new MaterialBoltGradeEc2() { Name = name };
             }      

@@ -1,5 +1,4 @@
 using SyneLin.OpenModel.CrossSection;
-using VeltaLio.GHComponents.RCS;
 using VeltaLio.GHGoo;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using Rhino.Geometry;
@@ -309,7 +308,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
         /// <returns></returns>
         public object ScriptVariable()
         {
-            return this._iomObject ?? this;
+            return this._iomObject ?? (object)this;
         }
 
         /// <summary>

@@ -213,7 +213,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
 
         public object ScriptVariable()
         {
-            return this._iomObject ?? this;
+            return this._iomObject ?? (object)this;
         }
 
         public Grasshopper.Kernel.Types.IGH_GooProxy EmitProxy()

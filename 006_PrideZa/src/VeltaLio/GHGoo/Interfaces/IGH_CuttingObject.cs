@@ -1,0 +1,9 @@
+namespace VeltaLio.GHGoo.Interfaces
+{
+    /// <summary>
+    /// Grasshopper wrapper of an object that cuts another part.
+    /// </summary>
+    public interface IGH_CuttingObject
+    {
+    }
+}

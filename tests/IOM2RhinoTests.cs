@@ -1,0 +1,119 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using PrideZa.IOM2Rhino;
+using PrideZa.IOM2Rhino.Factories;
+using PrideZa.IOM2Rhino.IomTools;
+using PrideZa.IOM2Rhino.Libraries;
+using PrideZa.IOM2Rhino.RhinoObjects;
+using PrideZa.IOM2Rhino.RhinoObjects.Enums;
+using Rhino.Geometry;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.CrossSection;
+using SyneLin.OpenModel.Loading;
+using SyneLin.OpenModel.Material;
+using SyneLin.OpenModel.Model;
+using Xunit;
+
+namespace VeltaLio.Tests
+{
+	public class IOM2RhinoTests
+	{
+		private static RhinoMember Member(string name, Point3d start, Point3d end, RhinoCrossSection css) =>
+			new RhinoMember(new List<LineCurve> { new LineCurve(start, end) }, css, Vector3d.ZAxis, Member1DType.Beam, new List<int>(), name);
+
+		private static PolyCurve Rectangle(Plane plane, double x, double y)
+		{
+			var outline = new PolyCurve();
+			Point3d[] corners = { plane.PointAt(0, 0), plane.PointAt(x, 0), plane.PointAt(x, y), plane.PointAt(0, y), plane.PointAt(0, 0) };
+			for (int i = 0; i < 4; i++)
+			{
+				outline.AppendSegment(new LineCurve(corners[i], corners[i + 1]));
+			}
+			return outline;
+		}
+
+		/// <summary>A column and a beam joined at a point by an end plate, bolted, welded and cut, with a load case in a combination.</summary>
+		private static RhinoModel Frame()
+		{
+			var model = new RhinoModel(new OriginSettings { CountryCode = CountryCode.ECEN });
+			var steel = new RhinoMaterialByName("S355", CountryCode.ECEN, MaterialType.Steel);
+			var ipe = RhinoCrossSectionFactory.CreateFromRhino(steel, RhinoCrossSectionShapeFactory.CreateShape(CrossSectionType.RolledI, new List<double> { 0.3, 0.15, 0.0071, 0.0107 }), false, false, false, "IPE300");
+			var node = new RhinoPoint(new Point3d(0, 0, 3), "N1");
+			var column = Member("C1", new Point3d(0, 0, 0), node.Location, ipe);
+			var beam = Member("B1", node.Location, new Point3d(5, 0, 3), ipe);
+			var cp = new RhinoConnectionPoint(node, new List<RhinoMember> { column, beam }, "CP1");
+			var beamEnd = cp.GetConnectedMembers().Single(m => m.Member.Name == "B1");
+			var columnEnd = cp.GetConnectedMembers().Single(m => m.Member.Name == "C1");
+
+			var platePlane = new Plane(new Point3d(0.1, -0.1, 2.8), Vector3d.YAxis, Vector3d.ZAxis);
+			var plate = new RhinoPlate(Rectangle(platePlane, 0.2, 0.4), new List<PolyCurve>(), platePlane, RhinoPlate.PerimeterInputPosition.Centre, 0.02, steel, "", "P1");
+			cp.AddPlates(new List<RhinoPlate> { plate }, true);
+			var bolts = new RhinoBoltAssembly(BoltAssemblyDatabase.Instance.GetItemByCountryCodeAndName("M20 8.8", CountryCode.ECEN));
+			cp.AddBoltGrids(new List<RhinoBoltGrid> { new RhinoBoltGrid(cp, false, BoltShearType.Bearing, bolts, platePlane, new List<Point3d> { platePlane.PointAt(0.05, 0.05), platePlane.PointAt(0.15, 0.05) }, new List<PrideZa.IOM2Rhino.Interfaces.IConnectedPart> { plate, columnEnd }, "BG1", 0.05) }, true);
+			var weld = new RhinoWeld.RhinoWeldProperty(0.006, new RhinoMaterialByName("S355", CountryCode.ECEN, MaterialType.Welding), RhinoWeld.IOMWELDTYPE.DoubleFillet);
+			cp.AddWelds(new List<RhinoWeld> { new RhinoWeld(new LineCurve(platePlane.PointAt(0, 0), platePlane.PointAt(0.2, 0)), platePlane, weld, plate, beamEnd, "W1") }, true);
+			cp.AddCuts(new List<RhinoCut> { new RhinoCut(beamEnd, plate, default(CutMethod), true, default(CutOrientation), default(CutPart), 0, false, null, "CUT1") }, true);
+			model.GetConnectionPoint(cp);
+
+			var group = new RhinoLoadGroup(0, "LG1", Relation.Single, LoadGroupType.Permanent, 1.35, 0.85, 1, 1.35);
+			var dead = new RhinoLoadCase(0, "LC1", group, LoadCaseType.Basic, LoadCaseSubType.Dead, VariableType.Other, "self weight");
+			model.UpdateLoadCase(dead);
+			model.UpdateLoadCombination(new RhinoLoadCombination(0, "CO1", new List<RhinoLoadCombinationItem> { new RhinoLoadCombinationItem(dead, 1.35) }, "ULS"));
+			return model;
+		}
+
+		[Fact]
+		public void ModelSavesAsOpenModelXmlAndReadsBackIntoTheSameObjects()
+		{
+			string path = Path.GetTempFileName();
+			try
+			{
+				Assert.Equal(path, Frame().SaveFile(path));
+				string saved = File.ReadAllText(path);
+				(string root, OpenModel openModel, _) = IomXmlImportFactory.Import(path);
+				var back = new RhinoModel(openModel);
+
+				Assert.Equal("OpenModel", root);
+				Assert.Equal(new[] { "C1", "B1" }, back.GetMembers().Select(m => m.Name));
+				Assert.Equal(new Point3d(5, 0, 3), back.GetMember("B1").Centreline.PointAtEnd);
+				Assert.Equal(new List<double> { 0.3, 0.15, 0.0071, 0.0107 }, ((RhinoCrossSectionParameteric)back.GetMember("B1").CrossSection).GetParameterValues());
+				var cp = back.GetConnectionPoint("CP1");
+				Assert.Equal(new Point3d(0, 0, 3), cp.Location);
+				Assert.Equal(0.02, cp.GetPlates().Single().Thickness, 9);
+				var grid = cp.GetBoltsGrids().Single();
+				Assert.Equal(0, grid.Positions[0].DistanceTo(new Point3d(0.1, -0.05, 2.85)), 9);
+				Assert.Equal("8.8", grid.BoltAssembly.BoltGrade.Name);
+				Assert.Equal(RhinoWeld.IOMWELDTYPE.DoubleFillet, cp.GetWelds().Single().WeldProperty.Type);
+				Assert.True(cp.GetCuts().Single().ExtendBeforeCut);
+				Assert.Equal(VariableType.Other, back.GetLoadCase("LC1").VariableType);
+
+				back.SaveFile(path);
+				Assert.Equal(saved, File.ReadAllText(path));
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void CrossSectionsAndBoltAssembliesAreLookedUpInTheShippedDatabases()
+		{
+			var sections = CrossSectionDatabase.Instance;
+			Assert.Equal(new[] { "IPE", "HEA" }, sections.GetListOfGroups(CrossSectionDBTypes.I));
+			Assert.Equal(new[] { "IPE300" }, sections.GetGroupItems(CrossSectionDBTypes.I, "IPE", "D > 0.25"));
+			Assert.True(sections.TryGetItemByName("RHS200x100x6.3", out DatabaseShape rhs));
+			Assert.Single(new RhinoCrossSectionShapeByName(rhs).Outlines);
+
+			var bolts = BoltAssemblyDatabase.Instance;
+			Assert.Equal(new[] { "10.9", "8.8" }, bolts.GetCountryBoltGrades(CountryCode.ECEN));
+			Assert.Equal(new[] { "M16 8.8", "M20 8.8" }, bolts.GetGroupItems(CountryCode.ECEN, "8.8", "Diameter >= 0.016"));
+			var assembly = new RhinoBoltAssembly(bolts.GetItemByCountryCodeAndName("M20 8.8/S", CountryCode.Australia));
+			Assert.Equal(0.022, assembly.HoleDiameter, 9);
+			assembly.BoltGrade.AddToOpenModel(new OpenModel());
+			Assert.IsType<MaterialBoltGradeAUS>(assembly.BoltGrade.IomObject);
+		}
+	}
+}
