@@ -14,6 +14,10 @@ using SyneLin.OpenModel.CrossSection;
 using SyneLin.OpenModel.Loading;
 using SyneLin.OpenModel.Material;
 using SyneLin.OpenModel.Model;
+using SyneLin.OpenModel.Result;
+using Grasshopper.Kernel.Types;
+using VeltaLio.GHGoo;
+using VeltaLio.GHGoo.Interfaces;
 using Xunit;
 
 namespace VeltaLio.Tests
@@ -114,6 +118,76 @@ namespace VeltaLio.Tests
 			Assert.Equal(0.022, assembly.HoleDiameter, 9);
 			assembly.BoltGrade.AddToOpenModel(new OpenModel());
 			Assert.IsType<MaterialBoltGradeAUS>(assembly.BoltGrade.IomObject);
+		}
+
+		[Fact]
+		public void GooWrapsTheObjectsDuplicatesCastsShowsAndExports()
+		{
+			RhinoModel model = Frame();
+			var point = new GH_IdeaPoint(model.GetPoint("N1"));
+			var member = new GH_IdeaMember1d(model.GetMember("B1"));
+			var cp = new GH_IdeaConnectionPoint(model.GetConnectionPoint("CP1"));
+			var plate = new GH_IdeaPlate(model.GetConnectionPoint("CP1").GetPlates().Single());
+
+			Assert.Same(member.Value, member.Duplicate().ScriptVariable());
+			Assert.True(((GH_IdeaMember1d)member.Duplicate()).CastTo(out GH_Brep volume));
+			Assert.True(member.CastTo(out GH_Curve centreline));
+			Assert.Equal(new Point3d(5, 0, 3), centreline.Value.PointAtEnd);
+			Assert.True(member.CastTo(out GH_Integer id));
+			Assert.Equal(model.GetMember("B1").Id, id.Value);
+			Assert.True(point.CastTo(out Point3d location));
+			Assert.Equal(new Point3d(0, 0, 3), location);
+			Assert.True(cp.CastTo(out GH_Point cpLocation));
+			Assert.True(plate.CastTo(out GH_Brep plateBrep));
+			Assert.False(plate.CastTo(out GH_Curve _));
+
+			Assert.Equal("Point3D (Id=1, Name=N1)", point.ToString());
+			Assert.StartsWith("<?xml", point.GetXmlString());
+			Assert.Contains("<Name>N1</Name>", point.GetXmlString());
+			Assert.Contains("\"Z\": 3.0", point.GetXmlString(true));
+			Assert.Contains("<ConnectionData", cp.GetXmlString());
+			Assert.Contains("<WeldType>DoubleFillet</WeldType>", new GH_IdeaWeld(cp.Value.GetWelds().Single()).GetXmlString());
+			Assert.Equal("B1", ((IGH_IdeaOpenObject)member).Name);
+		}
+
+		[Fact]
+		public void EveryParametricShapeTypeMapsToItsShapeAndReadsBackItsValues()
+		{
+			var steel = new RhinoMaterialByName("S355", CountryCode.ECEN, MaterialType.Steel);
+			foreach (KeyValuePair<CrossSectionType, List<string>> type in RhinoCrossSectionShapeParametric.GetParametricTypeNames())
+			{
+				// Whole numbers, as the polygon's count is one; the channel writes its taper (7th) as 0.
+				List<double> values = type.Value.Select((_, i) => i < 6 ? i + 1.0 : 0).ToList();
+				var shape = (RhinoCrossSectionShapeParametric)RhinoCrossSectionShapeFactory.CreateShape(type.Key, values);
+				Assert.Equal(type.Key, shape.GetCrossSectionType());
+
+				var model = new RhinoModel(new OriginSettings());
+				model.GetCrossSection(RhinoCrossSectionFactory.CreateFromRhino(steel, shape, false, false, false, type.Key.ToString()));
+				var back = (RhinoCrossSectionParameteric)new RhinoModel(OpenModel.LoadFromString(model.DeserializeXML())).GetCrossSections().Single();
+				Assert.Equal(type.Key, back.CrossSectionType);
+				Assert.Equal(values, back.GetParameterValues().Take(values.Count));
+			}
+		}
+
+		[Fact]
+		public void ImportTellsModelsFromResultsAndRefusesOtherDocuments()
+		{
+			string path = Path.GetTempFileName();
+			try
+			{
+				new RhinoModelResult(new OpenModelResult()).SaveFile(path);
+				(string root, OpenModel model, OpenModelResult result) = IomXmlImportFactory.Import(path);
+				Assert.Equal("OpenModelResult", root);
+				Assert.Null(model);
+				Assert.NotNull(result);
+
+				File.WriteAllText(path, "<ArrayOfString />");
+				Assert.Throws<System.InvalidOperationException>(() => IomXmlImportFactory.Import(path));
+			}
+			finally
+			{
+				File.Delete(path);
+			}
 		}
 	}
 }

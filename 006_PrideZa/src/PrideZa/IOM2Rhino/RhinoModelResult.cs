@@ -254,6 +254,14 @@ namespace PrideZa.IOM2Rhino
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// XML of the Open Model object the wrapper holds.
+        /// </summary>
+        public override string DeserializeXML()
+        {
+            return XmlTools.ToXmlString(IomObject.Item);
+        }
+
         public override string DefaultPrefix()
         {
             throw new NotImplementedException();

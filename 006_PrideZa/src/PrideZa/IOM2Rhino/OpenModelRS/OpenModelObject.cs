@@ -69,21 +69,22 @@ namespace PrideZa.IOM2Rhino.OpenModelRS
         /// </summary>
         public T IomObject
         {
-            // Throws if no constructor supplied an IOM object. Otherwise SetIomObject runs on the
-            // first read only, so later reads return the same instance without regenerating it.
+            // SetIomObject runs on the first read only (objects built in Rhino may create their
+            // IOM object there), so later reads return the same instance without regenerating it.
+            // Throws if neither a constructor nor SetIomObject supplied an IOM object.
             get
             {
-                if (_iomObject == null)
-                {
-                    throw new Exception("The object needs to be created in one of its Constructors");
-                }
-
                 // Imported objects start with this flag already true, so SetIomObject never
                 // overwrites data that came from the model.
                 if (!_IOMObjectSet)
                 {
                     SetIomObject();
                     _IOMObjectSet = true;
+                }
+
+                if (_iomObject == null)
+                {
+                    throw new Exception("The object needs to be created in one of its Constructors");
                 }
 
                 return _iomObject;

@@ -185,6 +185,14 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         }
 
 
+        /// <summary>
+        /// XML of the Open Model object the wrapper holds.
+        /// </summary>
+        public override string DeserializeXML()
+        {
+            return XmlTools.ToXmlString(IomObject.Item);
+        }
+
         public override string DefaultPrefix()
         {
             return "Cut";

@@ -68,6 +68,14 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// XML of the Open Model object the wrapper holds.
+        /// </summary>
+        public override string DeserializeXML()
+        {
+            return XmlTools.ToXmlString(IomObject.Item);
+        }
+
         public override string DefaultPrefix()
         {
             throw new NotImplementedException();

@@ -103,6 +103,14 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             return base.GetLayerName() + "::WeldData";
         }
 
+        /// <summary>
+        /// XML of the Open Model object the wrapper holds.
+        /// </summary>
+        public override string DeserializeXML()
+        {
+            return XmlTools.ToXmlString(IomObject.Item);
+        }
+
         public override string DefaultPrefix()
         {
             return "Weld";
