@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Grasshopper.Kernel.Types;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.Factories;
+using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.IomTools;
 using PrideZa.IOM2Rhino.Libraries;
 using PrideZa.IOM2Rhino.RhinoObjects;
@@ -15,7 +17,6 @@ using SyneLin.OpenModel.Loading;
 using SyneLin.OpenModel.Material;
 using SyneLin.OpenModel.Model;
 using SyneLin.OpenModel.Result;
-using Grasshopper.Kernel.Types;
 using VeltaLio.GHGoo;
 using VeltaLio.GHGoo.Interfaces;
 using Xunit;
@@ -38,7 +39,7 @@ namespace VeltaLio.Tests
 			return outline;
 		}
 
-		/// <summary>A column and a beam joined at a point by an end plate, bolted, welded and cut, with a load case in a combination.</summary>
+		/// <summary>A column and a beam joined at a point by a plate with bolt, pin and anchor grids, a weld and a cut; a load case in a combination.</summary>
 		private static RhinoModel Frame()
 		{
 			var model = new RhinoModel(new OriginSettings { CountryCode = CountryCode.ECEN });
@@ -55,7 +56,10 @@ namespace VeltaLio.Tests
 			var plate = new RhinoPlate(Rectangle(platePlane, 0.2, 0.4), new List<PolyCurve>(), platePlane, RhinoPlate.PerimeterInputPosition.Centre, 0.02, steel, "", "P1");
 			cp.AddPlates(new List<RhinoPlate> { plate }, true);
 			var bolts = new RhinoBoltAssembly(BoltAssemblyDatabase.Instance.GetItemByCountryCodeAndName("M20 8.8", CountryCode.ECEN));
-			cp.AddBoltGrids(new List<RhinoBoltGrid> { new RhinoBoltGrid(cp, false, BoltShearType.Bearing, bolts, platePlane, new List<Point3d> { platePlane.PointAt(0.05, 0.05), platePlane.PointAt(0.15, 0.05) }, new List<PrideZa.IOM2Rhino.Interfaces.IConnectedPart> { plate, columnEnd }, "BG1", 0.05) }, true);
+			cp.AddBoltGrids(new List<RhinoBoltGrid> { new RhinoBoltGrid(cp, false, BoltShearType.Bearing, bolts, platePlane, new List<Point3d> { platePlane.PointAt(0.05, 0.05), platePlane.PointAt(0.15, 0.05) }, new List<IConnectedPart> { plate, columnEnd }, "BG1", 0.05) }, true);
+			var pin = new RhinoPin("PIN20", steel, 0.02, 0.022, false, 0, 0, 0, false);
+			cp.AddPinGrids(new List<RhinoPinGrid> { new RhinoPinGrid(cp, platePlane, true, pin, new List<Point3d> { platePlane.PointAt(0.1, 0.2) }, new List<IConnectedPart> { plate, beamEnd }, "PG1", 0.04) }, true);
+			cp.AddAnchorGrids(new List<RhinoAnchorGrid> { new RhinoAnchorGrid(cp, platePlane, false, null, default(AnchorType), 0.05, 0.3, 0, bolts, new List<Point3d> { platePlane.PointAt(0.1, 0.35) }, new List<IConnectedPart> { plate }, "AG1", 0.4) }, true);
 			var weld = new RhinoWeld.RhinoWeldProperty(0.006, new RhinoMaterialByName("S355", CountryCode.ECEN, MaterialType.Welding), RhinoWeld.IOMWELDTYPE.DoubleFillet);
 			cp.AddWelds(new List<RhinoWeld> { new RhinoWeld(new LineCurve(platePlane.PointAt(0, 0), platePlane.PointAt(0.2, 0)), platePlane, weld, plate, beamEnd, "W1") }, true);
 			cp.AddCuts(new List<RhinoCut> { new RhinoCut(beamEnd, plate, default(CutMethod), true, default(CutOrientation), default(CutPart), 0, false, null, "CUT1") }, true);
@@ -89,6 +93,8 @@ namespace VeltaLio.Tests
 				var grid = cp.GetBoltsGrids().Single();
 				Assert.Equal(0, grid.Positions[0].DistanceTo(new Point3d(0.1, -0.05, 2.85)), 9);
 				Assert.Equal("8.8", grid.BoltAssembly.BoltGrade.Name);
+				Assert.Equal(0.02, cp._pinGridStorage.Values.Single().Pin.Diameter);
+				Assert.Equal(0.3, cp._anchorGridStorage.Values.Single().AnchoringLength);
 				Assert.Equal(RhinoWeld.IOMWELDTYPE.DoubleFillet, cp.GetWelds().Single().WeldProperty.Type);
 				Assert.True(cp.GetCuts().Single().ExtendBeforeCut);
 				Assert.Equal(VariableType.Other, back.GetLoadCase("LC1").VariableType);
