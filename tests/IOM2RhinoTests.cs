@@ -39,7 +39,7 @@ namespace VeltaLio.Tests
 			return outline;
 		}
 
-		/// <summary>A column and a beam joined at a point by a plate with bolt, pin and anchor grids, a weld and a cut; a load case in a combination.</summary>
+		/// <summary>A column and a beam joined at a point by a plate with bolt, pin and anchor grids, a weld and a cut; then a load case in a combination.</summary>
 		private static RhinoModel Frame()
 		{
 			var model = new RhinoModel(new OriginSettings { CountryCode = CountryCode.ECEN });
@@ -65,6 +65,8 @@ namespace VeltaLio.Tests
 			cp.AddCuts(new List<RhinoCut> { new RhinoCut(beamEnd, plate, default(CutMethod), true, default(CutOrientation), default(CutPart), 0, false, null, "CUT1") }, true);
 			model.GetConnectionPoint(cp);
 
+			// The loading goes in as the Modify Open Model component puts it: into a copy of the model.
+			model = new RhinoModel(model);
 			var group = new RhinoLoadGroup(0, "LG1", Relation.Single, LoadGroupType.Permanent, 1.35, 0.85, 1, 1.35);
 			var dead = new RhinoLoadCase(0, "LC1", group, LoadCaseType.Basic, LoadCaseSubType.Dead, VariableType.Other, "self weight");
 			model.UpdateLoadCase(dead);

@@ -218,9 +218,7 @@ namespace PrideZa.IOM2Rhino
             _loadGroupStorage = new SimpleStorage<RhinoLoadGroup>(this, model._loadGroupStorage);
             _loadCaseStorage = new LoadCaseStorage(this, model._loadCaseStorage, _loadGroupStorage);
             _loadCombinationStorage = new LoadCombinationStorage(this, model._loadCombinationStorage, _loadCaseStorage);
-            // Bolt assemblies are not copied from the source model, unlike the other storages, so
-            // the copy starts with an empty bolt assembly storage.
-            _boltAssemblyStorage = new SimpleStorage<RhinoBoltAssembly>(this);
+            _boltAssemblyStorage = new SimpleStorage<RhinoBoltAssembly>(this, model._boltAssemblyStorage);
         }
 
         /// <summary>
