@@ -94,8 +94,15 @@ namespace VeltaLio.Tests
 			var info = new ProcessStartInfo(exe, string.Join(" ", args)) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
 			using (var process = Process.Start(info))
 			{
-				process.StandardInput.Write(stdin);
-				process.StandardInput.Close();
+				try
+				{
+					process.StandardInput.Write(stdin);
+					process.StandardInput.Close();
+				}
+				catch (IOException)
+				{
+					// 009 ends on a wrong argument before it reads its input.
+				}
 				string output = process.StandardOutput.ReadToEnd();
 				Assert.True(process.WaitForExit(60000));
 				return (output.Replace("\r\n", "\n"), process.ExitCode);
