@@ -19,6 +19,8 @@ namespace IdeaConnectionApiWrapper
         public static void RegisterFactories()
         {
             ApiServiceFactoryRegistry.RegisterFactory<ConnectionApiClientAdapter>(CreateConnectionApiClient);
+            // The components ask ClientProvider<IConnectionApiClient> for the client itself.
+            ApiServiceFactoryRegistry.RegisterFactory<IConnectionApiClient>(async pathOrUrl => (await CreateConnectionApiClient(pathOrUrl)).Client);
             ApiServiceFactoryRegistry.RegisterFactory<RcsApiClientAdapter>(CreateRcsApiClient);
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
 using IdeaConnectionApiWrapper.Adapters;
+using PrideZa.Api.Common;
 
 namespace IdeaConnectionApiWrapper
 {

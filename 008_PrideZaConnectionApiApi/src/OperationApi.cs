@@ -9,7 +9,7 @@ namespace PrideZa.ConnectionApi.Api
     /// <summary>
     /// Represents a collection of functions to interact with the API endpoints
     /// </summary>
-    public partial class OperationApi : IOperationApi, IOperationApiSync, PrideZa.ConnectionApi.Client.IApiAccessor, IOperationApiAsync
+    public partial class OperationApi : IOperationApi, IOperationApiSync, PrideZa.ConnectionApi.Client.IApiAccessor
     {
         private PrideZa.ConnectionApi.Client.ExceptionFactory _exceptionFactory = (name, response) => null;
 

@@ -1,4 +1,5 @@
 using System;
+using PrideZa.Api.Common;
 
 namespace IdeaConnectionApiWrapper.Adapters
 {

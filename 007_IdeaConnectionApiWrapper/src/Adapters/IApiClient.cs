@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 
-namespace IdeaConnectionApiWrapper.Adapters
+namespace PrideZa.Api.Common
 {
     /// <summary>
     /// Shared shape for adapters kept by the registry and ClientProvider.

@@ -66,7 +66,7 @@ namespace VeltaLio.Components.Connection
 
         public override async Task ExecuteApiCall(IConnectionApiClient client)
         {
-            var outputIdeaParameters = await client.Parameter.UpdateParametersAsync(connection.ConProjectId, connection.Id, parameters.ConvertAll(x => x.GetParameterUpdate()));
+            var outputIdeaParameters = (await client.Parameter.UpdateAsync(connection.ConProjectId, connection.Id, parameters.ConvertAll(x => x.GetParameterUpdate()))).Parameters;
             outputParameters = outputIdeaParameters.ConvertAll(x => new GH_IdeaParameter(x));
         }
     }

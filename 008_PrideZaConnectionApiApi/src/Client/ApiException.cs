@@ -1,0 +1,30 @@
+using System;
+
+namespace PrideZa.ConnectionApi.Client
+{
+    /// <summary>
+    /// A call that the service refused or that did not reach it.
+    /// </summary>
+    public class ApiException : Exception
+    {
+        public ApiException(int errorCode, string message) : base(message)
+        {
+            ErrorCode = errorCode;
+        }
+
+        public ApiException(int errorCode, string message, object errorContent) : this(errorCode, message)
+        {
+            ErrorContent = errorContent;
+        }
+
+        /// <summary>HTTP status code, or 0 when the service gave no answer.</summary>
+        public int ErrorCode { get; }
+
+        public object ErrorContent { get; }
+    }
+
+    /// <summary>
+    /// Turns a failed response into the exception an operation throws; null when the call succeeded.
+    /// </summary>
+    public delegate Exception ExceptionFactory(string methodName, IApiResponse response);
+}
