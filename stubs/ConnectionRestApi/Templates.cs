@@ -1,0 +1,91 @@
+// Stand-in for the connection calculation service: connection templates. A template file here is Open Model XML;
+// the plates, welds and bolt grids of its first connection are the operations it adds, and the materials and bolt
+// assemblies they name are the library items mapped onto the project's.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PrideZa.Api.Connection.Model;
+using SyneLin.OpenModel;
+using SyneLin.OpenModel.Connection;
+using SyneLin.OpenModel.Material;
+
+namespace PrideZa.ConnectionRestApi
+{
+	internal static class Templates
+	{
+		private static (OpenModel Model, ConnectionData Data) Read(string template)
+		{
+			if (string.IsNullOrWhiteSpace(template))
+			{
+				throw new ArgumentException("The template is empty.");
+			}
+
+			OpenModel model = OpenModel.LoadFromString(template);
+			return (model, model.Connections.FirstOrDefault() ?? throw new ArgumentException("The template holds no connection."));
+		}
+
+		/// <summary>Each library item of the template onto the project's item of that name, else onto the project's first of its kind.</summary>
+		public static TemplateConversions Mapping(Project project, string template)
+		{
+			(OpenModel model, ConnectionData data) = Read(template);
+			var mapping = new TemplateConversions { CountryCode = (model.OriginSettings ?? project.Model.OriginSettings)?.CountryCode.ToString() };
+			mapping.Conversions.AddRange(Conversions(data.Plates.Select(p => p.Material), project.Model.MatSteel.Select(m => m.Name)));
+			mapping.Conversions.AddRange(Conversions(data.Welds.Select(w => w.Material), project.Model.MatWelding.Select(m => m.Name)));
+			mapping.Conversions.AddRange(Conversions(data.BoltGrids.Select(g => (g.BoltAssembly?.Element as BoltAssembly)?.Name), project.Model.BoltAssembly.Select(b => b.Name)));
+			return mapping;
+		}
+
+		private static IEnumerable<BaseTemplateConversion> Conversions(IEnumerable<string> templateNames, IEnumerable<string> projectNames)
+		{
+			List<string> names = projectNames.ToList();
+			return templateNames.Where(n => n != null).Distinct().Select(n => new BaseTemplateConversion
+			{
+				OriginalValue = n,
+				NewValue = names.Contains(n) ? n : names.FirstOrDefault() ?? n,
+			});
+		}
+
+		/// <summary>Adds the template's plates, welds and bolt grids to the connection as new operations, their library items mapped.</summary>
+		public static ConTemplateApplyResult Apply(Project project, Connection connection, ConTemplateApplyParam param)
+		{
+			(_, ConnectionData data) = Read(param.ConnectionTemplate);
+			TemplateConversions mapping = param.Mapping ?? Mapping(project, param.ConnectionTemplate);
+			string Map(string name) => mapping.Conversions.FirstOrDefault(c => c.OriginalValue == name)?.NewValue ?? name;
+
+			int nextId = connection.Data.Plates.Select(p => p.Id).Concat(connection.Data.Welds.Select(w => w.Id)).Concat(connection.Data.BoltGrids.Select(b => b.Id))
+				.DefaultIfEmpty().Max() + 1;
+			var plateIds = new Dictionary<int, PlateData>();
+			var result = new ConTemplateApplyResult();
+			foreach (PlateData plate in data.Plates)
+			{
+				plateIds[plate.Id] = plate;
+				plate.Id = nextId++;
+				plate.Material = Map(plate.Material);
+				connection.Data.Plates.Add(plate);
+				result.Operations.Add(connection.AddOperation(plate, false).Info);
+			}
+
+			foreach (WeldData weld in data.Welds)
+			{
+				weld.Id = nextId++;
+				weld.Material = Map(weld.Material);
+				weld.ConnectedPartIds = weld.ConnectedPartIds.Select(id => int.TryParse(id, out int old) && plateIds.TryGetValue(old, out PlateData plate) ? plate.Id.ToString() : id).ToList();
+				connection.Data.Welds.Add(weld);
+				result.Operations.Add(connection.AddOperation(weld, false).Info);
+			}
+
+			foreach (BoltGrid grid in data.BoltGrids)
+			{
+				grid.Id = nextId++;
+				string assembly = Map((grid.BoltAssembly?.Element as BoltAssembly)?.Name);
+				grid.BoltAssembly = assembly == null ? null : new ReferenceElement(project.AddBoltAssembly(assembly));
+				grid.ConnectedParts = grid.ConnectedParts.Select(r => r.TypeName == nameof(PlateData) && plateIds.TryGetValue(r.Id, out PlateData plate) ? new ReferenceElement(plate) : r).ToList();
+				connection.Data.BoltGrids.Add(grid);
+				result.Operations.Add(connection.AddOperation(grid, false).Info);
+			}
+
+			connection.Changed();
+			return result;
+		}
+	}
+}
