@@ -2,7 +2,6 @@ using System.IO;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
 using PrideZa.Api.Connection.Model;
-using RenviVel.Grasshopper.GHGoo.GHProperties;
 
 namespace VeltaLio.GHGoo
 {

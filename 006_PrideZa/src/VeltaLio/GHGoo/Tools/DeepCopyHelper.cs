@@ -11,7 +11,7 @@ namespace VeltaLio.GHGoo.Tools
         /// Deep copy by a JSON round trip. Fields are included and enums are written as names.
         /// Members that are null are left out and get their default value on reading.
         /// </summary>
-        public static T DeepCopyJson<T>(T obj)
+        public static T DeepCopyJson<T>(this T obj)
         {
             // A null input returns default(T) without serializing anything.
             if (obj == null) return default;
