@@ -107,6 +107,9 @@ namespace Grasshopper.Kernel
         protected abstract void RegisterOutputParams(GH_OutputParamManager pManager);
         protected abstract void SolveInstance(IGH_DataAccess DA);
 
+        /// <summary>Runs after the iterations of each solution.</summary>
+        protected virtual void AfterSolveInstance() { }
+
         public virtual bool Write(GH_IWriter writer) => true;
         public virtual bool Read(GH_IReader reader) => true;
         public virtual void DocumentContextChanged(GH_Document document, GH_DocumentContext context) { }
@@ -174,6 +177,7 @@ namespace Grasshopper.Kernel
                 try { SolveInstance(new GH_DataAccess(this, i, iterations)); }
                 catch (Exception ex) { AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Solution exception:" + ex.Message); }
             }
+            AfterSolveInstance();
         }
 
         public class GH_InputParamManager

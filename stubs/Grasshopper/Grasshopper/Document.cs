@@ -22,6 +22,9 @@ namespace Grasshopper.Kernel
 
         public IReadOnlyList<GH_Component> Objects => _objects;
 
+        /// <summary>The file the document was saved to; null before.</summary>
+        public string FilePath { get; set; }
+
         /// <summary>Raised after each solution.</summary>
         public event EventHandler SolutionEnd;
 

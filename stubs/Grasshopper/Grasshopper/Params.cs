@@ -121,7 +121,13 @@ namespace Grasshopper.Kernel.Parameters
 {
     public class Param_GenericObject : GH_Param { }
 
-    public class Param_Integer : GH_Param { }
+    public class Param_Integer : GH_Param
+    {
+        /// <summary>Names of values that the input offers to pick from.</summary>
+        public List<KeyValuePair<string, int>> NamedValues { get; } = new List<KeyValuePair<string, int>>();
+
+        public void AddNamedValue(string name, int value) => NamedValues.Add(new KeyValuePair<string, int>(name, value));
+    }
 
     public class Param_Number : GH_Param { }
 

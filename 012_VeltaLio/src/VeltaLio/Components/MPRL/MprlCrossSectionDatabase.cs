@@ -19,7 +19,7 @@ namespace VeltaLio.Components.MPRL
 
         protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
         {
-            var enums = Tools.ListEnums(typeof(CrossSectionDBTypes), out var names, out var values);
+            var enums = PrideZa.Grasshopper.Tools.ListEnums(typeof(CrossSectionDBTypes), out var names, out var values);
             pManager.AddIntegerParameter("Type", "T", enums, GH_ParamAccess.item, 0);
             pManager.GetIntParam(0).AddNamedValuesFromEnum(names, values);
 

@@ -37,7 +37,7 @@ namespace VeltaLio.Components.OpenModel
             // Tools.ListEnums returns the parameter description and fills sval and ival with the
             // enum's names and values. The next line attaches these so users can pick a country by
             // name; the default is CZ.
-            pManager.AddIntegerParameter("Country Code", "C", Tools.ListEnums(typeof(CountryCode), out sval, out ival), GH_ParamAccess.item, (int)CountryCode.CountryCode_CZ);
+            pManager.AddIntegerParameter("Country Code", "C", PrideZa.Grasshopper.Tools.ListEnums(typeof(CountryCode), out sval, out ival), GH_ParamAccess.item, (int)CountryCode.CountryCode_CZ);
             pManager[0].AddNamedValuesFromEnum(sval, ival);
 
             pManager.AddBooleanParameter("Import Recommended Welds", "W", "Import recommended Welds", GH_ParamAccess.item, false);

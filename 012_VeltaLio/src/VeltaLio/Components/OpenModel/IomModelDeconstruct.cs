@@ -58,7 +58,7 @@ namespace VeltaLio.Components.OpenModel
         /// </summary>
         protected override void SolveInstance(IGH_DataAccess DA)
         {
-            GH_IdeaModel? model = null;
+            GHGoo.GH_IdeaModel? model = null;
             DA.GetData(0, ref model);
 
             // Each Get call is made on model.Value separately, and ConvertAll keeps the order and

@@ -23,7 +23,7 @@ namespace VeltaLio.Components.OpenModelCreate
         protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
         {
             pManager.AddTextParameter("Name", "N", "Bolt Assembly to Search in Database", GH_ParamAccess.item, "M20 8.8");
-            var enums = Tools.ListEnums(typeof(CountryCode), out var names, out var values);
+            var enums = PrideZa.Grasshopper.Tools.ListEnums(typeof(CountryCode), out var names, out var values);
             pManager.AddIntegerParameter("Country Code", "C", enums, GH_ParamAccess.item, 1);
             pManager.GetIntParam(1).AddNamedValuesFromEnum(names, values);
         }

@@ -5,7 +5,6 @@ using SyneLin.OpenModel.Model;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.RhinoObjects;
-using VeltaLio.Components.OpenModelModify;
 using VeltaLio.GHGoo;
 using VeltaLio.GHGoo.Interfaces;
 

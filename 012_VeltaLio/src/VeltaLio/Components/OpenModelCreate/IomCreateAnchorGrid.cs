@@ -6,7 +6,6 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Grasshopper.Plugin;
 using SyneLin.OpenModel.Connection;
-using SyneLin.OpenModel.Parameters;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.RhinoObjects;

@@ -8,7 +8,6 @@ using Rhino.Geometry;
 using Rhino.Geometry.Collections;
 using PrideZa.Grasshopper;
 using PrideZa.IOM2Rhino.RhinoObjects;
-using PrideZa.IOM2Rhino.RhinoObjects.RhinoMember;
 using VeltaLio.GHGoo;
 
 

@@ -1,7 +1,7 @@
 using Grasshopper.Kernel;
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.RhinoObjects;
-using PrideZa.IOM2Rhino.RhinoObjects.RhinoWeld;
+using static PrideZa.IOM2Rhino.RhinoObjects.RhinoWeld;
 using VeltaLio.GHGoo;
 using VeltaLio.GHGoo.Interfaces;
 using System;

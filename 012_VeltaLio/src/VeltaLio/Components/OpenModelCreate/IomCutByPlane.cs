@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Grasshopper.Kernel;
-using VeltaLio.Components.Interactive;
 using VeltaLio.GHGoo;
 using VeltaLio.Properties;
 using SyneLin.OpenModel.Connection;

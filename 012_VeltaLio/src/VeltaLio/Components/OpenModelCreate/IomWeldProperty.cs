@@ -3,7 +3,7 @@ using Grasshopper.Kernel;
 using SyneLin.OpenModel.Connection;
 using SyneLin.OpenModel.Material;
 using PrideZa.Grasshopper;
-using PrideZa.IOM2Rhino.RhinoObjects.RhinoWeld;
+using static PrideZa.IOM2Rhino.RhinoObjects.RhinoWeld;
 using VeltaLio.GHGoo;
 using VeltaLio.Properties;
 using System;
@@ -65,7 +65,7 @@ namespace VeltaLio.Components.OpenModelCreate
 
             DA.GetData(2, ref f);
 
-            var prop = new RhinoWeldProperty(thickness: d, material: f.Value, type: (WeldType)e);
+            var prop = new RhinoWeldProperty(thk: d, material: f.Value, type: (WeldType)e);
             DA.SetData(0, new GH_IdeaWeldProp(prop));
         }
 
@@ -112,7 +112,7 @@ namespace VeltaLio.Components.OpenModelCreate
                 nickname: "T",
                 description: Tools.ListEnums(typeof(IOMWELDTYPE), out names, out values),
                 access: GH_ParamAccess.item,
-                defaultValue: (int)IOMWELDTYPE.Weakest);
+                defaultValue: (int)IOMWELDTYPE.Fillet);
             pManager[1].AddNamedValuesFromEnum(names, values);
             pManager.AddGenericParameter(name: "Weld Material",
                 nickname: "M",
@@ -139,7 +139,7 @@ namespace VeltaLio.Components.OpenModelCreate
 
             DA.GetData(2, ref f);
 
-            var prop = new RhinoWeldProperty(thickness: d, material: f.Value, type: (IOMWELDTYPE)e);
+            var prop = new RhinoWeldProperty(thk: d, material: f.Value, type: (IOMWELDTYPE)e);
             DA.SetData(0, new GH_IdeaWeldProp(prop));
         }
 
