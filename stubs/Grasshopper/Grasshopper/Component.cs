@@ -98,6 +98,9 @@ namespace Grasshopper.Kernel
         public virtual GH_Exposure Exposure => GH_Exposure.primary;
         protected virtual Bitmap Icon => null;
 
+        /// <summary>The icon the host shows for the component.</summary>
+        public Bitmap Icon_24x24 => Icon;
+
         /// <summary>True while the component waits to be solved again.</summary>
         internal bool Expired { get; private set; } = true;
 

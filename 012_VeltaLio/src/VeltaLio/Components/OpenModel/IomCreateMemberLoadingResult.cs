@@ -75,7 +75,7 @@ namespace VeltaLio.Components.OpenModel
                 // Get our member reference
                 if (mem as GH_IdeaMember1d is GH_IdeaMember1d gh_mem)
                 {
-                    refMember = new RhinoReferenceElement(gh_mem.Value);
+                    refMember = new RhinoReferenceElement("Member1D", gh_mem.Value.Name, ReferenceType.Name);
                 }
                 else if (mem as GH_IdeaReferenceElement is GH_IdeaReferenceElement gh_ref)
                 {

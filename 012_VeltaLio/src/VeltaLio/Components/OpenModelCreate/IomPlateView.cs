@@ -42,7 +42,7 @@ public class IomPlateView : GH_Component
 		{
 			DA.SetData(0, plateGoo.Value.Centre);
 			DA.SetData(1, plateGoo.Value.Volume);
-			DA.SetData(2, plateGoo.Value.Outline);
+			DA.SetData(2, plateGoo.Value.BasePlane);
 			DA.SetData(3, plateGoo.Value.GetCutPlaneFront());
 			DA.SetData(4, plateGoo.Value.GetCutPlaneBack());
 		}

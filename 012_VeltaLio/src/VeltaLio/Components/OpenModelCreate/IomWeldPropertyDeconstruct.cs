@@ -46,7 +46,7 @@ namespace VeltaLio.Components.OpenModelCreate
 
             pManager.AddIntegerParameter(name: "Type",
                 nickname: "T",
-                description: Tools.ListEnums(typeof(IOMWELDTYPE), out names, out values),
+                description: Tools.ListEnums(typeof(WeldType), out names, out values),
                 access: GH_ParamAccess.item);
 
             pManager.AddGenericParameter(name: "Weld Material",
@@ -62,7 +62,7 @@ namespace VeltaLio.Components.OpenModelCreate
             if (DA.GetData(0, ref e1))
             {
                 DA.SetData(0, e1.Value.Thickness);
-                DA.SetData(1, e1.Value.Type);
+                DA.SetData(1, (int)e1.Value.WeldType);
                 DA.SetData(2, new GH_IdeaMaterial(e1.Value.Material));
             }
         }
