@@ -67,7 +67,7 @@ namespace VeltaLio.Components.Common
                 WriteToCsv(path, inputsTree, totalRows);
             }
 
-            Push(false, path, DA);
+            Push(write, path, DA);
         }
 
         private string GetFilePath(IGH_DataAccess DA)
