@@ -27,12 +27,13 @@ namespace VeltaLio.Tests
 	/// The components' route to the connection service: 007's ClientProvider through the registered factories,
 	/// to the service stand-in started from its build folder or attached to by URL.
 	/// </summary>
+	[Collection("Connection service")]
 	public class ConnectionApiTests
 	{
-		private static readonly string ServiceDirectory = typeof(ConnectionApiTests).Assembly
+		internal static readonly string ServiceDirectory = typeof(ConnectionApiTests).Assembly
 			.GetCustomAttributes<AssemblyMetadataAttribute>().Single(a => a.Key == "ConnectionRestApiDirectory").Value;
 
-		private static int FreePort()
+		internal static int FreePort()
 		{
 			var listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();
@@ -43,9 +44,9 @@ namespace VeltaLio.Tests
 
 		/// <summary>
 		/// A column (bearing) and a beam ending at node 1, joined by an end plate, a weld and four M16 bolts; the beam end
-		/// carries 100 kN of shear in load case 1.
+		/// carries 100 kN of shear in load case 1. The column's top is a second connection point; S235 is a second steel.
 		/// </summary>
-		private static string WriteModel()
+		internal static string WriteModel()
 		{
 			var model = new OpenModel { OriginSettings = new OriginSettings { CountryCode = CountryCode.ECEN, ProjectName = "Test" } };
 			Point3D Point(int id, double x, double z)
@@ -60,6 +61,7 @@ namespace VeltaLio.Tests
 			var weld = new MatWeldingEc2 { Id = 2, Name = "E42" };
 			var grade = new MaterialBoltGradeEc2 { Id = 3, Name = "8.8" };
 			model.MatSteel.Add(steel);
+			model.MatSteel.Add(new MatSteelEc2 { Id = 4, Name = "S235" });
 			model.MatWelding.Add(weld);
 			model.MatBoltGrade.Add(grade);
 			var section = new CrossSectionParameter { Id = 1, Name = "HEB200", Material = new ReferenceElement(steel) };
@@ -78,13 +80,17 @@ namespace VeltaLio.Tests
 				return member;
 			}
 
-			Member1D column = Member(1, "Column", node, Point(2, 0, 3));
+			Point3D top = Point(2, 0, 3);
+			Member1D column = Member(1, "Column", node, top);
 			Member1D beam = Member(2, "Beam", Point(3, -3, 0), node);
 			model.LoadCase.Add(new LoadCase { Id = 1, Name = "LC1" });
 			var point = new ConnectionPoint { Id = 1, Name = "CON1", Node = new ReferenceElement(node) };
 			point.ConnectedMembers.Add(new ConnectedMember { Id = 1, MemberId = new ReferenceElement(column), IsContinuous = true });
 			point.ConnectedMembers.Add(new ConnectedMember { Id = 2, MemberId = new ReferenceElement(beam) });
 			model.ConnectionPoint.Add(point);
+			var head = new ConnectionPoint { Id = 2, Name = "CON2", Node = new ReferenceElement(top) };
+			head.ConnectedMembers.Add(new ConnectedMember { Id = 3, MemberId = new ReferenceElement(column) });
+			model.ConnectionPoint.Add(head);
 			var outline = new PolyLine2D { StartPoint = new Point2D(), Segments = { Line(0.2, 0), Line(0.2, 0.3), Line(0, 0.3), Line(0, 0) } };
 			var grid = new BoltGrid { Id = 3, Name = "BG1", BoltAssembly = new ReferenceElement(bolt) };
 			grid.Positions.AddRange(new[] { new Point3D(), new Point3D { Z = 0.1 }, new Point3D { Y = 0.1 }, new Point3D { Y = 0.1, Z = 0.1 } });
@@ -128,7 +134,7 @@ namespace VeltaLio.Tests
 				Assert.Equal(new[] { "Column", "Beam" }, (await client.Member.GetMembersAsync(project.ProjectId, connection.Id)).Select(m => m.Name));
 				ConLoadEffectMemberLoad beamEnd = (await client.LoadEffect.GetLoadEffectsAsync(project.ProjectId, connection.Id)).Single().MemberLoadings.Single(l => l.MemberId == 2);
 				Assert.Equal((ConLoadEffectPositionEnum.End, 100e3), (beamEnd.Position, beamEnd.SectionLoad.Vz));
-				Assert.Equal(new[] { typeof(MatSteelEc2), typeof(MatWeldingEc2), typeof(MaterialBoltGradeEc2) }, (await client.Material.GetAllMaterialsAsync(project.ProjectId)).Select(m => m.GetType()));
+				Assert.Equal(new[] { typeof(MatSteelEc2), typeof(MatSteelEc2), typeof(MatWeldingEc2), typeof(MaterialBoltGradeEc2) }, (await client.Material.GetAllMaterialsAsync(project.ProjectId)).Select(m => m.GetType()));
 
 				// 100 kN on four M16 8.8 bolts: 25 kN each against 0.6 * 800 MPa * 157 mm2 / 1.25 = 60.3 kN.
 				var calculation = new ConCalculationParameter { ConnectionIds = { connection.Id } };

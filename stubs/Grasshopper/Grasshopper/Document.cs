@@ -25,7 +25,7 @@ namespace Grasshopper.Kernel
         /// <summary>The file the document was saved to; null before.</summary>
         public string FilePath { get; set; }
 
-        /// <summary>Raised after each solution.</summary>
+        /// <summary>Raised after each solution, before another can start (the host raises it on its one UI thread).</summary>
         public event EventHandler SolutionEnd;
 
         public void AddObject(GH_Component component)
@@ -59,8 +59,8 @@ namespace Grasshopper.Kernel
                     } while (_again);
                 }
                 finally { _solving = false; }
+                SolutionEnd?.Invoke(this, EventArgs.Empty);
             }
-            SolutionEnd?.Invoke(this, EventArgs.Empty);
         }
 
         private void Solve(GH_Component component, HashSet<GH_Component> done)

@@ -5,7 +5,6 @@ using System.Linq;
 using VeltaLio.Components;
 
 using Grasshopper.Kernel;
-using IdeaStatiCaPlugin;
 using System.Drawing;
 using VeltaLio.Properties;
 
