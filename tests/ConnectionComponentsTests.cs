@@ -112,6 +112,97 @@ namespace VeltaLio.Tests
 		}
 
 		[Fact]
+		public void ProjectsAreCreatedFromOpenModelFilesAndTheirConnectionsReadAndUpdated()
+		{
+			Connect();
+			GH_Component first = Add(CreateProject, _model), both = Add(CreateProject, _model, new object[] { 1, 2 });
+			GH_Component head = Add(GetConnections, Out(both), 2);
+			SolveUntil(head);
+			SolveUntil(first);
+			Assert.Equal(new[] { "CON1" }, One<GH_ConProject>(first).Connections.Select(c => c.Name));
+			Assert.Equal(new[] { "CON1", "CON2" }, One<GH_ConProject>(both).Connections.Select(c => c.Name));
+			Assert.Equal(One<GH_ConProject>(both).ProjectId, One<GH_ConProject>(head).ProjectId);
+
+			var renamed = (GH_ConConnection)One<GH_ConConnection>(head, 1).Duplicate();
+			renamed.Name = "Column head";
+			GH_Component update = Add(UpdateConnections, Out(both), renamed);
+			GH_Component connections = Add(GetConnections, Out(update));
+			SolveUntil(connections);
+			Assert.Equal("Column head", One<GH_ConConnection>(update, 1).Name);
+			Assert.Equal(new[] { "CON1", "Column head" }, All(connections, 1).Select(c => ((GH_ConConnection)c).Name));
+		}
+
+		[Fact]
+		public void MembersAreReadAndUpdated()
+		{
+			GH_Component beam = Add(GetMembers, Out(Connection(), 1), 2);
+			SolveUntil(beam);
+			var rafter = (GH_ConMember)One<GH_ConMember>(beam, 1).Duplicate();
+			Assert.Equal("Beam", rafter.Name);
+			rafter.Name = "Rafter";
+			GH_Component update = Add(UpdateMembers, Out(beam), rafter);
+			GH_Component members = Add(GetMembers, Out(update));
+			SolveUntil(members);
+			Assert.Equal("Rafter", One<GH_ConMember>(update, 1).Name);
+			Assert.Equal(new[] { "Column", "Rafter" }, All(members, 1).Select(m => ((GH_ConMember)m).Name));
+		}
+
+		[Fact]
+		public void LoadEffectsAreReadUpdatedAndAdded()
+		{
+			GH_Component loadEffects = Add(GetLoadEffects, Out(Connection(), 1));
+			SolveUntil(loadEffects);
+			var lc1 = (GH_ConLoadEffect)One<GH_ConLoadEffect>(loadEffects, 1).Duplicate();
+			Assert.Equal(100e3, lc1.Value.MemberLoadings.Single(l => l.MemberId == 2).SectionLoad.Vz);
+			lc1.Value.MemberLoadings.Single(l => l.MemberId == 2).SectionLoad.Vz = 150e3;
+			var wind = new GH_ConLoadEffect(new ConLoadEffect { Name = "Wind", MemberLoadings = { new ConLoadEffectMemberLoad { MemberId = 1 } } });
+			GH_Component update = Add(UpdateLoadEffects, Out(loadEffects), new object[] { lc1, wind });
+			// Output 0 is the connection the load effects belong to.
+			GH_Component check = Add(GetLoadEffects, Out(update));
+			SolveUntil(check);
+			Assert.Equal(new[] { (1, "LC1"), (2, "Wind") }, All(update, 1).Select(l => (((GH_ConLoadEffect)l).Id, ((GH_ConLoadEffect)l).Name)));
+			Assert.Equal(new[] { "LC1", "Wind" }, All(check, 1).Select(l => ((GH_ConLoadEffect)l).Name));
+			Assert.Equal(150e3, ((GH_ConLoadEffect)All(check, 1)[0]).Value.MemberLoadings.Single(l => l.MemberId == 2).SectionLoad.Vz);
+		}
+
+		[Fact]
+		public void OperationsAreReadWithTheirCommonPropertiesUpdatedAndDeleted()
+		{
+			GH_Component connection = Connection(), operations = Add(GetOperations, Out(connection, 1));
+			SolveUntil(operations);
+			Assert.Equal(new[] { "EP1", "BG1", "W1" }, All(operations, 1).Select(o => ((GH_ConOperation)o).Name));
+			var common = (GH_ConOperationCommonProperties)One<GH_ConOperationCommonProperties>(operations, 2).Duplicate();
+			Assert.Equal((1, 2, 1), (common.PlateMaterialId, common.WeldMaterialId, common.BoltAssemblyId));
+			common.Value.PlateMaterialId = 4;
+			GH_Component update = Add(UpdateOperations, Out(operations), Out(operations, 1), common);
+			SolveUntil(update);
+			Assert.Equal(3, All(update, 1).Count);
+			Assert.Equal(4, One<GH_ConOperationCommonProperties>(update, 2).PlateMaterialId);
+
+			GH_Component after = Add(GetOperations, Out(Add(DeleteOperations, Out(update))));
+			SolveUntil(after);
+			Assert.Empty(All(after, 1));
+		}
+
+		[Fact]
+		public void ParametersAreReadUpdatedAndEvaluatedAndTheProductionCostFollows()
+		{
+			GH_Component plate = Add(GetParameters, Out(Connection(), 1), "EP1_Thickness");
+			SolveUntil(plate);
+			Assert.Equal(0.02, One<GH_IdeaParameter>(plate, 1).ValueData);
+			var thickness = (GH_IdeaParameter)One<GH_IdeaParameter>(plate, 1).Duplicate();
+			thickness.Expression = "EP1_Thickness * 1.5";
+			GH_Component update = Add(UpdateParameters, Out(plate), thickness);
+			GH_Component evaluate = Add(EvaluateExpression, Out(update), "EP1_Thickness * 2"), cost = Add(GetProductionCost, Out(update));
+			SolveUntil(evaluate);
+			SolveUntil(cost);
+			Assert.Equal(new[] { ("EP1_Thickness", 0.03), ("W1_Thickness", 0.005) }, All(update, 1).Select(p => (((GH_IdeaParameter)p).Key, Math.Round((double)((GH_IdeaParameter)p).ValueData, 9))));
+			Assert.Equal(0.06, double.Parse((string)Value(evaluate, 1), CultureInfo.InvariantCulture), 9);
+			// A plate of 0.2 x 0.3 x 0.03 m at 2 per kg of steel, 0.3 m of 5 mm weld at 40000 per m2, four bolts at 3.
+			Assert.Equal(0.06 * 0.03 * 7850 * 2 + 0.3 * 0.005 * 40000 + 4 * 3, (double)Value(cost, 1), 6);
+		}
+
+		[Fact]
 		public void AComponentRunBeforeTheServiceIsConnectedSaysSo()
 		{
 			GH_Component connections = Add(GetConnections, new GH_ConProject(new ConProject()));

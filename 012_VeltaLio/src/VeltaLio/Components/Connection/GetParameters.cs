@@ -73,6 +73,8 @@ namespace VeltaLio.Components.Connection
         public override async Task ExecuteApiCall(IConnectionApiClient client)
         {
             parameters = await client.Parameter.GetParametersAsync(connection.ConProjectId, connection.Id, includeHidden);
+            if (parameterIds.Count > 0)
+                parameters = parameters.FindAll(p => parameterIds.Contains(p.Key));
         }
     }
 }

@@ -31,7 +31,7 @@ namespace VeltaLio.Components.Connection
 
         public override void SetData(Grasshopper.Kernel.IGH_DataAccess DA)
         {
-            DA.SetData(0, projectId);
+            DA.SetData(0, connection);
             DA.SetDataList(1, outputLoadEffects.ConvertAll(x => new GH_ConLoadEffect(x)));
         }
 
