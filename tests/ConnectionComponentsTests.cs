@@ -1,0 +1,214 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
+using Grasshopper.Kernel;
+using IdeaConnectionApiWrapper;
+using PrideZa.Api.Connection.Model;
+using PrideZa.ConnectionApi;
+using VeltaLio.Components.ApiCommon;
+using VeltaLio.GHGoo;
+using VeltaLio.GHGoo.ConnectionModels;
+using Xunit;
+
+namespace VeltaLio.Tests
+{
+	/// <summary>
+	/// The connection service components as the host runs them, against the service stand-in: connecting, then the
+	/// project, connection, member, load-effect, operation and parameter components on the connection of the test model.
+	/// </summary>
+	[Collection("Connection service")]
+	public class ConnectionComponentsTests : HostTests, IDisposable
+	{
+		private const string Attacher = "424CBD71-433A-4F92-87BB-0CD8F059A28C", Runner = "F9C90AC2-4669-44F3-A76B-F6CF743D4B4C",
+			CreateProject = "DCD71E60-44ED-4DA3-832C-09579500345A", GetConnections = "100720E0-9720-4753-870B-97AAAD0B55A7",
+			UpdateConnections = "AF397096-D5CF-4BDE-80C4-B341CF1DC3EF", GetMembers = "F730E6CC-C88F-43B1-A0B5-7E21618DB7BE",
+			UpdateMembers = "C010BF11-E1D1-4FC2-87C8-F067F5F3BB67", GetLoadEffects = "AFCCF379-46EB-4C26-A5D8-36034B820FEC",
+			UpdateLoadEffects = "991B3765-A9FD-43FA-8842-08181F9A4D01", GetOperations = "EEC5DACF-798D-4235-9AEB-78B89CC1EE59",
+			UpdateOperations = "BD5CF6F0-0A9A-4E4F-8B3E-E9D1A514555D", DeleteOperations = "20598464-91BD-47FC-9AA2-EBD0BA7652CC",
+			GetParameters = "F4EF04B0-5F3C-4715-9B7F-022D3B508D9C", UpdateParameters = "9773D9C7-9BBE-45A5-9227-C57A2675A279",
+			EvaluateExpression = "6f648364-bc5b-48b5-b6ce-eabbb2da0f7a", GetProductionCost = "D70EC080-906E-4EE8-8261-993CAE99BFA8";
+
+		private readonly string _model = ConnectionApiTests.WriteModel();
+
+		public void Dispose()
+		{
+			ClientProvider<IConnectionApiClient>.Instance.Dispose();
+			File.Delete(_model);
+		}
+
+		private static Action Press(GH_Component component) => ((RunBtnComponent)component).ButtonPress;
+
+		private static string Error(GH_Component component) => component.RuntimeMessages(GH_RuntimeMessageLevel.Error).Single();
+
+		/// <summary>Connection Service Runner started on the stand-in's folder and pressed.</summary>
+		private GH_Component Connect()
+		{
+			GH_Component runner = Add(Runner, ConnectionApiTests.ServiceDirectory);
+			SolveUntil(runner, Press(runner));
+			return runner;
+		}
+
+		/// <summary>Get Connections on a project made from the test model: its connection CON1 is output 1.</summary>
+		private GH_Component Connection()
+		{
+			Connect();
+			return Add(GetConnections, Out(Add(CreateProject, _model)));
+		}
+
+		[Fact]
+		public void RunnerStartsTheServiceFromItsFolderAndAttacherAttachesByUrl()
+		{
+			string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			GH_Component runner = Add(Runner, missing), attacher = Add(Attacher, "http://127.0.0.1:" + ConnectionApiTests.FreePort());
+			SolveUntil(attacher);
+			Assert.Equal("Component is not active.", attacher.RuntimeMessages(GH_RuntimeMessageLevel.Blank).Single());
+			SolveUntil(runner, Press(runner));
+			Assert.Equal($"Directory '{missing}' does not exist.", Error(runner));
+			// Nothing listens there: with no service on this machine 007 says so, with one the call fails.
+			SolveUntil(attacher, Press(attacher));
+			Assert.Matches(@"^(Failed to start Connection API service\.|Error calling GetVersion: .+)$", Error(attacher));
+			Assert.Empty(All(attacher));
+
+			runner = Connect();
+			Assert.True((bool)Value(runner));
+			string version = (string)Value(runner, 1);
+			Assert.NotEmpty(version);
+
+			int port = ConnectionApiTests.FreePort();
+			using (Process service = Process.Start(new ProcessStartInfo(Path.Combine(ConnectionApiTests.ServiceDirectory, "IdeaStatiCa.ConnectionRestApi"), port.ToString(CultureInfo.InvariantCulture)) { UseShellExecute = false }))
+			{
+				try
+				{
+					for (DateTime deadline = DateTime.Now.AddSeconds(60); !Listens(port) && DateTime.Now < deadline;)
+						Thread.Sleep(200);
+					// Placed on the document, it lets the runner's service go.
+					attacher = Add(Attacher, "http://127.0.0.1:" + port);
+					SolveUntil(attacher, Press(attacher));
+					Assert.Equal(new object[] { true, "http://127.0.0.1:" + port, version }, new[] { 0, 1, 2 }.Select(i => Value(attacher, i)));
+					Assert.Equal("http://127.0.0.1:" + port, ClientProvider<IConnectionApiClient>.Instance.GetClientAsync().ClientApi.GetBasePath());
+				}
+				finally
+				{
+					service.Kill();
+				}
+			}
+		}
+
+		private static bool Listens(int port)
+		{
+			try
+			{
+				using (new TcpClient("127.0.0.1", port))
+					return true;
+			}
+			catch (SocketException)
+			{
+				return false;
+			}
+		}
+
+		[Fact]
+		public void ProjectsAreCreatedFromOpenModelFilesAndTheirConnectionsReadAndUpdated()
+		{
+			Connect();
+			GH_Component first = Add(CreateProject, _model), both = Add(CreateProject, _model, new object[] { 1, 2 });
+			GH_Component head = Add(GetConnections, Out(both), 2);
+			SolveUntil(head);
+			SolveUntil(first);
+			Assert.Equal(new[] { "CON1" }, One<GH_ConProject>(first).Connections.Select(c => c.Name));
+			Assert.Equal(new[] { "CON1", "CON2" }, One<GH_ConProject>(both).Connections.Select(c => c.Name));
+			Assert.Equal(One<GH_ConProject>(both).ProjectId, One<GH_ConProject>(head).ProjectId);
+
+			var renamed = (GH_ConConnection)One<GH_ConConnection>(head, 1).Duplicate();
+			renamed.Name = "Column head";
+			GH_Component update = Add(UpdateConnections, Out(both), renamed);
+			GH_Component connections = Add(GetConnections, Out(update));
+			SolveUntil(connections);
+			Assert.Equal("Column head", One<GH_ConConnection>(update, 1).Name);
+			Assert.Equal(new[] { "CON1", "Column head" }, All(connections, 1).Select(c => ((GH_ConConnection)c).Name));
+		}
+
+		[Fact]
+		public void MembersAreReadAndUpdated()
+		{
+			GH_Component beam = Add(GetMembers, Out(Connection(), 1), 2);
+			SolveUntil(beam);
+			var rafter = (GH_ConMember)One<GH_ConMember>(beam, 1).Duplicate();
+			Assert.Equal("Beam", rafter.Name);
+			rafter.Name = "Rafter";
+			GH_Component update = Add(UpdateMembers, Out(beam), rafter);
+			GH_Component members = Add(GetMembers, Out(update));
+			SolveUntil(members);
+			Assert.Equal("Rafter", One<GH_ConMember>(update, 1).Name);
+			Assert.Equal(new[] { "Column", "Rafter" }, All(members, 1).Select(m => ((GH_ConMember)m).Name));
+		}
+
+		[Fact]
+		public void LoadEffectsAreReadUpdatedAndAdded()
+		{
+			GH_Component loadEffects = Add(GetLoadEffects, Out(Connection(), 1));
+			SolveUntil(loadEffects);
+			var lc1 = (GH_ConLoadEffect)One<GH_ConLoadEffect>(loadEffects, 1).Duplicate();
+			Assert.Equal(100e3, lc1.Value.MemberLoadings.Single(l => l.MemberId == 2).SectionLoad.Vz);
+			lc1.Value.MemberLoadings.Single(l => l.MemberId == 2).SectionLoad.Vz = 150e3;
+			var wind = new GH_ConLoadEffect(new ConLoadEffect { Name = "Wind", MemberLoadings = { new ConLoadEffectMemberLoad { MemberId = 1 } } });
+			GH_Component update = Add(UpdateLoadEffects, Out(loadEffects), new object[] { lc1, wind });
+			// Output 0 is the connection the load effects belong to.
+			GH_Component check = Add(GetLoadEffects, Out(update));
+			SolveUntil(check);
+			Assert.Equal(new[] { (1, "LC1"), (2, "Wind") }, All(update, 1).Select(l => (((GH_ConLoadEffect)l).Id, ((GH_ConLoadEffect)l).Name)));
+			Assert.Equal(new[] { "LC1", "Wind" }, All(check, 1).Select(l => ((GH_ConLoadEffect)l).Name));
+			Assert.Equal(150e3, ((GH_ConLoadEffect)All(check, 1)[0]).Value.MemberLoadings.Single(l => l.MemberId == 2).SectionLoad.Vz);
+		}
+
+		[Fact]
+		public void OperationsAreReadWithTheirCommonPropertiesUpdatedAndDeleted()
+		{
+			GH_Component connection = Connection(), operations = Add(GetOperations, Out(connection, 1));
+			SolveUntil(operations);
+			Assert.Equal(new[] { "EP1", "BG1", "W1" }, All(operations, 1).Select(o => ((GH_ConOperation)o).Name));
+			var common = (GH_ConOperationCommonProperties)One<GH_ConOperationCommonProperties>(operations, 2).Duplicate();
+			Assert.Equal((1, 2, 1), (common.PlateMaterialId, common.WeldMaterialId, common.BoltAssemblyId));
+			common.Value.PlateMaterialId = 4;
+			GH_Component update = Add(UpdateOperations, Out(operations), Out(operations, 1), common);
+			SolveUntil(update);
+			Assert.Equal(3, All(update, 1).Count);
+			Assert.Equal(4, One<GH_ConOperationCommonProperties>(update, 2).PlateMaterialId);
+
+			GH_Component after = Add(GetOperations, Out(Add(DeleteOperations, Out(update))));
+			SolveUntil(after);
+			Assert.Empty(All(after, 1));
+		}
+
+		[Fact]
+		public void ParametersAreReadUpdatedAndEvaluatedAndTheProductionCostFollows()
+		{
+			GH_Component plate = Add(GetParameters, Out(Connection(), 1), "EP1_Thickness");
+			SolveUntil(plate);
+			Assert.Equal(0.02, One<GH_IdeaParameter>(plate, 1).ValueData);
+			var thickness = (GH_IdeaParameter)One<GH_IdeaParameter>(plate, 1).Duplicate();
+			thickness.Expression = "EP1_Thickness * 1.5";
+			GH_Component update = Add(UpdateParameters, Out(plate), thickness);
+			GH_Component evaluate = Add(EvaluateExpression, Out(update), "EP1_Thickness * 2"), cost = Add(GetProductionCost, Out(update));
+			SolveUntil(evaluate);
+			SolveUntil(cost);
+			Assert.Equal(new[] { ("EP1_Thickness", 0.03), ("W1_Thickness", 0.005) }, All(update, 1).Select(p => (((GH_IdeaParameter)p).Key, Math.Round((double)((GH_IdeaParameter)p).ValueData, 9))));
+			Assert.Equal(0.06, double.Parse((string)Value(evaluate, 1), CultureInfo.InvariantCulture), 9);
+			// A plate of 0.2 x 0.3 x 0.03 m at 2 per kg of steel, 0.3 m of 5 mm weld at 40000 per m2, four bolts at 3.
+			Assert.Equal(0.06 * 0.03 * 7850 * 2 + 0.3 * 0.005 * 40000 + 4 * 3, (double)Value(cost, 1), 6);
+		}
+
+		[Fact]
+		public void AComponentRunBeforeTheServiceIsConnectedSaysSo()
+		{
+			GH_Component connections = Add(GetConnections, new GH_ConProject(new ConProject()));
+			SolveUntil(connections);
+			Assert.Equal("Connection to the API service is not initialized. Please use the Service Connector component to connect to the API service.", Error(connections));
+			Assert.Empty(All(connections, 1));
+		}
+	}
+}
