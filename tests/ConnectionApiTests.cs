@@ -83,7 +83,9 @@ namespace VeltaLio.Tests
 			Point3D top = Point(2, 0, 3);
 			Member1D column = Member(1, "Column", node, top);
 			Member1D beam = Member(2, "Beam", Point(3, -3, 0), node);
-			model.LoadCase.Add(new LoadCase { Id = 1, Name = "LC1" });
+			var group = new LoadGroupEC { Id = 1, Name = "LG1" };
+			model.LoadGroup.Add(group);
+			model.LoadCase.Add(new LoadCase { Id = 1, Name = "LC1", LoadGroup = new ReferenceElement(group) });
 			var point = new ConnectionPoint { Id = 1, Name = "CON1", Node = new ReferenceElement(node) };
 			point.ConnectedMembers.Add(new ConnectedMember { Id = 1, MemberId = new ReferenceElement(column), IsContinuous = true });
 			point.ConnectedMembers.Add(new ConnectedMember { Id = 2, MemberId = new ReferenceElement(beam) });
@@ -92,13 +94,13 @@ namespace VeltaLio.Tests
 			head.ConnectedMembers.Add(new ConnectedMember { Id = 3, MemberId = new ReferenceElement(column) });
 			model.ConnectionPoint.Add(head);
 			var outline = new PolyLine2D { StartPoint = new Point2D(), Segments = { Line(0.2, 0), Line(0.2, 0.3), Line(0, 0.3), Line(0, 0) } };
-			var grid = new BoltGrid { Id = 3, Name = "BG1", BoltAssembly = new ReferenceElement(bolt) };
+			var grid = new BoltGrid { Id = 3, Name = "BG1", BoltAssembly = new ReferenceElement(bolt), Origin = new Point3D(), AxisX = Axis(0, 1, 0), AxisY = Axis(0, 0, 1), AxisZ = Axis(1, 0, 0) };
 			grid.Positions.AddRange(new[] { new Point3D(), new Point3D { Z = 0.1 }, new Point3D { Y = 0.1 }, new Point3D { Y = 0.1, Z = 0.1 } });
 			model.Connections.Add(new ConnectionData
 			{
 				ConnectionPoint = new ReferenceElement(point),
-				Plates = { new PlateData { Id = 1, Name = "EP1", Material = "S355", Thickness = 0.02, Geometry = new Region2D { Outline = outline } } },
-				Welds = { new WeldData { Id = 2, Name = "W1", Material = "E42", Thickness = 0.005, Start = new Point3D(), End = new Point3D { Z = 0.3 } } },
+				Plates = { new PlateData { Id = 1, Name = "EP1", OriginalModelId = "1", Material = "S355", Thickness = 0.02, Geometry = new Region2D { Outline = outline }, Origin = new Point3D(), AxisX = grid.AxisX, AxisY = grid.AxisY, AxisZ = grid.AxisZ } },
+				Welds = { new WeldData { Id = 2, Name = "W1", Material = "E42", Thickness = 0.005, Start = new Point3D(), End = new Point3D { Z = 0.3 }, ConnectedPartIds = { "1", "2" } } },
 				BoltGrids = { grid },
 			});
 
@@ -111,6 +113,8 @@ namespace VeltaLio.Tests
 			new OpenModelContainer { OpenModel = model, OpenModelResult = new OpenModelResult { ResultOnMembers = { new ResultOnMembers { Members = { beamResult } } } } }.OpenModelContainerToFile(path);
 			return path;
 		}
+
+		private static Vector3D Axis(double x, double y, double z) => new Vector3D { X = x, Y = y, Z = z };
 
 		private static LineSegment2D Line(double x, double y) => new LineSegment2D { EndPoint = new Point2D { X = x, Y = y } };
 

@@ -51,6 +51,12 @@ namespace PrideZa.ConnectionRestApi
 				});
 			}
 
+			if (Data.Beams.Count == 0)
+			{
+				// The connection data names each connected member, in their order, as Open Model readers expect.
+				Data.Beams.AddRange(Members.Select(m => new BeamData { Id = m.Id, Name = m.Name, OriginalModelId = m.Id.ToString(CultureInfo.InvariantCulture), IsBearingMember = m.IsBearing }));
+			}
+
 			LoadEffects.AddRange(project.Model.LoadCase.Select(c => LoadEffect(c.Name, new[] { (c.Id, 1.0) })));
 			LoadEffects.AddRange(project.Model.CombiInput.Select(c => LoadEffect(c.Name, c.Items.Where(i => i.LoadCase != null).Select(i => (i.LoadCase.Id, i.Coeff)))));
 			foreach (object item in Items())

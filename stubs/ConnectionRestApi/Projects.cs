@@ -23,20 +23,7 @@ namespace PrideZa.ConnectionRestApi
 		/// </summary>
 		public ConProject Import(string xml, List<int> connectionPointIds)
 		{
-			OpenModel model;
-			OpenModelResult result = null;
-			if (RootName(xml) == nameof(OpenModelContainer))
-			{
-				OpenModelContainer container = Tools.OpenModelContainerFromXml(xml);
-				model = container.OpenModel ?? throw new ArgumentException("The container holds no model.");
-				model.ReferenceElementsReconstruction();
-				result = container.OpenModelResult;
-			}
-			else
-			{
-				model = OpenModel.LoadFromString(xml);
-			}
-
+			(OpenModel model, OpenModelResult result) = Read(xml);
 			var points = connectionPointIds.Count == 0
 				? model.ConnectionPoint.Take(1).ToList()
 				: connectionPointIds.Select(id => model.ConnectionPoint.FirstOrDefault(p => p.Id == id) ?? throw new ArgumentException($"The model has no connection point {id}.")).ToList();
@@ -49,6 +36,18 @@ namespace PrideZa.ConnectionRestApi
 			project.Connections.AddRange(points.Select(point => new Connection(project, point)));
 			projects[project.Id] = project;
 			return project.Info;
+		}
+
+		/// <summary>The model of Open Model XML (a model, or a container of a model with its results) and its results, if any.</summary>
+		public static (OpenModel Model, OpenModelResult Result) Read(string xml)
+		{
+			if (RootName(xml) != nameof(OpenModelContainer))
+			{
+				return (OpenModel.LoadFromString(xml), null);
+			}
+
+			OpenModelContainer container = Tools.OpenModelContainerFromXml(xml);
+			return (container.OpenModel ?? throw new ArgumentException("The container holds no model."), container.OpenModelResult);
 		}
 
 		private static string RootName(string xml)

@@ -1,6 +1,6 @@
-// Stand-in for the connection calculation service: connection templates. A template file here is Open Model XML;
-// the plates, welds and bolt grids of its first connection are the operations it adds, and the materials and bolt
-// assemblies they name are the library items mapped onto the project's.
+// Stand-in for the connection calculation service: connection templates. A template file here is Open Model XML (a
+// model, or a container of one); the plates, welds and bolt grids of its first connection are the operations it adds,
+// and the materials and bolt assemblies they name are the library items mapped onto the project's.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +20,7 @@ namespace PrideZa.ConnectionRestApi
 				throw new ArgumentException("The template is empty.");
 			}
 
-			OpenModel model = OpenModel.LoadFromString(template);
+			OpenModel model = Projects.Read(template).Model;
 			return (model, model.Connections.FirstOrDefault() ?? throw new ArgumentException("The template holds no connection."));
 		}
 

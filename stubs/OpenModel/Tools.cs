@@ -25,7 +25,13 @@ namespace SyneLin.OpenModel
 			}
 		}
 
-		public static OpenModelContainer OpenModelContainerFromXml(string xml) => DeserializeModel<OpenModelContainer>(xml);
+		/// <summary>A container read from XML, the references of its model linked (as a model loaded from XML).</summary>
+		public static OpenModelContainer OpenModelContainerFromXml(string xml)
+		{
+			OpenModelContainer container = DeserializeModel<OpenModelContainer>(xml);
+			container.OpenModel?.ReferenceElementsReconstruction();
+			return container;
+		}
 
 		public static void OpenModelContainerToFile(this OpenModelContainer container, string path) => WriteFile(container, path);
 
