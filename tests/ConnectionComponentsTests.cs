@@ -30,7 +30,18 @@ namespace VeltaLio.Tests
 			UpdateLoadEffects = "991B3765-A9FD-43FA-8842-08181F9A4D01", GetOperations = "EEC5DACF-798D-4235-9AEB-78B89CC1EE59",
 			UpdateOperations = "BD5CF6F0-0A9A-4E4F-8B3E-E9D1A514555D", DeleteOperations = "20598464-91BD-47FC-9AA2-EBD0BA7652CC",
 			GetParameters = "F4EF04B0-5F3C-4715-9B7F-022D3B508D9C", UpdateParameters = "9773D9C7-9BBE-45A5-9227-C57A2675A279",
-			EvaluateExpression = "6f648364-bc5b-48b5-b6ce-eabbb2da0f7a", GetProductionCost = "D70EC080-906E-4EE8-8261-993CAE99BFA8";
+			EvaluateExpression = "6f648364-bc5b-48b5-b6ce-eabbb2da0f7a", GetProductionCost = "D70EC080-906E-4EE8-8261-993CAE99BFA8",
+			GetMaterials = "C25CEC2B-A110-47EC-867B-2BDC0A9E6B36", UpdateMaterials = "D4C35599-203B-4824-9D20-3EDDDFD5DDA8",
+			GetCrossSections = "B472CD6F-2B43-4FF5-945B-F94AE2428980", UpdateCrossSections = "E6D18E29-CD53-4091-8B9F-3F2190C2A0E5",
+			GetBoltAssemblies = "B4E80F8F-9175-494C-B59D-092A4C96883B", UpdateBoltAssemblies = "5B565B84-C28B-413D-9655-D45E1621B612",
+			ImportTemplate = "89d4f56f-4e1f-4936-a4d4-246e206b20dd", GetTemplateMapping = "c86d8e8b-e355-4c30-96bc-0bcf1b28d4e0",
+			TemplateAssign = "1f6e142d-2275-4f89-b1ea-724fa7740231", ApplyTemplate = "85640013-5479-4fe2-b161-8dc559eb93ef",
+			Calculate = "5910581E-1A16-472A-8C71-E952AB1D23F6", GetResults = "7B55BB63-9B99-4B8B-B211-3AFF17827EF4",
+			DeconstructResult = "9D2CCE58-9DB0-4888-974A-89283E6CA2D9", DeconstructObject = "07aa0596-2f87-4df1-992f-ff6d59701114",
+			ExportIfc = "7412F0F8-93F5-4F1A-9C7C-54C66348A360", SaveIfc = "60906015-9323-446e-91a9-fc704a261be6",
+			ExportIom = "093CE23D-4550-45F1-B484-FA3C092EEA38", SaveReport = "1ddfa8f9-2e67-40ea-b6ac-3b9b2e52d293",
+			MaterialByName = "2e21f229-9452-4547-af1c-3e3610fa34e4", ShapeByName = "26053b6a-8080-4a2f-b108-7f2d2d9ce827",
+			CrossSection = "a950ba07-160b-40e7-b07e-f498bc572df6", BoltAssembly = "28f281f2-65db-4af0-a677-c588bafb41aa";
 
 		private readonly string _model = ConnectionApiTests.WriteModel();
 
@@ -200,6 +211,47 @@ namespace VeltaLio.Tests
 			Assert.Equal(0.06, double.Parse((string)Value(evaluate, 1), CultureInfo.InvariantCulture), 9);
 			// A plate of 0.2 x 0.3 x 0.03 m at 2 per kg of steel, 0.3 m of 5 mm weld at 40000 per m2, four bolts at 3.
 			Assert.Equal(0.06 * 0.03 * 7850 * 2 + 0.3 * 0.005 * 40000 + 4 * 3, (double)Value(cost, 1), 6);
+		}
+
+		[Fact]
+		public void MaterialsCrossSectionsAndBoltAssembliesAreAddedByLibraryNameAndRead()
+		{
+			Connect();
+			GH_Component project = Add(CreateProject, _model);
+			// Steel S275, concrete C30/37, weld E35 and bolt grade 10.9 of the ECEN library.
+			GH_Component update = Add(UpdateMaterials, Out(project), Out(Add(MaterialByName, "S275", 0, 1)), Out(Add(MaterialByName, "C30/37", 0, 0)),
+				Out(Add(MaterialByName, "E35", 0, 4)), Out(Add(MaterialByName, "10.9", 0, 3)));
+			GH_Component materials = Add(GetMaterials, Out(update), new object[] { 1, 5 });
+			GH_Component section = Add(CrossSection, "IPE300", Out(Add(ShapeByName, "IPE300")), Out(Add(MaterialByName, "S275", 0, 1)));
+			GH_Component sections = Add(GetCrossSections, Out(Add(UpdateCrossSections, Out(update), Out(section))));
+			GH_Component bolts = Add(GetBoltAssemblies, Out(Add(UpdateBoltAssemblies, Out(project), Out(Add(BoltAssembly, "M20 8.8", 0)))), 2);
+			SolveUntil(materials);
+			SolveUntil(sections);
+			SolveUntil(bolts);
+			Assert.Equal(new[] { new[] { "S355", "S275" }, new[] { "C30/37" }, new[] { "E42", "E35" }, new[] { "8.8", "10.9" } },
+				new[] { 1, 2, 3, 4 }.Select(i => All(materials, i).Select(m => ((GH_IdeaMaterial)m).Name)));
+			Assert.Equal(new[] { ("HEB200", "S355"), ("IPE300", "S275") }, All(sections, 1).Select(c => (((GH_IdeaCrossSection)c).Name, ((GH_IdeaCrossSection)c).Value.Material.Name)));
+			var bolt = One<GH_IdeaBoltAssembly>(bolts, 1).Value;
+			Assert.Equal(("M20 8.8", "8.8"), (bolt.Name, bolt.BoltGrade.Name));
+		}
+
+		[Fact]
+		public void ProjectsAreCalculatedAndTheirResultsFilteredAndDeconstructed()
+		{
+			GH_Component connection = Connection(), calculate = Add(Calculate, Out(connection), Out(connection, 1));
+			GH_Component results = Add(GetResults, Out(calculate, 1), "Bolts");
+			GH_Component bolts = Add(DeconstructResult, Out(results, 1)), plate = Add(DeconstructResult, Out(results, 2));
+			GH_Component deconstruct = Add(DeconstructObject, Out(Add(GetConnections, Out(calculate)), 1));
+			SolveUntil(bolts);
+			SolveUntil(plate);
+			SolveUntil(deconstruct);
+			Assert.True((bool)Value(calculate, 2));
+			Assert.Equal(new[] { "Plates", "Welds", "Bolts", "Anchors", "Concrete block" }, All(calculate, 3).Select(r => ((GH_CheckResSummary)r).Name));
+			Assert.Equal("Bolts", Value(bolts));
+			Assert.Equal(25e3 / (0.6 * 800e6 * 157e-6 / 1.25), (double)Value(bolts, 2), 6);
+			// 100 kN over the plate's 0.02 x 0.2 m section: 25 MPa.
+			Assert.Equal(new object[] { "EP1", true, 25e6, new[] { 1 } }, new object[] { Value(plate), Value(plate, 1), Value(plate, 3), All(plate, 5).Select(i => i.ScriptVariable()).ToArray() });
+			Assert.Equal(("CON1", true), ((string)Value(deconstruct), (bool)Value(deconstruct, 5)));
 		}
 
 		[Fact]

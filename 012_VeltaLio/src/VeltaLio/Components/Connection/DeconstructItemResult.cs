@@ -1,10 +1,7 @@
 using Grasshopper.Kernel;
 using PrideZa.Api.Connection.Model;
-using PrideZa.Api.Connection.Object;
-using PrideZa.Api.Project;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.Plugin;
-using PrideZa.Plugin.Api;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
 using System;

@@ -4,6 +4,7 @@ using PrideZa.Api.Connection.Model.Material;
 using PrideZa.ConnectionApi;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.RhinoObjects;
+using Enums = PrideZa.IOM2Rhino.RhinoObjects.Enums;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
 
@@ -62,22 +63,22 @@ namespace VeltaLio.Components.Connection
         {
             foreach (var material in materials)
             {
-                if(material is SyneLin.OpenModel.Material.MatSteel steel && crossSection.Id == steel.Id)
+                if(material is SyneLin.OpenModel.Material.MatSteel steel && crossSection.Material?.Id == steel.Id)
                 {
                     return new RhinoMaterial(steel, Enums.MaterialType.Steel);
                 }
 
-                if (material is SyneLin.OpenModel.Material.MatConcrete concrete && crossSection.Id == concrete.Id)
+                if (material is SyneLin.OpenModel.Material.MatConcrete concrete && crossSection.Material?.Id == concrete.Id)
                 {
                     return new RhinoMaterial(concrete, Enums.MaterialType.Concrete);
                 }
 
-                if (material is SyneLin.OpenModel.Material.MatWelding welding && crossSection.Id == welding.Id)
+                if (material is SyneLin.OpenModel.Material.MatWelding welding && crossSection.Material?.Id == welding.Id)
                 {
-                    return new RhinoMaterial(welding, Enums.MaterialType.Weld);
+                    return new RhinoMaterial(welding, Enums.MaterialType.Welding);
                 }
 
-                if (material is SyneLin.OpenModel.Material.MaterialBoltGrade boltGrade && crossSection.Id == boltGrade.Id)
+                if (material is SyneLin.OpenModel.Material.MaterialBoltGrade boltGrade && crossSection.Material?.Id == boltGrade.Id)
                 {
                     return new RhinoMaterial(boltGrade, Enums.MaterialType.BoltGrade);
                 }

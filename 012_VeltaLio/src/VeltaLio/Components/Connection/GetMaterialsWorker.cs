@@ -4,6 +4,7 @@ using PrideZa.Api.Connection.Model.Material;
 using PrideZa.ConnectionApi;
 using PrideZa.IOM2Rhino;
 using PrideZa.IOM2Rhino.RhinoObjects;
+using Enums = PrideZa.IOM2Rhino.RhinoObjects.Enums;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
 using Rhino.Runtime;
@@ -68,7 +69,7 @@ namespace VeltaLio.Components.Connection
         {
             steelMaterials = FilterMaterialByIds<MatSteel>(allMaterials, steelIds, Enums.MaterialType.Steel);
             concreteMaterials = FilterMaterialByIds<MatConcrete>(allMaterials, concreteIds, Enums.MaterialType.Concrete);
-            weldingMaterials = FilterMaterialByIds<MatWelding>(allMaterials, weldingIds, Enums.MaterialType.Weld);
+            weldingMaterials = FilterMaterialByIds<MatWelding>(allMaterials, weldingIds, Enums.MaterialType.Welding);
             boltGradeMaterials = FilterMaterialByIds<MaterialBoltGrade>(allMaterials, boltGradeIds, Enums.MaterialType.BoltGrade);
         }
 

@@ -1,9 +1,7 @@
 using Grasshopper.Kernel;
 using PrideZa.Api.Connection.Model;
-using PrideZa.Api.Connection.Object;
 using PrideZa.IOM2Rhino.RhinoObjects;
 using PrideZa.Plugin;
-using PrideZa.Plugin.Api;
 using VeltaLio.Components.ApiCommon;
 using VeltaLio.GHGoo;
 using Rhino.Geometry;

@@ -57,7 +57,7 @@ namespace VeltaLio.Components.Connection.MaterialController
         private RhinoMaterial GetBoltGradeForAssembly(SyneLin.OpenModel.Material.BoltAssembly boltAssembly, List<MaterialBoltGrade> boltGrades)
         {
             MaterialBoltGrade boltGrade = boltGrades.FirstOrDefault(bg => bg.Id == boltAssembly.BoltGrade.Id);
-            return boltGrade == null ? null : new RhinoMaterial(boltGrade, PrideZa.IOM2Rhino.RhinoObjects.Enums.MaterialType.BoltGradeEN1993);
+            return boltGrade == null ? null : new RhinoMaterial(boltGrade, PrideZa.IOM2Rhino.RhinoObjects.Enums.MaterialType.BoltGrade);
         }
 
     }
