@@ -236,6 +236,25 @@ namespace VeltaLio.Tests
 		}
 
 		[Fact]
+		public void TemplatesAreImportedMappedAndAppliedWithAndWithoutReset()
+		{
+			// The test model is a template too: its connection's plate, weld and bolt grid.
+			GH_Component connection = Connection(), template = Add(ImportTemplate, _model);
+			GH_Component mapping = Add(GetTemplateMapping, Out(connection, 1), Out(template));
+			GH_Component assign = Add(TemplateAssign, Out(template), Out(mapping, 2));
+			GH_Component twice = Add(ApplyTemplate, Out(Add(ApplyTemplate, Out(mapping), Out(assign))), Out(assign));
+			GH_Component operations = Add(GetOperations, Out(twice)), reset = Add(ApplyTemplate, Out(operations), Out(assign), true);
+			GH_Component afterReset = Add(GetOperations, Out(reset));
+			SolveUntil(operations);
+			SolveUntil(afterReset);
+			Assert.Equal(new[] { ("S355", "S355"), ("E42", "E42"), ("M16 8.8", "M16 8.8") },
+				((TemplateConversions)Value(mapping, 2)).Conversions.Select(c => (c.OriginalValue, c.NewValue)));
+			Assert.Equal(new[] { "EP1", "W1", "BG1" }, ((ConTemplateApplyResult)Value(reset, 1)).Operations.Select(o => o.Name));
+			Assert.Equal(9, All(operations, 1).Count);
+			Assert.Equal(new[] { true, true, true, false, false, false }, All(afterReset, 1).Select(o => ((GH_ConOperation)o).Value.IsImported));
+		}
+
+		[Fact]
 		public void ProjectsAreCalculatedAndTheirResultsFilteredAndDeconstructed()
 		{
 			GH_Component connection = Connection(), calculate = Add(Calculate, Out(connection), Out(connection, 1));
@@ -252,6 +271,33 @@ namespace VeltaLio.Tests
 			// 100 kN over the plate's 0.02 x 0.2 m section: 25 MPa.
 			Assert.Equal(new object[] { "EP1", true, 25e6, new[] { 1 } }, new object[] { Value(plate), Value(plate, 1), Value(plate, 3), All(plate, 5).Select(i => i.ScriptVariable()).ToArray() });
 			Assert.Equal(("CON1", true), ((string)Value(deconstruct), (bool)Value(deconstruct, 5)));
+		}
+
+		[Fact]
+		public void ConnectionsAreExportedAsIfcAndOpenModelAndTheirReportSaved()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			_doc.FilePath = Path.Combine(folder, "joint.gh");
+			try
+			{
+				GH_Component connection = Connection();
+				GH_Component ifc = Add(ExportIfc, Out(connection, 1)), saveIfc = Add(SaveIfc, Out(connection, 1)), iom = Add(ExportIom, Out(connection, 1));
+				GH_Component report = Add(SaveReport, Out(connection, 1), 1, null, Path.Combine(folder, "report.docx"));
+				foreach (GH_Component component in new[] { ifc, saveIfc, iom, report })
+					SolveUntil(component);
+				Assert.Contains("IFCPLATE", (string)Value(ifc, 1));
+				Assert.Equal(Path.Combine(folder, "CON1.ifc"), Value(saveIfc, 1));
+				Assert.Contains("IFCMECHANICALFASTENER", File.ReadAllText(Path.Combine(folder, "CON1.ifc")));
+				Assert.Equal(new[] { "Column", "Beam" }, One<GH_IdeaModel>(iom, 1).Value.GetMembers().Select(m => m.Name));
+				Assert.Equal(2, One<GH_IdeaModelResult>(iom, 2).Value.Result.ResultOnMembers.Single().Members.Single().Member.Id);
+				using (var docx = System.IO.Compression.ZipFile.OpenRead((string)Value(report, 1)))
+					Assert.NotNull(docx.GetEntry("word/document.xml"));
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
 		}
 
 		[Fact]
