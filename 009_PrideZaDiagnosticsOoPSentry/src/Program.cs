@@ -77,6 +77,9 @@ internal class Program
             {
                 sentryCollector.CaptureException(outOfProcessSentryData.Exception.GetException(), outOfProcessSentryData.Exception.Level);
             }
+
+            // Sends what is still queued before the process ends.
+            (sentryCollector as IDisposable)?.Dispose();
         }
         catch (Exception e)
         {
