@@ -72,7 +72,7 @@ namespace PrideZa.ConnectionRestApi
 				.Concat(connection.Data.BoltGrids.Select(b => ("IFCMECHANICALFASTENER", b.Name, $"{b.Positions.Count} x {(b.BoltAssembly?.Element as SyneLin.OpenModel.Material.BoltAssembly)?.Name}")));
 			data.AddRange(entities.Select((e, i) => Entity(i + 2, e.Item1, e.Item2, e.Item3)));
 			return "ISO-10303-21;\nHEADER;\nFILE_DESCRIPTION(('ViewDefinition [CoordinationView]'),'2;1');\n"
-				+ $"FILE_NAME('{Text(connection.Info.Name)}.ifc','{DateTime.UtcNow:yyyy-MM-ddTHH:mm:ss}',(''),(''),'IdeaStatiCa.ConnectionRestApi','','');\n"
+				+ $"FILE_NAME('{Text(connection.Info.Name)}.ifc','{DateTime.UtcNow:yyyy-MM-ddTHH:mm:ss}',(''),(''),'{typeof(Exports).Assembly.GetName().Name}','','');\n"
 				+ "FILE_SCHEMA(('IFC2X3'));\nENDSEC;\nDATA;\n" + string.Join("\n", data) + "\nENDSEC;\nEND-ISO-10303-21;\n";
 		}
 

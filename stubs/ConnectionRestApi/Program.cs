@@ -1,5 +1,5 @@
 // Stand-in for the connection calculation service: answers the REST client's endpoints on 127.0.0.1 from the
-// projects it was given (kept in memory). Usage: IdeaStatiCa.ConnectionRestApi [port] (default 5000).
+// projects it was given (kept in memory). Usage: the executable, then the port (default 5000).
 using System;
 using System.Globalization;
 using System.IO;
