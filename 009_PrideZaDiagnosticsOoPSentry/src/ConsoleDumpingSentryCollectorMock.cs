@@ -37,8 +37,7 @@ internal class ConsoleDumpingSentryCollectorMock : IIdeaSentryCollector, IDispos
         Dictionary<string, string> eventTags;
 
         // The callback runs on every capture, so the printed tags reflect its state at that
-        // moment; it is null when Init received none, as Program passes, or Init has not been
-        // called.
+        // moment; it is null when Init received none or Init has not been called.
         if (getTagsBeforeSend != null)
         {
             eventTags = getTagsBeforeSend();
