@@ -5,7 +5,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using Microsoft.Extensions.DependencyInjection;
 using PrideZa.Diagnostics;
@@ -34,10 +33,7 @@ namespace VeltaLio.Tests
 
 			public LoopbackServer()
 			{
-				var probe = new TcpListener(IPAddress.Loopback, 0);
-				probe.Start();
-				Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-				probe.Stop();
+				Url = "http://127.0.0.1:" + ConnectionApiTests.FreePort() + "/";
 				listener.Prefixes.Add(Url);
 				listener.Start();
 				listener.BeginGetContext(OnContext, null);
