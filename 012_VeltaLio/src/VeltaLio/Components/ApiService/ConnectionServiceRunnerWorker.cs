@@ -41,7 +41,7 @@ namespace VeltaLio.Components.ApiService
 
                         isInitialized = initAPI.IsInitialized;
 
-                        var _version = client == null ? null : await client.ClientApi.GetVersionAsync();
+                        var _version = await client?.ClientApi.GetVersionAsync();
 
                         version = _version;
 
