@@ -151,9 +151,9 @@ namespace PrideZa.ConnectionRestApi
 		internal static List<Point2D> Corners(PolyLine2D outline) =>
 			outline?.StartPoint == null ? new List<Point2D>() : outline.Segments.Select(s => s.EndPoint).Prepend(outline.StartPoint).ToList();
 
-		private static double Length(WeldData weld) =>
+		internal static double Length(WeldData weld) =>
 			weld.Start == null || weld.End == null ? 0 : Distance(weld.Start, weld.End);
 
-		internal static double Distance(Point3D a, Point3D b) => Math.Sqrt(Math.Pow(a.X - b.X, 2) + Math.Pow(a.Y - b.Y, 2) + Math.Pow(a.Z - b.Z, 2));
+		private static double Distance(Point3D a, Point3D b) => Math.Sqrt(Math.Pow(a.X - b.X, 2) + Math.Pow(a.Y - b.Y, 2) + Math.Pow(a.Z - b.Z, 2));
 	}
 }

@@ -19,7 +19,7 @@ namespace PrideZa.ConnectionRestApi
 		public static ConProductionCost Of(Connection connection) => new ConProductionCost
 		{
 			TotalEstimatedCost = connection.Data.Plates.Sum(p => Area(p.Geometry?.Outline) * p.Thickness * SteelDensity * PricePerKilogram)
-				+ connection.Data.Welds.Sum(w => (w.Start == null || w.End == null ? 0 : Checks.Distance(w.Start, w.End)) * w.Thickness * PricePerWeldSquareMetre)
+				+ connection.Data.Welds.Sum(w => Checks.Length(w) * w.Thickness * PricePerWeldSquareMetre)
 				+ connection.Data.BoltGrids.Sum(b => b.Positions.Count) * PricePerBolt,
 		};
 
