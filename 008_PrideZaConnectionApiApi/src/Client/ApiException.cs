@@ -12,15 +12,8 @@ namespace PrideZa.ConnectionApi.Client
             ErrorCode = errorCode;
         }
 
-        public ApiException(int errorCode, string message, object errorContent) : this(errorCode, message)
-        {
-            ErrorContent = errorContent;
-        }
-
         /// <summary>HTTP status code, or 0 when the service gave no answer.</summary>
         public int ErrorCode { get; }
-
-        public object ErrorContent { get; }
     }
 
     /// <summary>

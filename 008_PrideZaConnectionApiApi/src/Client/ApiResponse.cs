@@ -10,8 +10,6 @@ namespace PrideZa.ConnectionApi.Client
         /// <summary>HTTP status code; 0 when no answer came (the service could not be reached).</summary>
         HttpStatusCode StatusCode { get; }
 
-        object Content { get; }
-
         string RawContent { get; }
 
         /// <summary>Why the request failed before an answer came.</summary>
@@ -34,8 +32,6 @@ namespace PrideZa.ConnectionApi.Client
         public HttpStatusCode StatusCode { get; }
 
         public T Data { get; }
-
-        public object Content => Data;
 
         public string RawContent { get; }
 

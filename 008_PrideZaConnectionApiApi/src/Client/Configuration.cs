@@ -23,11 +23,11 @@ namespace PrideZa.ConnectionApi.Client
             int status = (int)response.StatusCode;
             if (status >= 400)
             {
-                return new ApiException(status, $"Error calling {methodName}: {response.RawContent}", response.RawContent);
+                return new ApiException(status, $"Error calling {methodName}: {response.RawContent}");
             }
             if (status == 0)
             {
-                return new ApiException(status, $"Error calling {methodName}: {response.ErrorText}", response.ErrorText);
+                return new ApiException(status, $"Error calling {methodName}: {response.ErrorText}");
             }
             return null;
         };
