@@ -82,7 +82,7 @@ namespace PrideZa.ConnectionRestApi
 					c.Results = Checks.Run(c);
 					c.Info.IsCalculated = true;
 					c.Info.AnalysisType = parameter.AnalysisType;
-					return new ConResultSummary { ConnectionId = c.Info.Id, ResultSummary = c.Results.CheckResSummary };
+					return new ConResultSummary { ResultSummary = c.Results.CheckResSummary };
 				}).ToList());
 			});
 			app.MapPost(P + "/connections/results", async (HttpContext context, Guid projectId) =>

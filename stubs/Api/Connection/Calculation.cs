@@ -14,8 +14,6 @@ namespace PrideZa.Api.Connection.Model
 	/// <summary>The checks' summary of one calculated connection.</summary>
 	public class ConResultSummary
 	{
-		public int ConnectionId { get; set; }
-
 		public List<CheckResSummary> ResultSummary { get; set; } = new List<CheckResSummary>();
 	}
 }

@@ -22,8 +22,6 @@ namespace PrideZa.Api.Connection.Model
 		public bool? IsVisible { get; set; }
 
 		public ConParameterValidation ParameterValidation { get; set; }
-
-		public string ValidationExpression => ParameterValidation?.ValidationExpression;
 	}
 
 	public class ConParameterValidation
