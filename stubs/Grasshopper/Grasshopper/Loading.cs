@@ -28,8 +28,6 @@ namespace Grasshopper.Kernel
         public virtual string Description => string.Empty;
         public virtual Bitmap Icon => null;
         public virtual Guid Id => Guid.Empty;
-        public virtual string AuthorName => string.Empty;
-        public virtual string AuthorContact => string.Empty;
         public virtual string Version => GetType().Assembly.GetName().Version.ToString();
     }
 

@@ -1,7 +1,6 @@
 // Stand-in for the CAD host's document (Rhino.RhinoDoc with its object and layer tables, object
 // attributes, layers, unit systems and RhinoMath): a document in memory that keeps what is added.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -79,7 +78,7 @@ namespace Rhino.DocObjects
 namespace Rhino.DocObjects.Tables
 {
     /// <summary>The objects of a document: each with its id, geometry (a curve, brep or point) and attributes.</summary>
-    public class ObjectTable : IEnumerable<(Guid Id, object Geometry, ObjectAttributes Attributes)>
+    public class ObjectTable
     {
         private readonly List<(Guid, object, ObjectAttributes)> _objects = new List<(Guid, object, ObjectAttributes)>();
 
@@ -94,9 +93,6 @@ namespace Rhino.DocObjects.Tables
         public Guid AddBrep(Brep brep, ObjectAttributes attributes) => Add(brep, attributes);
         public Guid AddPoint(Point3d point, ObjectAttributes attributes) => Add(point, attributes);
         public Guid[] AddPoints(IEnumerable<Point3d> points, ObjectAttributes attributes) => points.Select(p => Add(p, attributes)).ToArray();
-
-        public IEnumerator<(Guid Id, object Geometry, ObjectAttributes Attributes)> GetEnumerator() => _objects.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>The layers of a document; a layer's full path is its parents' names and its own, joined by "::".</summary>
