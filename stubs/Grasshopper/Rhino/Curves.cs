@@ -357,9 +357,10 @@ namespace Rhino.Geometry
 
         public bool IsClosable(double tolerance) => _segments.Count > 0 && PointAtStart.DistanceTo(PointAtEnd) <= tolerance;
 
-        /// <summary>When the ends are within tolerance, moves the end onto the start.</summary>
+        /// <summary>When the ends are within tolerance, moves the end onto the start; a closed curve stays as it is.</summary>
         public bool MakeClosed(double tolerance)
         {
+            if (IsClosed) return true;
             if (!IsClosable(tolerance)) return false;
             SetEnd(PointAtStart);
             return true;
