@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using Microsoft.Extensions.DependencyInjection;
 using PrideZa.Diagnostics;
 using PrideZa.Diagnostics.Core;
@@ -109,7 +111,8 @@ namespace VeltaLio.Tests
 		public void OoPSentryMockPrintsWhatItWouldSend()
 		{
 			string report = "{\"SentryDsn\":\"http://key@127.0.0.1:9/1\",\"Environment\":\"beta\",\"UserId\":\"u1\",\"ScopeTags\":{\"s\":\"x\"},\"EventTags\":{\"t\":\"v\"},"
-				+ "\"Breadcrumbs\":[{\"Message\":\"first\",\"Category\":\"c\",\"Level\":1},{\"Message\":\"second\",\"Category\":\"c\",\"Level\":\"Warning\"}],"
+				+ "\"Breadcrumbs\":[{\"Timestamp\":\"2024-05-01T10:00:00+02:00\",\"Message\":\"first\",\"Category\":\"c\",\"Level\":1},"
+				+ "{\"Timestamp\":\"2024-05-01T10:00:01+02:00\",\"Message\":\"second\",\"Category\":\"c\",\"Level\":\"Warning\"}],"
 				+ "\"Exception\":{\"Message\":\"boom\",\"StackTrace\":\"at X\",\"Source\":\"s\",\"HResult\":5,\"Level\":4},\"Message\":null}";
 
 			var (output, exitCode) = RunOoPSentry(report, "--mock-sentry-to-console");
@@ -120,8 +123,8 @@ namespace VeltaLio.Tests
 				+ "Init: Environment = \"beta\".\n"
 				+ "User id = \"u1\".\n"
 				+ "Scope tags = [\"s\" = \"x\"].\n"
-				+ "AddBreadCrumb: message = \"first\", category = \"c\", level = Debug.\n"
-				+ "AddBreadCrumb: message = \"second\", category = \"c\", level = Warning.\n"
+				+ "AddBreadCrumb: message = \"first\", category = \"c\", level = Debug, time = 2024-05-01T08:00:00.0000000+00:00.\n"
+				+ "AddBreadCrumb: message = \"second\", category = \"c\", level = Warning, time = 2024-05-01T08:00:01.0000000+00:00.\n"
 				+ "CaptureException: message = \"boom\", type = \"PrideZa.Diagnostics.Internal.ReconstructedException\", level = Error.\n"
 				+ "Event tags: [\"t\" = \"v\"].\n", output);
 		}
@@ -212,10 +215,12 @@ namespace VeltaLio.Tests
 		{
 			using (var sentry = new LoopbackServer())
 			{
+				DateTimeOffset opened;
 				using (IdeaDiagnostics.Init(sentryDsn: sentry.SentryDsn, outOfProccess: true))
 				{
 					IIdeaLogger logger = IdeaDiagnostics.GetLogger("tests.oop");
 					logger.LogInformation("Opening project");
+					opened = DateTimeOffset.UtcNow;
 					logger.LogWarning("Slow save");
 					logger.LogError("Saving failed", new InvalidOperationException("disk full"));
 				}
@@ -224,6 +229,9 @@ namespace VeltaLio.Tests
 				Assert.Equal(2, events.Length);
 				Assert.Contains(events, body => body.Contains("Slow save") && body.Contains("\"level\":\"warning\""));
 				Assert.Contains(events, body => body.Contains("disk full") && body.Contains("Opening project") && !body.Contains("Slow save\""));
+				// The breadcrumb keeps the time it was logged at, before 009 was started.
+				string breadcrumbTime = Regex.Match(events[0], "\"timestamp\":\"([^\"]+)\",\"message\":\"Opening project\"").Groups[1].Value;
+				Assert.True(DateTimeOffset.Parse(breadcrumbTime, CultureInfo.InvariantCulture) <= opened, breadcrumbTime);
 			}
 		}
 

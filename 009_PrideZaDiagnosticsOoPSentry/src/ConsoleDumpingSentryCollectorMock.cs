@@ -7,6 +7,7 @@
 using PrideZa.Diagnostics.Core;
 using PrideZa.Diagnostics.Internal;
 using Sentry;
+using Sentry.Infrastructure;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,9 +25,9 @@ internal class ConsoleDumpingSentryCollectorMock : IIdeaSentryCollector, IDispos
     private Func<Dictionary<string, string>>? getTagsBeforeSend;
 
     /// <inheritdoc/>
-    public void AddBreadcrumb(string message, string category, LogLevel level)
+    public void AddBreadcrumb(string message, string category, LogLevel level, ISystemClock? clock = null)
     {
-        Console.WriteLine("AddBreadCrumb: message = \"" + message + "\", category = \"" + category + "\", level = " + level + ".");
+        Console.WriteLine("AddBreadCrumb: message = \"" + message + "\", category = \"" + category + "\", level = " + level + ", time = " + clock?.GetUtcNow().ToString("o") + ".");
     }
 
     /// <inheritdoc/>

@@ -1,8 +1,8 @@
 /*
  * Picks a real or console-dumping collector from the single command-line argument, then reads all
  * of standard input as one JSON report and requires a DSN in it. It then initializes the
- * collector with the report's tags and user, replays the breadcrumbs in order and captures either
- * the message or the exception.
+ * collector with the report's tags and user, replays the breadcrumbs in order, each at its recorded
+ * time, and captures either the message or the exception.
  * Any exception thrown along the way is caught in Main, printed with its type and stack trace, and
  * turns into exit code 1.
  */
@@ -64,7 +64,7 @@ internal class Program
 
             foreach (BreadcrumbsData breadCrumb in outOfProcessSentryData.Breadcrumbs)
             {
-                sentryCollector.AddBreadcrumb(breadCrumb.Message, breadCrumb.Category, breadCrumb.Level);
+                sentryCollector.AddBreadcrumb(breadCrumb.Message, breadCrumb.Category, breadCrumb.Level, breadCrumb.GetTimestampClock());
             }
 
             // The message takes precedence: if both are present only the message is captured, and

@@ -14,5 +14,5 @@ internal class BreadcrumbsClock : ISystemClock
         this.timestamp = timestamp;
     }
 
-    public DateTimeOffset GetUtcNow() => timestamp;
+    public DateTimeOffset GetUtcNow() => timestamp.ToUniversalTime();
 }

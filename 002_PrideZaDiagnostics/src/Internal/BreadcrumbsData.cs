@@ -26,12 +26,12 @@ public class BreadcrumbsData
     }
 
     /// <summary>
-    /// Returns Timestamp unchanged, with its original offset; no conversion to UTC takes place.
+    /// A clock that gives Timestamp, in UTC as Sentry expects.
     /// </summary>
-    public DateTimeOffset GetTimestampClock()
+    public ISystemClock GetTimestampClock()
     {
         var breadcrumbsClock = new BreadcrumbsClock(this.Timestamp);
 
-        return breadcrumbsClock.GetUtcNow();
+        return breadcrumbsClock;
     }
 }

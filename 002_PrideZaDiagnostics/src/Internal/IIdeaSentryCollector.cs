@@ -1,5 +1,6 @@
 using PrideZa.Diagnostics.Core;
 using Sentry;
+using Sentry.Infrastructure;
 using System;
 using System.Collections.Generic;
 
@@ -15,7 +16,7 @@ namespace PrideZa.Diagnostics.Internal
 		/// </summary>
 		void Init(string sentryDsn, Func<Dictionary<string, string>> getTagsBeforeSend, string environment, IIdeaDiagnosticsSettings ideaDiagnosticsSettings);
 		void SetScopeTags(string userId, Dictionary<string, string> scopeTags);
-		void AddBreadcrumb(string message, string category, LogLevel level);
+		void AddBreadcrumb(string message, string category, LogLevel level, ISystemClock clock = null);
 		SentryId CaptureException(Exception exception, LogLevel level, Action<IIdeaAttachmentAppender> appendAttachments = null);
 		SentryId CaptureMessage(string message, LogLevel level, Action<IIdeaAttachmentAppender> appendAttachments = null);
 	}

@@ -1,5 +1,6 @@
 using PrideZa.Diagnostics.Core;
 using Sentry;
+using Sentry.Infrastructure;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -70,9 +71,9 @@ namespace PrideZa.Diagnostics.Internal
 			});
 		}
 
-		public void AddBreadcrumb(string message, string category, LogLevel level)
+		public void AddBreadcrumb(string message, string category, LogLevel level, ISystemClock clock = null)
 		{
-			SentrySdk.AddBreadcrumb(message, category, level: BreadcrumbLevels[(int)level]);
+			SentrySdk.AddBreadcrumb(clock, message, category, level: BreadcrumbLevels[(int)level]);
 		}
 
 		public SentryId CaptureException(Exception exception, LogLevel level, Action<IIdeaAttachmentAppender> appendAttachments = null)

@@ -1,5 +1,6 @@
 using PrideZa.Diagnostics.Core;
 using Sentry;
+using Sentry.Infrastructure;
 
 namespace PrideZa.Diagnostics.Internal;
 
@@ -11,7 +12,7 @@ internal class NullSentryCollector : IIdeaSentryCollector, IDisposable
 {
     private bool disposedValue;
 
-    public void AddBreadcrumb(string message, string category, LogLevel level)
+    public void AddBreadcrumb(string message, string category, LogLevel level, ISystemClock clock = null)
     {
     }
 

@@ -1,6 +1,7 @@
 using System.Reflection;
 using PrideZa.Diagnostics.Core;
 using Sentry;
+using Sentry.Infrastructure;
 
 namespace PrideZa.Diagnostics.Internal;
 
@@ -20,9 +21,9 @@ public class OutofProcessSentryCollector : IIdeaSentryCollector, IDisposable
         this.outOfProcessSentryProcessRunner = outOfProcessSentryProcessRunner;
     }
 
-    public void AddBreadcrumb(string message, string category, LogLevel level)
+    public void AddBreadcrumb(string message, string category, LogLevel level, ISystemClock clock = null)
     {
-        sentryData.Breadcrumbs.Enqueue(new BreadcrumbsData(DateTimeOffset.Now, message, category, level));
+        sentryData.Breadcrumbs.Enqueue(new BreadcrumbsData(clock?.GetUtcNow() ?? DateTimeOffset.Now, message, category, level));
         // Caps the trail at the 100 most recent breadcrumbs; the 101st enqueue drops the oldest.
         if (sentryData.Breadcrumbs.Count > 100)
         {
