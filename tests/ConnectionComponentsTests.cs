@@ -79,10 +79,6 @@ namespace VeltaLio.Tests
 			Assert.Equal("Component is not active.", attacher.RuntimeMessages(GH_RuntimeMessageLevel.Blank).Single());
 			SolveUntil(runner, Press(runner));
 			Assert.Equal($"Directory '{missing}' does not exist.", Error(runner));
-			// Nothing listens there: with no service on this machine 007 says so, with one the call fails.
-			SolveUntil(attacher, Press(attacher));
-			Assert.Matches(@"^(Failed to start Connection API service\.|Error calling GetVersion: .+)$", Error(attacher));
-			Assert.Empty(All(attacher));
 
 			runner = Connect();
 			Assert.True((bool)Value(runner));
@@ -96,8 +92,13 @@ namespace VeltaLio.Tests
 				{
 					for (DateTime deadline = DateTime.Now.AddSeconds(60); !Listens(port) && DateTime.Now < deadline;)
 						Thread.Sleep(200);
-					// Placed on the document, it lets the runner's service go.
-					attacher = Add(Attacher, "http://127.0.0.1:" + port);
+					// Nothing listens at the attacher's address: the call fails and the client is dropped.
+					SolveUntil(attacher, Press(attacher));
+					Assert.StartsWith("Error calling GetVersion: ", Error(attacher));
+					Assert.Empty(All(attacher));
+					Assert.False(ClientProvider<IConnectionApiClient>.Instance.IsInitialized);
+					// Pressed again at the corrected address, it connects there.
+					attacher.Params.Input[0].SetPersistentData("http://127.0.0.1:" + port);
 					SolveUntil(attacher, Press(attacher));
 					Assert.Equal(new object[] { true, "http://127.0.0.1:" + port, version }, new[] { 0, 1, 2 }.Select(i => Value(attacher, i)));
 					Assert.Equal("http://127.0.0.1:" + port, ClientProvider<IConnectionApiClient>.Instance.GetClientAsync().ClientApi.GetBasePath());

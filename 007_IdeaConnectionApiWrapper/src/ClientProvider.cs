@@ -16,6 +16,7 @@ namespace IdeaConnectionApiWrapper
         private static readonly Lazy<ClientProvider<TClient>> _instance =
             new Lazy<ClientProvider<TClient>>(() => new ClientProvider<TClient>());
         private TClient _client;
+        private string _pathOrUrl;
         private ClientProvider() { }
 
         public static ClientProvider<TClient> Instance => _instance.Value;
@@ -27,22 +28,25 @@ namespace IdeaConnectionApiWrapper
 
         public async Task<TClient> InitializeAsync(string pathOrUrl)
         {
-            // The null check and the flag are read before the factory is awaited, so two
-            // concurrent first calls can both create a client; the last one assigned is kept.
-            if (_client != null)
+            // The client of the same path or URL is kept; one of another is disposed and replaced. The checks
+            // are read before the factory is awaited, so two concurrent calls can both create a client; the
+            // last one assigned is kept.
+            if (_client != null && _pathOrUrl == pathOrUrl)
                 return _client;
 
             lock (_lock)
             {
-                if (_isInitialized)
+                if (_isInitialized && _pathOrUrl == pathOrUrl)
                     return _client;
             }
 
+            Dispose();
             // The lock cannot be held across await, so client creation runs outside it.
             _client = await ApiServiceFactoryRegistry.CreateClientAsync<TClient>(pathOrUrl);
 
             lock (_lock)
             {
+                _pathOrUrl = pathOrUrl;
                 _isInitialized = true;
             }
 

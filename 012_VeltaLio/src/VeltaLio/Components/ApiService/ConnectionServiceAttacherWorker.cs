@@ -42,6 +42,7 @@ namespace VeltaLio.Components.ApiService
                         var _version = await client?.ClientApi.GetVersionAsync();
 
                         version = _version;
+                        basePath = client.ClientApi.GetBasePath();
                     }
                     Done();
                 }
@@ -53,6 +54,7 @@ namespace VeltaLio.Components.ApiService
             }
             catch (Exception ex)
             {
+                ClientProvider<PrideZa.ConnectionApi.IConnectionApiClient>.Instance.Dispose();
                 Cancel(ex.Message, GH_RuntimeMessageLevel.Error);
             }
         }

@@ -56,6 +56,7 @@ namespace VeltaLio.Components.ApiService
             }
             catch (Exception ex)
             {
+                ClientProvider<PrideZa.ConnectionApi.IConnectionApiClient>.Instance.Dispose();
                 Cancel(ex.Message, GH_RuntimeMessageLevel.Error);
             }
         }
