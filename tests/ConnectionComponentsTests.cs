@@ -97,10 +97,14 @@ namespace VeltaLio.Tests
 					Assert.StartsWith("Error calling GetVersion: ", Error(attacher));
 					Assert.Empty(All(attacher));
 					Assert.False(ClientProvider<IConnectionApiClient>.Instance.IsInitialized);
-					// Pressed again at the corrected address, it connects there.
+					// Pressed again at the corrected address, it connects there; placing another component keeps that connection.
 					attacher.Params.Input[0].SetPersistentData("http://127.0.0.1:" + port);
 					SolveUntil(attacher, Press(attacher));
 					Assert.Equal(new object[] { true, "http://127.0.0.1:" + port, version }, new[] { 0, 1, 2 }.Select(i => Value(attacher, i)));
+					Add(Runner, ConnectionApiTests.ServiceDirectory);
+					GH_Component project = Add(CreateProject, _model);
+					SolveUntil(project);
+					Assert.Equal("CON1", One<GH_ConProject>(project).Connections.Single().Name);
 					Assert.Equal("http://127.0.0.1:" + port, ClientProvider<IConnectionApiClient>.Instance.GetClientAsync().ClientApi.GetBasePath());
 				}
 				finally

@@ -35,7 +35,6 @@ namespace Grasshopper.Kernel
                 component.Document = this;
                 _objects.Add(component);
             }
-            component.DocumentContextChanged(this, GH_DocumentContext.Loaded);
         }
 
         /// <summary>
