@@ -208,7 +208,12 @@ namespace VeltaLio.Tests
 			Assert.Equal(0.02, One<GH_IdeaParameter>(plate, 1).ValueData);
 			var thickness = (GH_IdeaParameter)One<GH_IdeaParameter>(plate, 1).Duplicate();
 			thickness.Expression = "EP1_Thickness * 1.5";
-			GH_Component update = Add(UpdateParameters, Out(plate), thickness);
+			var negative = (GH_IdeaParameter)One<GH_IdeaParameter>(plate, 1).Duplicate();
+			negative.Expression = "0 - 0.004";
+			GH_Component update = Add(UpdateParameters, Out(plate), thickness), refused = Add(UpdateParameters, Out(plate), negative);
+			SolveUntil(refused);
+			Assert.Equal("EP1_Thickness: -0.004 is not greater than 0.", Error(refused));
+			Assert.Empty(All(refused, 1));
 			GH_Component evaluate = Add(EvaluateExpression, Out(update), "EP1_Thickness * 2"), cost = Add(GetProductionCost, Out(update));
 			SolveUntil(evaluate);
 			SolveUntil(cost);

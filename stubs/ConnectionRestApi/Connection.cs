@@ -303,7 +303,7 @@ namespace PrideZa.ConnectionRestApi
 				try
 				{
 					value = thicknesses.ContainsKey(update.Key) ? Expression.Evaluate(update.Expression, values) : throw new FormatException("The connection has no such parameter.");
-					message = value > 0 ? null : $"{update.Key} must be greater than 0.";
+					message = value > 0 ? null : $"{value.ToString(CultureInfo.InvariantCulture)} is not greater than 0.";
 				}
 				catch (FormatException e)
 				{

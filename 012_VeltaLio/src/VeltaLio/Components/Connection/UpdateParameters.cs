@@ -66,8 +66,10 @@ namespace VeltaLio.Components.Connection
 
         public override async Task ExecuteApiCall(IConnectionApiClient client)
         {
-            var outputIdeaParameters = (await client.Parameter.UpdateAsync(connection.ConProjectId, connection.Id, parameters.ConvertAll(x => x.GetParameterUpdate()))).Parameters;
-            outputParameters = outputIdeaParameters.ConvertAll(x => new GH_IdeaParameter(x));
+            var response = await client.Parameter.UpdateAsync(connection.ConProjectId, connection.Id, parameters.ConvertAll(x => x.GetParameterUpdate()));
+            if (!response.SetToModel)
+                throw new InvalidOperationException(string.Join(Environment.NewLine, response.FailedValidations.Select(v => $"{v.Key}: {v.Message}")));
+            outputParameters = response.Parameters.ConvertAll(x => new GH_IdeaParameter(x));
         }
     }
 
