@@ -233,14 +233,17 @@ namespace VeltaLio.Tests
 				Out(Add(MaterialByName, "E35", 0, 4)), Out(Add(MaterialByName, "10.9", 0, 3)));
 			GH_Component materials = Add(GetMaterials, Out(update), new object[] { 1, 5 });
 			GH_Component section = Add(CrossSection, "IPE300", Out(Add(ShapeByName, "IPE300")), Out(Add(MaterialByName, "S275", 0, 1)));
-			GH_Component sections = Add(GetCrossSections, Out(Add(UpdateCrossSections, Out(update), Out(section))));
+			GH_Component updated = Add(UpdateCrossSections, Out(update), Out(section));
+			GH_Component sections = Add(GetCrossSections, Out(updated)), ipe = Add(GetCrossSections, Out(updated), 2);
 			GH_Component bolts = Add(GetBoltAssemblies, Out(Add(UpdateBoltAssemblies, Out(project), Out(Add(BoltAssembly, "M20 8.8", 0)))), 2);
 			SolveUntil(materials);
 			SolveUntil(sections);
+			SolveUntil(ipe);
 			SolveUntil(bolts);
 			Assert.Equal(new[] { new[] { "S355", "S275" }, new[] { "C30/37" }, new[] { "E42", "E35" }, new[] { "8.8", "10.9" } },
 				new[] { 1, 2, 3, 4 }.Select(i => All(materials, i).Select(m => ((GH_IdeaMaterial)m).Name)));
 			Assert.Equal(new[] { ("HEB200", "S355"), ("IPE300", "S275") }, All(sections, 1).Select(c => (((GH_IdeaCrossSection)c).Name, ((GH_IdeaCrossSection)c).Value.Material.Name)));
+			Assert.Equal((2, "IPE300"), (One<GH_IdeaCrossSection>(ipe, 1).Id, One<GH_IdeaCrossSection>(ipe, 1).Name));
 			var bolt = One<GH_IdeaBoltAssembly>(bolts, 1).Value;
 			Assert.Equal(("M20 8.8", "8.8"), (bolt.Name, bolt.BoltGrade.Name));
 		}

@@ -47,7 +47,7 @@ namespace VeltaLio.Components.Connection
             var materials = await client.Material.GetAllMaterialsAsync(project.ProjectId);
 
             crossSections = crossSectionsParametric.Select(cs => new RhinoCrossSectionParameteric(GetMaterialForCrossSection(cs, materials),
-                                                               new RhinoCrossSectionShapeByName(cs), cs.Name, false, false, false))
+                                                               new RhinoCrossSectionShapeByName(cs), cs.Name, false, false, false) { Id = cs.Id })
                                                    .Where(cs => cs.Material != null)
                                                    .Select(cs => new GH_IdeaCrossSection(cs))
                                                    .ToList();
