@@ -39,7 +39,8 @@ namespace VeltaLio.Tests
 			Calculate = "5910581E-1A16-472A-8C71-E952AB1D23F6", GetResults = "7B55BB63-9B99-4B8B-B211-3AFF17827EF4",
 			DeconstructResult = "9D2CCE58-9DB0-4888-974A-89283E6CA2D9", DeconstructObject = "07aa0596-2f87-4df1-992f-ff6d59701114",
 			ExportIfc = "7412F0F8-93F5-4F1A-9C7C-54C66348A360", SaveIfc = "60906015-9323-446e-91a9-fc704a261be6",
-			ExportIom = "093CE23D-4550-45F1-B484-FA3C092EEA38", SaveReport = "1ddfa8f9-2e67-40ea-b6ac-3b9b2e52d293",
+			ExportIom = "093CE23D-4550-45F1-B484-FA3C092EEA38", ImportIom = "0C13CE3B-6B14-4ED2-B223-537247081CEC",
+			SaveXml = "7b16e83b-01ad-4ef6-8ba2-fd281637c4fd", SaveReport = "1ddfa8f9-2e67-40ea-b6ac-3b9b2e52d293",
 			MaterialByName = "2e21f229-9452-4547-af1c-3e3610fa34e4", ShapeByName = "26053b6a-8080-4a2f-b108-7f2d2d9ce827",
 			CrossSection = "a950ba07-160b-40e7-b07e-f498bc572df6", BoltAssembly = "28f281f2-65db-4af0-a677-c588bafb41aa";
 
@@ -249,7 +250,7 @@ namespace VeltaLio.Tests
 		}
 
 		[Fact]
-		public void TemplatesAreImportedMappedAndAppliedWithAndWithoutReset()
+		public void TemplatesAreImportedMappedAndAppliedWithAndWithoutResetAndExportedAsOpenModel()
 		{
 			// The test model is a template too: its connection's plate, weld and bolt grid.
 			GH_Component connection = Connection(), template = Add(ImportTemplate, _model);
@@ -257,14 +258,22 @@ namespace VeltaLio.Tests
 			GH_Component assign = Add(TemplateAssign, Out(template), Out(mapping, 2));
 			GH_Component twice = Add(ApplyTemplate, Out(Add(ApplyTemplate, Out(mapping), Out(assign))), Out(assign));
 			GH_Component operations = Add(GetOperations, Out(twice)), reset = Add(ApplyTemplate, Out(operations), Out(assign), true);
-			GH_Component afterReset = Add(GetOperations, Out(reset));
+			GH_Component afterReset = Add(GetOperations, Out(reset)), iom = Add(ExportIom, Out(afterReset));
 			SolveUntil(operations);
-			SolveUntil(afterReset);
+			SolveUntil(iom);
 			Assert.Equal(new[] { ("S355", "S355"), ("E42", "E42"), ("M16 8.8", "M16 8.8") },
 				((TemplateConversions)Value(mapping, 2)).Conversions.Select(c => (c.OriginalValue, c.NewValue)));
-			Assert.Equal(new[] { "EP1", "W1", "BG1" }, ((ConTemplateApplyResult)Value(reset, 1)).Operations.Select(o => o.Name));
+			Assert.Equal(new[] { "EP1_4", "W1_5", "BG1_6" }, ((ConTemplateApplyResult)Value(reset, 1)).Operations.Select(o => o.Name));
 			Assert.Equal(9, All(operations, 1).Count);
 			Assert.Equal(new[] { true, true, true, false, false, false }, All(afterReset, 1).Select(o => ((GH_ConOperation)o).Value.IsImported));
+
+			// The export reads back (the applied weld finds its plate), as the component's model and saved and imported.
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+			GH_Component import = Add(ImportIom, Out(Add(SaveXml, Out(iom, 1), file)));
+			SolveUntil(import);
+			File.Delete(file);
+			foreach (GH_IdeaModel model in new[] { One<GH_IdeaModel>(iom, 1), One<GH_IdeaModel>(import) })
+				Assert.Equal(new[] { "EP1", "EP1_4" }, model.Value.GetConnectionPoints().Single().GetPlates().Select(p => p.Name));
 		}
 
 		[Fact]

@@ -45,7 +45,10 @@ namespace PrideZa.ConnectionRestApi
 			});
 		}
 
-		/// <summary>Adds the template's plates, welds and bolt grids to the connection as new operations, their library items mapped.</summary>
+		/// <summary>
+		/// Adds the template's plates, welds and bolt grids to the connection as new operations, their library items mapped, each with
+		/// an id of its own (a plate's original model id too) and, where its name is taken, the name followed by that id.
+		/// </summary>
 		public static ConTemplateApplyResult Apply(Project project, Connection connection, ConTemplateApplyParam param)
 		{
 			(_, ConnectionData data) = Read(param.ConnectionTemplate);
@@ -55,11 +58,15 @@ namespace PrideZa.ConnectionRestApi
 			int nextId = connection.Data.Plates.Select(p => p.Id).Concat(connection.Data.Welds.Select(w => w.Id)).Concat(connection.Data.BoltGrids.Select(b => b.Id))
 				.DefaultIfEmpty().Max() + 1;
 			var plateIds = new Dictionary<int, PlateData>();
+			var names = new HashSet<string>(connection.Operations.Select(o => o.Info.Name));
+			string Own(string name, int id) => names.Add(name) ? name : $"{name}_{id}";
 			var result = new ConTemplateApplyResult();
 			foreach (PlateData plate in data.Plates)
 			{
 				plateIds[plate.Id] = plate;
 				plate.Id = nextId++;
+				plate.OriginalModelId = plate.Id.ToString();
+				plate.Name = Own(plate.Name, plate.Id);
 				plate.Material = Map(plate.Material);
 				connection.Data.Plates.Add(plate);
 				result.Operations.Add(connection.AddOperation(plate, false).Info);
@@ -68,8 +75,9 @@ namespace PrideZa.ConnectionRestApi
 			foreach (WeldData weld in data.Welds)
 			{
 				weld.Id = nextId++;
+				weld.Name = Own(weld.Name, weld.Id);
 				weld.Material = Map(weld.Material);
-				weld.ConnectedPartIds = weld.ConnectedPartIds.Select(id => int.TryParse(id, out int old) && plateIds.TryGetValue(old, out PlateData plate) ? plate.Id.ToString() : id).ToList();
+				weld.ConnectedPartIds = weld.ConnectedPartIds.Select(id => int.TryParse(id, out int old) && plateIds.TryGetValue(old, out PlateData plate) ? plate.OriginalModelId : id).ToList();
 				connection.Data.Welds.Add(weld);
 				result.Operations.Add(connection.AddOperation(weld, false).Info);
 			}
@@ -77,6 +85,7 @@ namespace PrideZa.ConnectionRestApi
 			foreach (BoltGrid grid in data.BoltGrids)
 			{
 				grid.Id = nextId++;
+				grid.Name = Own(grid.Name, grid.Id);
 				string assembly = Map((grid.BoltAssembly?.Element as BoltAssembly)?.Name);
 				grid.BoltAssembly = assembly == null ? null : new ReferenceElement(project.AddBoltAssembly(assembly));
 				grid.ConnectedParts = grid.ConnectedParts.Select(r => r.TypeName == nameof(PlateData) && plateIds.TryGetValue(r.Id, out PlateData plate) ? new ReferenceElement(plate) : r).ToList();
