@@ -39,7 +39,8 @@ namespace VeltaLio.Tests
 			Calculate = "5910581E-1A16-472A-8C71-E952AB1D23F6", GetResults = "7B55BB63-9B99-4B8B-B211-3AFF17827EF4",
 			DeconstructResult = "9D2CCE58-9DB0-4888-974A-89283E6CA2D9", DeconstructObject = "07aa0596-2f87-4df1-992f-ff6d59701114",
 			ExportIfc = "7412F0F8-93F5-4F1A-9C7C-54C66348A360", SaveIfc = "60906015-9323-446e-91a9-fc704a261be6",
-			ExportIom = "093CE23D-4550-45F1-B484-FA3C092EEA38", SaveReport = "1ddfa8f9-2e67-40ea-b6ac-3b9b2e52d293",
+			ExportIom = "093CE23D-4550-45F1-B484-FA3C092EEA38", ImportIom = "0C13CE3B-6B14-4ED2-B223-537247081CEC",
+			SaveXml = "7b16e83b-01ad-4ef6-8ba2-fd281637c4fd", SaveReport = "1ddfa8f9-2e67-40ea-b6ac-3b9b2e52d293",
 			MaterialByName = "2e21f229-9452-4547-af1c-3e3610fa34e4", ShapeByName = "26053b6a-8080-4a2f-b108-7f2d2d9ce827",
 			CrossSection = "a950ba07-160b-40e7-b07e-f498bc572df6", BoltAssembly = "28f281f2-65db-4af0-a677-c588bafb41aa";
 
@@ -79,10 +80,6 @@ namespace VeltaLio.Tests
 			Assert.Equal("Component is not active.", attacher.RuntimeMessages(GH_RuntimeMessageLevel.Blank).Single());
 			SolveUntil(runner, Press(runner));
 			Assert.Equal($"Directory '{missing}' does not exist.", Error(runner));
-			// Nothing listens there: with no service on this machine 007 says so, with one the call fails.
-			SolveUntil(attacher, Press(attacher));
-			Assert.Matches(@"^(Failed to start Connection API service\.|Error calling GetVersion: .+)$", Error(attacher));
-			Assert.Empty(All(attacher));
 
 			runner = Connect();
 			Assert.True((bool)Value(runner));
@@ -96,10 +93,19 @@ namespace VeltaLio.Tests
 				{
 					for (DateTime deadline = DateTime.Now.AddSeconds(60); !Listens(port) && DateTime.Now < deadline;)
 						Thread.Sleep(200);
-					// Placed on the document, it lets the runner's service go.
-					attacher = Add(Attacher, "http://127.0.0.1:" + port);
+					// Nothing listens at the attacher's address: the call fails and the client is dropped.
+					SolveUntil(attacher, Press(attacher));
+					Assert.StartsWith("Error calling GetVersion: ", Error(attacher));
+					Assert.Empty(All(attacher));
+					Assert.False(ClientProvider<IConnectionApiClient>.Instance.IsInitialized);
+					// Pressed again at the corrected address, it connects there; placing another component keeps that connection.
+					attacher.Params.Input[0].SetPersistentData("http://127.0.0.1:" + port);
 					SolveUntil(attacher, Press(attacher));
 					Assert.Equal(new object[] { true, "http://127.0.0.1:" + port, version }, new[] { 0, 1, 2 }.Select(i => Value(attacher, i)));
+					Add(Runner, ConnectionApiTests.ServiceDirectory);
+					GH_Component project = Add(CreateProject, _model);
+					SolveUntil(project);
+					Assert.Equal("CON1", One<GH_ConProject>(project).Connections.Single().Name);
 					Assert.Equal("http://127.0.0.1:" + port, ClientProvider<IConnectionApiClient>.Instance.GetClientAsync().ClientApi.GetBasePath());
 				}
 				finally
@@ -203,7 +209,12 @@ namespace VeltaLio.Tests
 			Assert.Equal(0.02, One<GH_IdeaParameter>(plate, 1).ValueData);
 			var thickness = (GH_IdeaParameter)One<GH_IdeaParameter>(plate, 1).Duplicate();
 			thickness.Expression = "EP1_Thickness * 1.5";
-			GH_Component update = Add(UpdateParameters, Out(plate), thickness);
+			var negative = (GH_IdeaParameter)One<GH_IdeaParameter>(plate, 1).Duplicate();
+			negative.Expression = "0 - 0.004";
+			GH_Component update = Add(UpdateParameters, Out(plate), thickness), refused = Add(UpdateParameters, Out(plate), negative);
+			SolveUntil(refused);
+			Assert.Equal("EP1_Thickness: -0.004 is not greater than 0.", Error(refused));
+			Assert.Empty(All(refused, 1));
 			GH_Component evaluate = Add(EvaluateExpression, Out(update), "EP1_Thickness * 2"), cost = Add(GetProductionCost, Out(update));
 			SolveUntil(evaluate);
 			SolveUntil(cost);
@@ -223,20 +234,23 @@ namespace VeltaLio.Tests
 				Out(Add(MaterialByName, "E35", 0, 4)), Out(Add(MaterialByName, "10.9", 0, 3)));
 			GH_Component materials = Add(GetMaterials, Out(update), new object[] { 1, 5 });
 			GH_Component section = Add(CrossSection, "IPE300", Out(Add(ShapeByName, "IPE300")), Out(Add(MaterialByName, "S275", 0, 1)));
-			GH_Component sections = Add(GetCrossSections, Out(Add(UpdateCrossSections, Out(update), Out(section))));
+			GH_Component updated = Add(UpdateCrossSections, Out(update), Out(section));
+			GH_Component sections = Add(GetCrossSections, Out(updated)), ipe = Add(GetCrossSections, Out(updated), 2);
 			GH_Component bolts = Add(GetBoltAssemblies, Out(Add(UpdateBoltAssemblies, Out(project), Out(Add(BoltAssembly, "M20 8.8", 0)))), 2);
 			SolveUntil(materials);
 			SolveUntil(sections);
+			SolveUntil(ipe);
 			SolveUntil(bolts);
 			Assert.Equal(new[] { new[] { "S355", "S275" }, new[] { "C30/37" }, new[] { "E42", "E35" }, new[] { "8.8", "10.9" } },
 				new[] { 1, 2, 3, 4 }.Select(i => All(materials, i).Select(m => ((GH_IdeaMaterial)m).Name)));
 			Assert.Equal(new[] { ("HEB200", "S355"), ("IPE300", "S275") }, All(sections, 1).Select(c => (((GH_IdeaCrossSection)c).Name, ((GH_IdeaCrossSection)c).Value.Material.Name)));
+			Assert.Equal((2, "IPE300"), (One<GH_IdeaCrossSection>(ipe, 1).Id, One<GH_IdeaCrossSection>(ipe, 1).Name));
 			var bolt = One<GH_IdeaBoltAssembly>(bolts, 1).Value;
 			Assert.Equal(("M20 8.8", "8.8"), (bolt.Name, bolt.BoltGrade.Name));
 		}
 
 		[Fact]
-		public void TemplatesAreImportedMappedAndAppliedWithAndWithoutReset()
+		public void TemplatesAreImportedMappedAndAppliedWithAndWithoutResetAndExportedAsOpenModel()
 		{
 			// The test model is a template too: its connection's plate, weld and bolt grid.
 			GH_Component connection = Connection(), template = Add(ImportTemplate, _model);
@@ -244,14 +258,22 @@ namespace VeltaLio.Tests
 			GH_Component assign = Add(TemplateAssign, Out(template), Out(mapping, 2));
 			GH_Component twice = Add(ApplyTemplate, Out(Add(ApplyTemplate, Out(mapping), Out(assign))), Out(assign));
 			GH_Component operations = Add(GetOperations, Out(twice)), reset = Add(ApplyTemplate, Out(operations), Out(assign), true);
-			GH_Component afterReset = Add(GetOperations, Out(reset));
+			GH_Component afterReset = Add(GetOperations, Out(reset)), iom = Add(ExportIom, Out(afterReset));
 			SolveUntil(operations);
-			SolveUntil(afterReset);
+			SolveUntil(iom);
 			Assert.Equal(new[] { ("S355", "S355"), ("E42", "E42"), ("M16 8.8", "M16 8.8") },
 				((TemplateConversions)Value(mapping, 2)).Conversions.Select(c => (c.OriginalValue, c.NewValue)));
-			Assert.Equal(new[] { "EP1", "W1", "BG1" }, ((ConTemplateApplyResult)Value(reset, 1)).Operations.Select(o => o.Name));
+			Assert.Equal(new[] { "EP1_4", "W1_5", "BG1_6" }, ((ConTemplateApplyResult)Value(reset, 1)).Operations.Select(o => o.Name));
 			Assert.Equal(9, All(operations, 1).Count);
 			Assert.Equal(new[] { true, true, true, false, false, false }, All(afterReset, 1).Select(o => ((GH_ConOperation)o).Value.IsImported));
+
+			// The export reads back (the applied weld finds its plate), as the component's model and saved and imported.
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+			GH_Component import = Add(ImportIom, Out(Add(SaveXml, Out(iom, 1), file)));
+			SolveUntil(import);
+			File.Delete(file);
+			foreach (GH_IdeaModel model in new[] { One<GH_IdeaModel>(iom, 1), One<GH_IdeaModel>(import) })
+				Assert.Equal(new[] { "EP1", "EP1_4" }, model.Value.GetConnectionPoints().Single().GetPlates().Select(p => p.Name));
 		}
 
 		[Fact]
