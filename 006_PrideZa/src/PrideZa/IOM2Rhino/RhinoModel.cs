@@ -16,6 +16,7 @@ namespace PrideZa.IOM2Rhino
     using SyneLin.OpenModel.Loading;
     using SyneLin.OpenModel.Material;
     using SyneLin.OpenModel.Model;
+    using Newtonsoft.Json;
     using Rhino;
     using Rhino.DocObjects;
     using static PrideZa.IOM2Rhino.Libraries.LibraryConversion;
@@ -849,7 +850,7 @@ namespace PrideZa.IOM2Rhino
 
         public string DeserializeJson()
         {
-            throw new NotImplementedException();
+            return JsonConvert.SerializeObject(Model, Formatting.Indented);
         }
 
         /// <summary>

@@ -380,6 +380,18 @@ namespace PrideZa.IOM2Rhino.Factories
         }
         public PointStorage(RhinoModel model, PointStorage ptStorage) : base(model, ptStorage)
         {
+            _list.AddRange(ptStorage._list);
+            _listNames.AddRange(ptStorage._listNames);
+        }
+
+        // Add may give the point a new name on a clash, so the name is read from the added point
+        // to keep the lookup lists matching the dictionary keys.
+        internal override RhinoPoint Add(RhinoPoint toAdd)
+        {
+            var pt = base.Add(toAdd);
+            _list.Add(pt.Location);
+            _listNames.Add(pt.Name);
+            return pt;
         }
 
         public RhinoPoint GetOrAdd(Rhino.Geometry.Point3d toAdd)
@@ -389,10 +401,7 @@ namespace PrideZa.IOM2Rhino.Factories
             if (TryFindCoincidentPoint(toAdd, 0.00001, out var existingPtWithinTolerance))
                 return existingPtWithinTolerance;
 
-            var pt = Add(new RhinoPoint(toAdd, "", 0));
-            _list.Add(pt.Location);
-            _listNames.Add(pt.Name);
-            return pt;
+            return Add(new RhinoPoint(toAdd, "", 0));
         }
 
         /// <summary>
@@ -409,12 +418,7 @@ namespace PrideZa.IOM2Rhino.Factories
                 if (TryFindCoincidentPoint(toAdd.Location, 0.00001, out var existingPtWithinTolerance))
                     return existingPtWithinTolerance;
 
-                // Add may give the point a new name on a clash, so the name is read from the
-                // returned point to keep the lookup lists matching the dictionary keys.
-                pt = Add(toAdd);
-                _list.Add(pt.Location);
-                _listNames.Add(pt.Name);
-                return pt;
+                return Add(toAdd);
             }
             return pt;
         }

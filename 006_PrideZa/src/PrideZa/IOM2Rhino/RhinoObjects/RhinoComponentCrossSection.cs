@@ -158,12 +158,29 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
     {
         public override object Duplicate()
         {
-            throw new NotImplementedException();
+            return RhinoCrossSectionFactory.CreateFromRhino(this.Material, this._shape, this.MirrorY, this.MirrorZ, this.Principle, this.Name);
         }
 
         public override RhinoMaterial GetMaterial()
         {
-            throw new NotImplementedException();
+            return Material;
+        }
+
+        /// <summary>
+        /// Written as a component section of one component: the outline about its centroid.
+        /// </summary>
+        internal override void SetIomObject()
+        {
+            CrossSectionComponent css = new CrossSectionComponent();
+            css.Name = Name;
+            css.Id = Id;
+            css.Components.Add(new CssComponent
+            {
+                Id = 1,
+                Material = new ReferenceElement(Material.IomObject),
+                Geometry = Convert.FromRhino(GetShapeOutlines()[0], new List<PolyCurve>(), Plane)
+            });
+            _iomObject = css;
         }
 
         public RhinoCrossSectionByOutline(RhinoMaterial material, RhinoCrossSectionShape shape, bool mirrorY, bool mirrorZ, bool principle, string name)
