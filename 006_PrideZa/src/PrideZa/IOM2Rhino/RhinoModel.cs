@@ -589,13 +589,14 @@ namespace PrideZa.IOM2Rhino
         }
 
         /// <summary>
-        /// GetMember with the specified id.
+        /// GetMember with the specified id, or null when there is none.
         /// </summary>
         /// <param name="Id">string Id</param>
         /// <returns>RhinoMember</returns>
         public RhinoMember GetMember(string Id)
         {
-            return _memberStorage[Id];
+            _memberStorage.TryGetValue(Id, out RhinoMember member);
+            return member;
         }
 
         /// <summary>

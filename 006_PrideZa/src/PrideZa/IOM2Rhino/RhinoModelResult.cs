@@ -1,6 +1,7 @@
 using PrideZa.IOM2Rhino.Interfaces;
 using PrideZa.IOM2Rhino.OpenModelRS;
 using PrideZa.IOM2Rhino.RhinoObjects;
+using PrideZa.IOM2Rhino.RhinoObjects.Enums;
 using SyneLin.OpenModel.Result;
 using System;
 using System.Collections.Generic;
@@ -60,9 +61,30 @@ namespace PrideZa.IOM2Rhino
             AbsoluteRelative = absoluteRelative;
         }
 
+        /// <summary>
+        /// The result's member results are read into the storage as references by id, so that a
+        /// copy keeps them when it takes new ones.
+        /// </summary>
         public RhinoModelResult(OpenModelResult result)
         {
             _result = result;
+            _resultStorage = new Dictionary<int, RhinoMemberResult>();
+            foreach (ResultOnMember member in result.ResultOnMembers.SelectMany(x => x.Members))
+            {
+                ByElement = member.Member.MemberType == MemberType.Element;
+                LocalSystemType = member.LocalSystemType;
+                var sections = member.Results.OfType<ResultOnSection>().ToList();
+                AbsoluteRelative = sections.Select(x => x.AbsoluteRelative).FirstOrDefault();
+                var forces = sections.SelectMany(x => x.Results.OfType<ResultOfInternalForces>().Select(f => (x.Position, f)));
+                foreach (var loading in forces.GroupBy(x => x.f.Loading.Id))
+                {
+                    AddorUpdateMemberLoadingResult(new RhinoMemberLoadingResult(
+                        new RhinoReferenceElement("Member1D", member.Member.Id.ToString(), ReferenceType.Id),
+                        new RhinoReferenceElement("LoadCase", loading.Key.ToString(), ReferenceType.Id),
+                        loading.Select(x => x.Position).ToList(), loading.Select(x => x.f.N).ToList(), loading.Select(x => x.f.Qy).ToList(),
+                        loading.Select(x => x.f.Qz).ToList(), loading.Select(x => x.f.Mx).ToList(), loading.Select(x => x.f.My).ToList(), loading.Select(x => x.f.Mz).ToList()));
+                }
+            }
         }
 
         public RhinoModelResult(RhinoModelResult rhinoModelResult)

@@ -36,8 +36,8 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         }
 
         /// <summary>
-        /// For the Id type, search must parse as an int or int.Parse throws. For the Uid type
-        /// nothing is set here, so Uid stays Guid.Empty.
+        /// For the Id type, search must parse as an int or int.Parse throws; for the Uid type, as
+        /// a Guid or Guid.Parse throws.
         /// </summary>
         public RhinoReferenceElement(string typeName, string search, ReferenceType searchType)
         {
@@ -50,6 +50,9 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
                     break;
                 case ReferenceType.Name:
                     Name = search;
+                    break;
+                case ReferenceType.Uid:
+                    Uid = Guid.Parse(search);
                     break;
                 default:
                     break;
