@@ -18,7 +18,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
     /// </summary>
     public class RhinoBeamData : OpenModelObject<BeamData>
     {
-        private readonly RhinoConnectedMember _conMember;
+        private RhinoConnectedMember _conMember;
         private List<RhinoCutByPlane> _cutPlanes = new List<RhinoCutByPlane>();
         private List<RhinoPlate> _Plates = new List<RhinoPlate>();
 
@@ -113,6 +113,21 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         public override object Duplicate()
         {
             return new RhinoBeamData(_conMember, OriginalModelId, Name, IsBearing);
+        }
+
+        /// <summary>
+        /// A copy for the copy of its connected member, with its own cuts, plates and Open Model
+        /// object, so that changes to either leave the other as it is.
+        /// </summary>
+        internal RhinoBeamData Copy(RhinoConnectedMember conMember)
+        {
+            var copy = (RhinoBeamData)MemberwiseClone();
+            copy._conMember = conMember;
+            copy._cutPlanes = new List<RhinoCutByPlane>(_cutPlanes);
+            copy._Plates = new List<RhinoPlate>(_Plates);
+            copy._iomObject = new BeamData();
+            copy._IOMObjectSet = false;
+            return copy;
         }
 
         internal override void SetIomObject()

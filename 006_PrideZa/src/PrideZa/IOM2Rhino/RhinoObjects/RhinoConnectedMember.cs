@@ -287,6 +287,17 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 			return new RhinoConnectedMember(_member, _beamData , _beamData.OriginalModelId, _isContinous, false);
         }
 
+        /// <summary>
+        /// A copy of the same type, id and state with its own beam data, so that a connection
+        /// point copied from another can change its members and leave the other's as they are.
+        /// </summary>
+        internal RhinoConnectedMember Copy()
+        {
+            var copy = (RhinoConnectedMember)MemberwiseClone();
+            copy._beamData = _beamData.Copy(copy);
+            return copy;
+        }
+
         public int ObjectId()
         {
 			return BeamData.Id;

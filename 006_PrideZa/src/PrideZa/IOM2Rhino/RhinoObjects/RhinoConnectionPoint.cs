@@ -124,8 +124,8 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         }
 
         /// <summary>
-        /// The copy gets a fresh ConnectionPoint and copies of each storage owned by the new
-        /// instance. OriginPoint is shared with the source, not copied.
+        /// The copy gets a fresh ConnectionPoint, copies of each storage owned by the new instance
+        /// and copies of the connected members. OriginPoint is shared with the source, not copied.
         /// </summary>
         public RhinoConnectionPoint(RhinoConnectionPoint connectionPoint)
             : base(connectionPoint.Name, connectionPoint.Id)
@@ -134,6 +134,8 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             _iomObject = new ConnectionPoint();  // this is current header in structure manager
             _referenceNode = connectionPoint._referenceNode;
             _connectedMembers = new SimpleStorage<RhinoConnectedMember>(this, connectionPoint._connectedMembers);
+            foreach (var connectedMember in connectionPoint._connectedMembers)
+                _connectedMembers[connectedMember.Key] = connectedMember.Value.Copy();
             _plateStorage = new SimpleStorage<RhinoPlate>(this, connectionPoint._plateStorage);
             _boltGridStorage = new SimpleStorage<RhinoBoltGrid>(this, connectionPoint._boltGridStorage);
             _weldStorage = new SimpleStorage<RhinoWeld>(this, connectionPoint._weldStorage);

@@ -175,7 +175,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             {
                 _iomObject.IsWeld = IsWelded;
                 _iomObject.WeldThickness = WeldProperty.Thickness;
-                _iomObject.WeldType = WeldProperty.GetIOMWeldType();
+                _iomObject.WeldType = WeldProperty.WeldType;
             }
 
             _iomObject.Method = CutMethod;

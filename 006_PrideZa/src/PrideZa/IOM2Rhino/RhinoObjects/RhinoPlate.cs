@@ -196,7 +196,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             // Offsets both sides by half the thickness, so the full thickness is centred on the
             // base plane. Example: thickness 0.02 gives 0.01 each way.
             Brep volume = Brep.CreateFromOffsetFace(this.Centre.Faces[0], Thickness / 2, 0.001, true, true);
-            volume.SetUserString("Thickness", "0.12");
+            volume.SetUserString("Thickness", Thickness.ToString());
             _volume = volume;
         }
 

@@ -67,6 +67,7 @@ namespace VeltaLio.Components.OpenModelCreate
                     if (!perimeter.TryGetPlane(out plane))
                     {
                         AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Perimeter Curve is Not Planar. Ensure Curves are Planar");
+                        return;
                     }
                 }
                 else if (varPerimeter is PolylineCurve polyline) { 
@@ -81,10 +82,11 @@ namespace VeltaLio.Components.OpenModelCreate
                     if (!perimeter.TryGetPlane(out plane, tolerance: 1E-3))
                     {
                         AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Perimeter Curve is Not Planar. Ensure Curves are Planar");
+                        return;
                     }
 
                 }
-                else {perimeter = varPerimeter.ToArcsAndLines(0.1, 0.1, 0.025, 1); if (!perimeter.TryGetPlane(out plane)) { AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Perimeter Curve is Not Planar. Ensure Curves are Planar"); } }
+                else {perimeter = varPerimeter.ToArcsAndLines(0.1, 0.1, 0.025, 1); if (!perimeter.TryGetPlane(out plane)) { AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Perimeter Curve is Not Planar. Ensure Curves are Planar"); return; } }
 
                 foreach (Curve i in openingsCurves)
                 {
