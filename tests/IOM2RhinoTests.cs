@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -108,6 +109,28 @@ namespace VeltaLio.Tests
 			{
 				File.Delete(path);
 			}
+		}
+
+		[Fact]
+		public void ARoundPlateWithARoundOpeningReadsBackAsItsCircles()
+		{
+			RhinoModel model = Frame();
+			var plane = new Plane(new Point3d(0, 0.2, 3), Vector3d.XAxis, Vector3d.YAxis);
+			PolyCurve Circle(double radius)
+			{
+				var circle = new PolyCurve();
+				circle.AppendSegment(new ArcCurve(new Circle(plane, radius)));
+				return circle;
+			}
+			var round = new RhinoPlate(Circle(0.2), new List<PolyCurve> { Circle(0.05) }, plane, RhinoPlate.PerimeterInputPosition.Centre, 0.02, new RhinoMaterialByName("S355", CountryCode.ECEN, MaterialType.Steel), "", "P2");
+			model.GetConnectionPoint("CP1").AddPlates(new List<RhinoPlate> { round }, true);
+			string saved = model.DeserializeXML();
+			var back = new RhinoModel(OpenModel.LoadFromString(saved));
+
+			var plate = back.GetConnectionPoint("CP1").GetPlates().Single(p => p.Name == "P2");
+			var arcs = new[] { plate.Outline, plate.Openings.Single() }.SelectMany(c => c.DuplicateSegments()).Select(s => s.TryGetArc(plane, out Arc arc, 1E-6) ? arc : default);
+			Assert.Equal(new[] { 0.2, 0.2, 0.05, 0.05 }, arcs.Select(a => Math.Round(a.Radius, 9)));
+			Assert.Equal(saved, back.DeserializeXML());
 		}
 
 		[Fact]

@@ -278,10 +278,19 @@ namespace PrideZa.IOM2Rhino
                 // linear test.
                 if (segment.TryGetArc(plane, out Arc arc, 1E-6))
                 {
-                    ArcSegment2D arcSegment2D = new ArcSegment2D();
-                    arcSegment2D.Point = arc.MidPoint.FromRhino(plane);
-                    arcSegment2D.EndPoint = arc.EndPoint.FromRhino(plane);
-                    polyLine2D.Segments.Add(arcSegment2D);
+                    // A circle ends where it starts, which an arc through its points can't: it is
+                    // written as its two halves.
+                    Circle circle = new Circle(arc.Plane, arc.Radius);
+                    double half = arc.AngleDomain.ParameterAt(0.5);
+                    var arcs = arc.StartPoint.DistanceTo(arc.EndPoint) > 1E-6 ? new[] { arc }
+                        : new[] { new Arc(circle, new Interval(arc.AngleDomain.T0, half)), new Arc(circle, new Interval(half, arc.AngleDomain.T1)) };
+                    foreach (Arc part in arcs)
+                    {
+                        ArcSegment2D arcSegment2D = new ArcSegment2D();
+                        arcSegment2D.Point = part.MidPoint.FromRhino(plane);
+                        arcSegment2D.EndPoint = part.EndPoint.FromRhino(plane);
+                        polyLine2D.Segments.Add(arcSegment2D);
+                    }
                 }
                 else if (segment.IsPolyline())
                 {
