@@ -87,6 +87,7 @@ public class IomCreateMember1D : GH_Component
             else
             {
                 AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Curve input must be linear. Either line-like curve or linear Polyline");
+                return;
             }
 
             GH_IdeaCrossSection cs = null!;
@@ -101,7 +102,10 @@ public class IomCreateMember1D : GH_Component
             if(edsIds.Count > 0)
             {
                 if (cvL.Count != edsIds.Count)
+                {
                     AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Number of Polyline segments does not match number of Element Ids provided.");
+                    return;
+                }
             }
 
 

@@ -1,5 +1,6 @@
 using Grasshopper.Kernel;
 using System;
+using System.Collections.Generic;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
 using SyneLin.OpenModel.Model;
@@ -47,28 +48,38 @@ public class IomCrossSectionView : GH_Component
         if (!DA.GetData(0, ref csObject))
             return;
 
+        Plane plane = Plane.WorldXY;
+        DA.GetData(1, ref plane);
+        // The outlines lie in the section's own plane, world XY: copies of them are moved onto the plane given.
+        List<Curve> Placed(List<PolyCurve> outlines) => outlines.ConvertAll(x =>
+        {
+            Curve placed = x.DuplicateCurve();
+            placed.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
+            return placed;
+        });
+
         if (csObject is GH_IdeaCrossSectionShape shape)
         {
-            DA.SetDataList(0, shape.Value.Outlines);
+            DA.SetDataList(0, Placed(shape.Value.Outlines));
             return;
         }
 
         if (csObject is GH_IdeaCrossSection css)
         {
-            DA.SetDataList(0, css.Value.Outlines);
+            DA.SetDataList(0, Placed(css.Value.Outlines));
             return;
         }
 
         if (csObject is GH_IdeaCrossSectionComponent component)
         {
-            DA.SetDataList(0, component.Value.CrossSection.Outlines);
+            DA.SetDataList(0, Placed(component.Value.CrossSection.Outlines));
             return;
         }
 
         if (csObject is GH_IdeaReinforcedCrossSection rcs)
         {
             var rcsShape = rcs.Value;
-            DA.SetDataList(0, rcsShape.CrossSection.Outlines);
+            DA.SetDataList(0, Placed(rcsShape.CrossSection.Outlines));
             DA.SetDataList(1, rcsShape.GetBarOutlines());
             DA.SetDataList(2, rcsShape.GetStirrupOutlines());
             DA.SetDataList(3, rcsShape.GetStirrupSurfaces());
