@@ -86,7 +86,7 @@ namespace VeltaLio.Components.Common
             {
                 path = Path.Combine(path, "aggregated.csv");
             }
-            else
+            else if (!Directory.Exists(Path.GetDirectoryName(path)))
             {
                 AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "File path is not valid.");
             }

@@ -72,6 +72,7 @@ namespace VeltaLio.Components.Common
             if (ShouldResetQueue(inputObjs))
             {
                 ResetQueue(inputObjs);
+                if (_queue == null) return;
             }
 
             if (HasInputChanged(inputObjs))
@@ -135,8 +136,10 @@ namespace VeltaLio.Components.Common
 
         private void ResetQueue(GH_Structure<IGH_Goo> inputObjs)
         {
-            _queue = new Queue<List<string>>(ConvertStructureToList(inputObjs));
+            // A branch of other than strings converts to null, after the error: nothing is queued then.
             _previousInput = ConvertStructureToList(inputObjs);
+            if (_previousInput.Contains(null)) _previousInput = null;
+            _queue = _previousInput == null ? null : new Queue<List<string>>(_previousInput);
             _stopValue = null;
             _isFirstRun = true;
         }
