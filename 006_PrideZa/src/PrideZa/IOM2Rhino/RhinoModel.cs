@@ -16,6 +16,7 @@ namespace PrideZa.IOM2Rhino
     using SyneLin.OpenModel.Loading;
     using SyneLin.OpenModel.Material;
     using SyneLin.OpenModel.Model;
+    using Newtonsoft.Json;
     using Rhino;
     using Rhino.DocObjects;
     using static PrideZa.IOM2Rhino.Libraries.LibraryConversion;
@@ -588,13 +589,14 @@ namespace PrideZa.IOM2Rhino
         }
 
         /// <summary>
-        /// GetMember with the specified id.
+        /// GetMember with the specified id, or null when there is none.
         /// </summary>
         /// <param name="Id">string Id</param>
         /// <returns>RhinoMember</returns>
         public RhinoMember GetMember(string Id)
         {
-            return _memberStorage[Id];
+            _memberStorage.TryGetValue(Id, out RhinoMember member);
+            return member;
         }
 
         /// <summary>
@@ -849,7 +851,7 @@ namespace PrideZa.IOM2Rhino
 
         public string DeserializeJson()
         {
-            throw new NotImplementedException();
+            return JsonConvert.SerializeObject(Model, Formatting.Indented);
         }
 
         /// <summary>
