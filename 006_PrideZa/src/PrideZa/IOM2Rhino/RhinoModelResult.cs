@@ -62,14 +62,14 @@ namespace PrideZa.IOM2Rhino
         }
 
         /// <summary>
-        /// The result's member results are read into the storage as references by id, so that a
+        /// The result's member results, if any, are read into the storage as references by id, so that a
         /// copy keeps them when it takes new ones.
         /// </summary>
         public RhinoModelResult(OpenModelResult result)
         {
             _result = result;
             _resultStorage = new Dictionary<int, RhinoMemberResult>();
-            foreach (ResultOnMember member in result.ResultOnMembers.SelectMany(x => x.Members))
+            foreach (ResultOnMember member in result?.ResultOnMembers.SelectMany(x => x.Members) ?? Enumerable.Empty<ResultOnMember>())
             {
                 ByElement = member.Member.MemberType == MemberType.Element;
                 LocalSystemType = member.LocalSystemType;
