@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Grasshopper;
 using Grasshopper.Kernel;
@@ -10,12 +11,13 @@ using Xunit;
 namespace VeltaLio.Tests
 {
 	/// <summary>
-	/// Runs components as the host does: the plug-in loaded from its file, its components emitted by id, placed on a
+	/// Runs components as the host does: the plug-in loaded from its own folder, its components emitted by id, placed on a
 	/// document, given values or wired to each other, and solved.
 	/// </summary>
 	public abstract class HostTests
 	{
-		static HostTests() => Instances.ComponentServer.LoadAssembly(typeof(VeltaLioInfo).Assembly.Location);
+		static HostTests() => Instances.ComponentServer.LoadAssembly(typeof(HostTests).Assembly
+			.GetCustomAttributes<AssemblyMetadataAttribute>().Single(a => a.Key == "PlugIn").Value);
 
 		protected readonly GH_Document _doc = new GH_Document();
 

@@ -10,8 +10,8 @@ namespace VeltaLio.Host
 {
     /// <summary>
     /// Does the host's part: loads the plug-in (the path given, or the one built beside this example), creates
-    /// every component, then wires an Open Model of points and members on a document, solves it and saves the
-    /// model as XML (to the path given second, or a temporary file).
+    /// every component and reads its icon, then wires an Open Model of points and members on a document, solves it
+    /// and saves the model as XML (to the path given second, or a temporary file).
     /// </summary>
     public static class Program
     {
@@ -24,7 +24,7 @@ namespace VeltaLio.Host
             var server = Instances.ComponentServer;
             var info = server.LoadAssembly(Path.GetFullPath(plugIn));
             var components = server.ObjectProxies.ToList();
-            Console.WriteLine($"{info.Name} {info.Version}: {components.Count} components, {components.Count(c => c.Exposure.HasFlag(GH_Exposure.hidden))} hidden");
+            Console.WriteLine($"{info.Name} {info.Version}: {components.Count} components, {components.Count(c => c.Exposure.HasFlag(GH_Exposure.hidden))} hidden, {components.Count(c => c.Icon_24x24 != null)} with icons");
             foreach (var c in components.OrderBy(c => c.SubCategory).ThenBy(c => c.Name))
                 Console.WriteLine($"  {c.Category} /{c.SubCategory}: {c.Name} ({c.Params.Input.Count} in, {c.Params.Output.Count} out)");
 

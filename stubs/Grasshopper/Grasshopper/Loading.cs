@@ -1,10 +1,12 @@
 // Stand-in for the CAD host's plug-in loading (Grasshopper.Instances, GH_AssemblyInfo,
 // GH_AssemblyPriority): the component server loads a plug-in assembly as the host does: it runs
 // the assembly's priority loaders, takes its assembly info, and registers every public component
-// class with a public parameterless constructor under its ComponentGuid.
+// class with a public parameterless constructor under its ComponentGuid. The plug-in's dependencies
+// are found in the plug-in's folder.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Grasshopper.Kernel;
@@ -50,6 +52,12 @@ namespace Grasshopper.Kernel
         /// <summary>Loads the plug-in at the path; null when a priority loader aborts.</summary>
         public GH_AssemblyInfo LoadAssembly(string path)
         {
+            string folder = Path.GetDirectoryName(Path.GetFullPath(path));
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+            {
+                string file = Path.Combine(folder, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
             var assembly = Assembly.LoadFrom(path);
             var types = assembly.GetExportedTypes().Where(t => !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null).ToList();
             foreach (var type in types.Where(t => typeof(GH_AssemblyPriority).IsAssignableFrom(t)))
