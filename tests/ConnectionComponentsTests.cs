@@ -230,13 +230,13 @@ namespace VeltaLio.Tests
 			Connect();
 			GH_Component project = Add(CreateProject, _model);
 			// Steel S275, concrete C30/37, weld E35 and bolt grade 10.9 of the ECEN library.
-			GH_Component update = Add(UpdateMaterials, Out(project), Out(Add(MaterialByName, "S275", 0, 1)), Out(Add(MaterialByName, "C30/37", 0, 0)),
-				Out(Add(MaterialByName, "E35", 0, 4)), Out(Add(MaterialByName, "10.9", 0, 3)));
+			GH_Component update = Add(UpdateMaterials, Out(project), Out(Add(MaterialByName, "S275")), Out(Add(MaterialByName, "C30/37", null, 0)),
+				Out(Add(MaterialByName, "E35", null, 4)), Out(Add(MaterialByName, "10.9", null, 3)));
 			GH_Component materials = Add(GetMaterials, Out(update), new object[] { 1, 5 });
-			GH_Component section = Add(CrossSection, "IPE300", Out(Add(ShapeByName, "IPE300")), Out(Add(MaterialByName, "S275", 0, 1)));
+			GH_Component section = Add(CrossSection, "IPE300", Out(Add(ShapeByName, "IPE300")), Out(Add(MaterialByName, "S275")));
 			GH_Component updated = Add(UpdateCrossSections, Out(update), Out(section));
 			GH_Component sections = Add(GetCrossSections, Out(updated)), ipe = Add(GetCrossSections, Out(updated), 2);
-			GH_Component bolts = Add(GetBoltAssemblies, Out(Add(UpdateBoltAssemblies, Out(project), Out(Add(BoltAssembly, "M20 8.8", 0)))), 2);
+			GH_Component bolts = Add(GetBoltAssemblies, Out(Add(UpdateBoltAssemblies, Out(project), Out(Add(BoltAssembly)))), 2);
 			SolveUntil(materials);
 			SolveUntil(sections);
 			SolveUntil(ipe);

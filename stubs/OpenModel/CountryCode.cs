@@ -1,8 +1,9 @@
-// Stand-in for the Open Model library: the country whose design code a model follows.
+// Stand-in for the Open Model library: the country whose design code a model follows (None: no code chosen).
 namespace SyneLin.OpenModel
 {
 	public enum CountryCode
 	{
+		None,
 		ECEN,
 		American,
 		Canada,
