@@ -18,8 +18,11 @@ namespace SyneLin.OpenModel.Connection
 		public double HookLength { get; set; }
 	}
 
+	/// <summary>How an anchor's end holds in the concrete: plain, with a washer plate, or bent into a hook.</summary>
 	public enum AnchorType
 	{
 		Straight,
+		Washer,
+		Hook,
 	}
 }

@@ -11,9 +11,12 @@ namespace SyneLin.OpenModel.Connection
 		Default,
 	}
 
+	/// <summary>Which of the two parts the cut divides the modified object into is cut away.</summary>
 	public enum CutPart
 	{
 		None,
+		Part1,
+		Part2,
 	}
 
 	public enum DistanceComparison
