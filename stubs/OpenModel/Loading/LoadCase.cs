@@ -16,15 +16,23 @@ namespace SyneLin.OpenModel.Loading
 		public VariableType Variable { get; set; }
 	}
 
+	/// <summary>The kind of a load case: Basic is a permanent one.</summary>
 	public enum LoadCaseType
 	{
 		Basic,
+		Variable,
+		Accidental,
 	}
 
 	public enum LoadCaseSubType
 	{
 		Dead,
 		PermanentPrestress,
+		Imposed,
+		Snow,
+		Wind,
+		Temperature,
+		Accidental,
 	}
 
 	public enum VariableType

@@ -26,13 +26,19 @@ namespace SyneLin.OpenModel.Loading
 	{
 	}
 
+	/// <summary>How the load cases of a group combine: a single case, any of them (Standard), one at a time (Exclusive), or all at once.</summary>
 	public enum Relation
 	{
 		Single,
+		Standard,
+		Exclusive,
+		Together,
 	}
 
 	public enum LoadGroupType
 	{
 		Permanent,
+		Variable,
+		Accidental,
 	}
 }
