@@ -43,7 +43,7 @@ namespace PrideZa.Diagnostics
             lock (exceptionHandlerRegistrationsLock)
             {
                 var result = ExceptionHandler.HandlingResult.Rethrow;
-                foreach (var er in exceptionHandlerRegistrations)
+                foreach (var er in exceptionHandlerRegistrations.ToArray())
                 {
                     if (er.IsActive(sourceId))
                     {
