@@ -45,35 +45,40 @@ namespace PrideZa.Diagnostics.Internal
 			}
 
 			threadLogLevelsStack.Push(logLevel);
-			// The message is a composite format string; braces in it without matching args make
-			// string.Format throw.
-			string buffer = string.Format(message, args);
-			switch (logLevel)
+			try
 			{
-				case Sentry.SentryLevel.Debug:
-					if (exception != null)
-						ideaLogger.LogTrace(buffer, exception);
-					else
-						ideaLogger.LogTrace(buffer);
-					break;
-				case Sentry.SentryLevel.Info:
-					if (exception != null)
-						ideaLogger.LogDebug(buffer, exception);
-					else
-						ideaLogger.LogDebug(buffer);
-					break;
-				case Sentry.SentryLevel.Fatal:
-				default:
-					if (exception != null)
-						ideaLogger.LogInformation(buffer, exception);
-					else
-						ideaLogger.LogInformation(buffer);
-					break;
-			}			
-			
-			// The pop is not in a finally block, so an exception while logging leaves the level on
-			// the stack and suppresses later messages at or below it on this thread.
-			threadLogLevelsStack.Pop();
+				// The message is a composite format string; braces in it without matching args make
+				// string.Format throw.
+				string buffer = string.Format(message, args);
+				switch (logLevel)
+				{
+					case Sentry.SentryLevel.Debug:
+						if (exception != null)
+							ideaLogger.LogTrace(buffer, exception);
+						else
+							ideaLogger.LogTrace(buffer);
+						break;
+					case Sentry.SentryLevel.Info:
+						if (exception != null)
+							ideaLogger.LogDebug(buffer, exception);
+						else
+							ideaLogger.LogDebug(buffer);
+						break;
+					case Sentry.SentryLevel.Fatal:
+					default:
+						if (exception != null)
+							ideaLogger.LogInformation(buffer, exception);
+						else
+							ideaLogger.LogInformation(buffer);
+						break;
+				}
+			}
+			finally
+			{
+				// The pop is in a finally block, so an exception while logging does not leave the
+				// level on the stack to suppress later messages at or below it on this thread.
+				threadLogLevelsStack.Pop();
+			}
 		}
 	}
 }
