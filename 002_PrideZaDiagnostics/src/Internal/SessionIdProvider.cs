@@ -46,7 +46,10 @@ namespace PrideZa.Diagnostics.Internal
             if (transitionInProgress)
             {
                 TrySwitchToNewSessionFromStore();
-                return sessionId.ToString();
+                if (!transitionInProgress)
+                {
+                    return sessionId.ToString();
+                }
             }
 
             TimeSpan left = validTill - now;
@@ -73,6 +76,7 @@ namespace PrideZa.Diagnostics.Internal
             sessionId = Guid.NewGuid();
             validTill = now.Add(SessionLifetime);
             store.Write(sessionId, validTill);
+            transitionInProgress = false;
         }
 
         /// <summary>
