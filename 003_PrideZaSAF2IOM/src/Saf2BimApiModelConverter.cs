@@ -49,7 +49,7 @@ namespace PrideZa.SAF2IOM
 			SafIomLogger.GetLogger().LogDebug("Reading ExcelModel from a given stream.");
 			SafPackageGuard.ThrowIfUnreadable(safStream);
 
-			var scope = _bootstrapper.CreateScope();
+			using var scope = _bootstrapper.CreateScope();
 			var safConvertor = scope.GetService<IExcelImportService>();
 
 			// Subscribe to SAF logging events to forward them to IOM logger

@@ -1,13 +1,14 @@
 // Stand-in for the SAF infrastructure: scopes of services, and the events (log messages) that its services publish.
 using System;
 using System.Collections.Generic;
+using SimpleInjector;
 
 namespace SAF.Infrastructure.Bootstrapping
 {
 	public interface IBootstrapper
 	{
-		/// <summary>A scope whose services share one event service.</summary>
-		IServiceProvider CreateScope();
+		/// <summary>A scope whose services share one event service; disposing it ends them.</summary>
+		Scope CreateScope();
 	}
 }
 

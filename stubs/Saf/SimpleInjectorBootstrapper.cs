@@ -1,5 +1,4 @@
 // Stand-in for the SAF bootstrapper on Simple Injector 4: registers the SAF services, one event service per scope.
-using System;
 using SAF.DataAccess;
 using SAF.DataAccess.Contracts;
 using SAF.Infrastructure.Bootstrapping;
@@ -20,6 +19,6 @@ namespace SAF.Bootstrappers.SimpleInjector4
 			_container.Register<IExcelImportService, ExcelImportService>(Lifestyle.Scoped);
 		}
 
-		public IServiceProvider CreateScope() => new Scope(_container);
+		public Scope CreateScope() => new Scope(_container);
 	}
 }
