@@ -40,9 +40,9 @@ namespace PrideZa.IoC
 		{
 			var path = Regex.Matches(Environment.StackTrace, @"\s*at\s+([^\(]+)\(([^\)]*)\)\s+in\s+([A-Z]{1}:[^:]+):line ([0-9]+)\s*")
 						.OfType<Match>()
-						.First(m => !ShouldBeIgnored(m.Groups[1].Value));
+						.FirstOrDefault(m => !ShouldBeIgnored(m.Groups[1].Value));
 
-			return (path.Groups[1].Value, path.Groups[4].Value);
+			return (path?.Groups[1].Value, path?.Groups[4].Value);
 		}
 
 		private bool ShouldBeIgnored(string typeName) =>
