@@ -101,6 +101,13 @@ namespace PrideZa.Plugin.Transfer
       {
         foreach (var metadata in DeclaredMembers(declaring))
         {
+          // An override is written once, as the base class member it overrides.
+          if (metadata is PropertyInfo overriding && overriding.GetMethod is { } getter
+            && getter.GetBaseDefinition().DeclaringType != getter.DeclaringType)
+          {
+            continue;
+          }
+
           var member = ContractOf(metadata);
           if (member == null)
           {
@@ -128,7 +135,7 @@ namespace PrideZa.Plugin.Transfer
     {
       // An XmlType attribute with a non-empty TypeName wins. For class Beam with [XmlType("B")]
       // the name is "B", while [XmlType] without a name, or no attribute, gives "Beam".
-      return type.GetCustomAttribute<XmlTypeAttribute>()?.TypeName
+      return type.GetCustomAttribute<XmlTypeAttribute>(inherit: false)?.TypeName
         is { Length: > 0 } name ? name : type.Name;
     }
 
