@@ -75,6 +75,15 @@ namespace PrideZa.Plugin.Transfer
             return flag != 0 && (bits & flag) == flag;
           })
           .Select(known => known.Name);
+        var covered = this.values
+          .Select(known => Convert.ToUInt64(known.Value))
+          .Where(flag => flag != 0 && (bits & flag) == flag)
+          .Aggregate(0UL, (all, flag) => all | flag);
+        if (covered != bits)
+        {
+          throw new MessagePackSerializationException($"{value} is not a value of {typeof(T)} XML can write.");
+        }
+
         writer.Write(string.Join(" ", names.Select(utf8 => Encoding.UTF8.GetString(utf8))));
         return;
       }
