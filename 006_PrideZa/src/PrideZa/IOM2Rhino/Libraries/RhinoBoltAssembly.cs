@@ -70,6 +70,7 @@ namespace PrideZa.IOM2Rhino.Libraries
         {
             Name = boltGrid.BoltAssemblyName;
             Diameter = boltGrid.Diameter;
+            HeadDiameter = boltGrid.HeadDiameter;
             DiagonalHeadDiameter = boltGrid.DiagonalHeadDiameter;
             HeadHeight = boltGrid.HeadHeight;
             BoreHole = boltGrid.BoreHole;
