@@ -138,7 +138,7 @@ namespace PrideZa.IOM2Rhino
           : base(boltAssembly, boltAssembly.Name)
         {
             // With no grade on the source assembly, BoltGrade stays null, and the naming below
-            // then throws if Name is also null.
+            // then leaves the grade part empty if Name is also null.
             if (boltAssembly.BoltGrade != null)
             {
                 BoltGrade = materialBoltGrade.GetById(boltAssembly.BoltGrade.Id);
@@ -146,7 +146,7 @@ namespace PrideZa.IOM2Rhino
 
             if (Name == null)
             {
-                Name = Math.Round(boltAssembly.Diameter * 1000) + " " + BoltGrade.Name;
+                Name = Math.Round(boltAssembly.Diameter * 1000) + " " + BoltGrade?.Name;
             }
         }
 
