@@ -106,6 +106,7 @@ namespace PrideZa.IOM2Rhino
             _iomObject = new ConnectedMember();
             _beamData = new RhinoBeamData(this, OriginalModelId, member.Name);
             _member = member;
+            _isContinous = isContinuous;
         }
 
         public RhinoConnectedMember(RhinoMember member, RhinoBeamData beamData, string originalModelId, bool isContinuous = false, bool isBearing = false) : base(member.Name, 0)
@@ -215,7 +216,7 @@ namespace PrideZa.IOM2Rhino
         }
         public override object Duplicate()
         {
-            return new RhinoConnectedMember(_member, _beamData, _beamData.OriginalModelId, _isContinous);
+            return new RhinoConnectedMember(_member, _beamData, _beamData.OriginalModelId, _isContinous, _isBearing);
         }
 
         public int ObjectId()
