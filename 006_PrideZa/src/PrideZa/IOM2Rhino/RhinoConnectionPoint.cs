@@ -128,6 +128,7 @@ namespace PrideZa.IOM2Rhino {
         /// </summary>
         /// <param name="weldData">List of <see cref="RhinoWeld"/> to add to the model</param>
         public void AddWelds(List<RhinoWeld> weldData, bool append) {
+            _isConnectionDataSet = false;
             foreach (var weld in weldData) {
                 _weldStorage.GetOrAdd(weld);
             }
@@ -138,6 +139,7 @@ namespace PrideZa.IOM2Rhino {
         /// </summary>
         /// <param name="bolts">List of <see cref="RhinoBoltGrid"/> to add to the model</param>
         public void AddBoltGrids(List<RhinoBoltGrid> bolts, bool append) {
+            _isConnectionDataSet = false;
             foreach (var bolt in bolts) {
                 _boltGridStorage.GetOrAdd(bolt);
             }
@@ -148,6 +150,7 @@ namespace PrideZa.IOM2Rhino {
         /// </summary>
         /// <param name="plateData">List of <see cref="RhinoPlate"/> to add to the model</param>
         public void AddPlates(List<RhinoPlate> plateData, bool append) {
+            _isConnectionDataSet = false;
             foreach (var plate in plateData) {
                 _plateStorage.GetOrAdd(plate);
 
@@ -159,6 +162,7 @@ namespace PrideZa.IOM2Rhino {
         /// </summary>
         /// <param name="cuts">List of <see cref="RhinoCut"/> to add to the model</param>
         public void AddCuts(List<RhinoCut> cuts, bool append) {
+            _isConnectionDataSet = false;
             foreach (var cut in cuts) {
                 _cutStorage.GetOrAdd(cut);
             }
