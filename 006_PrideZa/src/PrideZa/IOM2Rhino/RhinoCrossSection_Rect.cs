@@ -53,7 +53,7 @@ namespace PrideZa.IOM2Rhino
 
         internal override void SetCrossSectionShape(CrossSectionParameter css)
         {
-            CrossSectionFactory.FillCircle(css, D);
+            CrossSectionFactory.FillRectangle(css, B, D);
         }
     }
 }
