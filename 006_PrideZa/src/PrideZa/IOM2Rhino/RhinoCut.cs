@@ -29,6 +29,11 @@ namespace PrideZa.IOM2Rhino
         {
             _connectionPoint = conPoint;
             processCut();
+            Offset = _iomObject.Offset;
+            IsWelded = _iomObject.IsWeld;
+            CutMethod = _iomObject.Method;
+            CutOrientation = _iomObject.Orientation;
+            CutPart = _iomObject.CutPart;
         }
 
         /// <summary>
