@@ -129,6 +129,7 @@ namespace PrideZa.IOM2Rhino
         public RhinoLoadCombination(CombiInput loadCombo, List<RhinoLoadCombinationItem> comboItems) : base(loadCombo, loadCombo.Name)
         {
             Items = comboItems;
+            Description = loadCombo.Description;
         }
 
         public RhinoLoadCombination(int id, string name, List<RhinoLoadCombinationItem> items, string description) : base(name, id)
