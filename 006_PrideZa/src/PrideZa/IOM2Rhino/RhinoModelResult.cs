@@ -67,7 +67,6 @@ namespace PrideZa.IOM2Rhino
         /// </summary>
         public RhinoModelResult(OpenModelResult result)
         {
-            _result = result;
             _resultStorage = new Dictionary<int, RhinoMemberResult>();
             foreach (ResultOnMember member in result?.ResultOnMembers.SelectMany(x => x.Members) ?? Enumerable.Empty<ResultOnMember>())
             {
@@ -85,11 +84,13 @@ namespace PrideZa.IOM2Rhino
                         loading.Select(x => x.f.Qz).ToList(), loading.Select(x => x.f.Mx).ToList(), loading.Select(x => x.f.My).ToList(), loading.Select(x => x.f.Mz).ToList()));
                 }
             }
+            // Set after the storage is read, so that the result saves as it was read until more are added.
+            _result = result;
         }
 
         public RhinoModelResult(RhinoModelResult rhinoModelResult)
         {
-            _resultStorage = new Dictionary<int, RhinoMemberResult>(rhinoModelResult._resultStorage.ToDictionary(entry => entry.Key, entry => entry.Value));
+            _resultStorage = new Dictionary<int, RhinoMemberResult>(rhinoModelResult._resultStorage.ToDictionary(entry => entry.Key, entry => new RhinoMemberResult { MemberRef = entry.Value.MemberRef, _memberLoadingStorage = new Dictionary<int, RhinoMemberLoadingResult>(entry.Value._memberLoadingStorage) }));
             _model = rhinoModelResult._model;
             ByElement = rhinoModelResult.ByElement;
             LocalSystemType = rhinoModelResult.LocalSystemType;
@@ -98,6 +99,7 @@ namespace PrideZa.IOM2Rhino
 
         public void AddorUpdateMemberLoadingResult(RhinoMemberLoadingResult memberResult)
         {
+            _result = null;
             int memberRef = memberResult.MemberRef.SetReferenceElementId(_model);
             int caseRef = memberResult.CaseRef.SetReferenceElementId(_model);
             if (_resultStorage.ContainsKey(memberRef))
@@ -199,7 +201,7 @@ namespace PrideZa.IOM2Rhino
         }
         public string DeserializeXML()
         {
-            return XmlTools.ToXmlString(_result);
+            return XmlTools.ToXmlString(Result);
         }
 
         public string DeserializeJson()
@@ -349,5 +351,5 @@ namespace PrideZa.IOM2Rhino
             Results = new double[] { Fx, Fy, Fz, Mx, My, Mz };
         }
     }
-}
 #endif
+}
