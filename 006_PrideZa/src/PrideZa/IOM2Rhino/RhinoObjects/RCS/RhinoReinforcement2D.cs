@@ -99,7 +99,12 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
 
         public IGH_Goo Duplicate()
         {
-            return new RhinoReinforcement2D(this);
+            var copy = new RhinoReinforcement2D(this);
+            copy.Longitudinal = Longitudinal == null ? null : new List<RhinoReinforcedBar>(Longitudinal);
+            copy.Stirrups = Stirrups == null ? null : new List<RhinoStirrup>(Stirrups);
+            copy.TendonBars = TendonBars == null ? null : new List<RhinoTendonBar>(TendonBars);
+            copy.TendonDucts = TendonDucts == null ? null : new List<RhinoTendonDuct>(TendonDucts);
+            return copy;
         }
 
         public bool CastFrom(object source)
