@@ -152,10 +152,17 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
             get
             {
                 // The Offset() method in Rhino ignores the direction of the curve (it always considers the original curve direction)
+                var outline = Outline;
+                if (outline == null)
+                    return new List<Rhino.Geometry.Curve>();
+                var outer = outline.Offset(Rhino.Geometry.Plane.WorldXY, this.Diameter / 2, 0.001, Rhino.Geometry.CurveOffsetCornerStyle.Round);
+                var inner = outline.Offset(Rhino.Geometry.Plane.WorldXY, -this.Diameter / 2, 0.001, Rhino.Geometry.CurveOffsetCornerStyle.Round);
+                if (outer == null || outer.Length == 0 || inner == null || inner.Length == 0)
+                    return new List<Rhino.Geometry.Curve>();
                 return new List<Rhino.Geometry.Curve>()
                 {
-                    Outline.Offset(Rhino.Geometry.Plane.WorldXY, this.Diameter / 2, 0.001, Rhino.Geometry.CurveOffsetCornerStyle.Round)[0],
-                    Outline.Offset(Rhino.Geometry.Plane.WorldXY, -this.Diameter / 2, 0.001, Rhino.Geometry.CurveOffsetCornerStyle.Round)[0]
+                    outer[0],
+                    inner[0]
                 };
             }
         }
@@ -258,6 +265,11 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
                 this.Material = other.Material;
                 this.AnchorageLength = other.AnchorageLength;
                 this.Diameter = other.Diameter;
+                this.Distance = other.Distance;
+                this.DiameterOfMandrel = other.DiameterOfMandrel;
+                this.IsClosed = other.IsClosed;
+                this.ShearCheck = other.ShearCheck;
+                this.TorsionCheck = other.TorsionCheck;
 
                 return true;
             }
