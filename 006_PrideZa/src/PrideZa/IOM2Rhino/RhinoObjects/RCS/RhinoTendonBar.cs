@@ -229,6 +229,12 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
                 this.TendonDuct = other.TendonDuct;
 
                 this.Id = other.Id;
+                this.TendonType = other.TendonType;
+                this.PrestressingOrder = other.PrestressingOrder;
+                this.NumStrandsInTendon = other.NumStrandsInTendon;
+                this.PrestressReinforcementType = other.PrestressReinforcementType;
+                this.Phase = other.Phase;
+                this._iomObject.Material = other._iomObject?.Material;
 
                 return true;
             }
