@@ -166,6 +166,8 @@ namespace PrideZa.IOM2Rhino.RhinoObjects.RCS
             {
                 this._location = other._location;
                 this.Id = other.Id;
+                this.MaterialDuct = other.MaterialDuct;
+                this.IsDebondingTube = other.IsDebondingTube;
                 this.Diameter = other.Diameter;
 
                 return true;
