@@ -392,10 +392,10 @@ namespace Rhino.Geometry
     {
         private AreaMassProperties(double area, Point3d centroid) { Area = area; Centroid = centroid; }
 
-        internal double Area { get; }
+        public double Area { get; }
         public Point3d Centroid { get; }
 
-        internal static AreaMassProperties Compute(Curve closedPlanarCurve) => Compute(new[] { closedPlanarCurve });
+        public static AreaMassProperties Compute(Curve closedPlanarCurve) => Compute(new[] { closedPlanarCurve });
 
         /// <summary>The areas of all closed curves added together; null when there is none.</summary>
         public static AreaMassProperties Compute(IEnumerable<Curve> planarCurves)

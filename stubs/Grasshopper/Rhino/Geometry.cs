@@ -19,6 +19,7 @@ namespace Rhino.Geometry
     {
         public Point3d(double x, double y, double z) { X = x; Y = y; Z = z; }
         public Point3d(Point3d point) : this(point.X, point.Y, point.Z) { }
+        public Point3d(Vector3d vector) : this(vector.X, vector.Y, vector.Z) { }
 
         public double X { get; set; }
         public double Y { get; set; }

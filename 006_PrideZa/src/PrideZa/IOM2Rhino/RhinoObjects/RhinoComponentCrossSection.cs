@@ -63,11 +63,11 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             int idCounter = 1;
             foreach (var component in _components)
             {
-                // Every component gets Id 1 and the section's own material, whatever the
+                // Each component gets the next Id and the section's own material, whatever the
                 // component's cross-section material is.
                 var iomComponent = new CssComponent
                 {
-                    Id = 1,
+                    Id = idCounter,
                     Material = new ReferenceElement(Material.IomObject),
                     Phase = component.Phase
                 };
@@ -211,10 +211,16 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 
         private Point3d ComputeCentroid(PolyCurve outline, List<PolyCurve> openings)
         {
-            List<Curve> combinedCurves = new List<Curve> { outline };
-            combinedCurves.AddRange(openings);
-            AreaMassProperties areaProperties = AreaMassProperties.Compute(combinedCurves);
-            return areaProperties.Centroid;
+            AreaMassProperties areaProperties = AreaMassProperties.Compute(outline);
+            double area = areaProperties.Area;
+            Vector3d moment = new Vector3d(areaProperties.Centroid) * areaProperties.Area;
+            foreach (var opening in openings)
+            {
+                AreaMassProperties openingProperties = AreaMassProperties.Compute(opening);
+                area -= openingProperties.Area;
+                moment -= new Vector3d(openingProperties.Centroid) * openingProperties.Area;
+            }
+            return new Point3d(moment / area);
         }
 
         private PolyCurve TranslateCurveToCentroid(PolyCurve curve, Point3d centroid)
