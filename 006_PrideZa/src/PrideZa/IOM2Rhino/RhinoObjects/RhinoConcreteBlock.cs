@@ -72,10 +72,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         /// </summary>
         internal override void SetIomObject()
         {
-            _iomObject = new ConcreteBlock();
-            _iomObject.Lenght = Lenght;
-            _iomObject.Width = Width;
-            _iomObject.Height = Height;
+            _iomObject = new ConcreteBlock() { Lenght = Lenght, Width = Width, Height = Height };
             _iomObject.Material = Material.IomObject.Name;
         }
 
