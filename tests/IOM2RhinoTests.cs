@@ -64,6 +64,7 @@ namespace VeltaLio.Tests
 			var weld = new RhinoWeld.RhinoWeldProperty(0.006, new RhinoMaterialByName("S355", CountryCode.ECEN, MaterialType.Welding), RhinoWeld.IOMWELDTYPE.DoubleFillet);
 			cp.AddWelds(new List<RhinoWeld> { new RhinoWeld(new LineCurve(platePlane.PointAt(0, 0), platePlane.PointAt(0.2, 0)), platePlane, weld, plate, beamEnd, "W1") }, true);
 			cp.AddCuts(new List<RhinoCut> { new RhinoCut(beamEnd, plate, default(CutMethod), true, default(CutOrientation), default(CutPart), 0, false, null, "CUT1") }, true);
+			cp.SetBearingMember(columnEnd);
 			model.GetConnectionPoint(cp);
 
 			// The loading goes in as the Modify Open Model component puts it: into a copy of the model.
@@ -92,6 +93,7 @@ namespace VeltaLio.Tests
 				Assert.Equal(new List<double> { 0.3, 0.15, 0.0071, 0.0107 }, ((RhinoCrossSectionParameteric)back.GetMember("B1").CrossSection).GetParameterValues());
 				var cp = back.GetConnectionPoint("CP1");
 				Assert.Equal(new Point3d(0, 0, 3), cp.Location);
+				Assert.True(cp.GetConnectedMembers().Single(m => m.Member.Name == "C1").IsBearing);
 				Assert.Equal(0.02, cp.GetPlates().Single().Thickness, 9);
 				var grid = cp.GetBoltsGrids().Single();
 				Assert.Equal(0, grid.Positions[0].DistanceTo(new Point3d(0.1, -0.05, 2.85)), 9);

@@ -107,6 +107,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 			if (beamData != null)
 			{
 				_beamData = new RhinoBeamData(beamData, this, materialStorage);
+				IsBearing = beamData.IsBearingMember;
 				_originalModelId = beamData.OriginalModelId;
 			}
 			else
@@ -123,6 +124,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 			_iomObject = new ConnectedMember();
 			_beamData = new RhinoBeamData(this, this.OriginalModelId, member.Name);
 			_member = member;
+			_isContinous = isContinuous;
 		}
 
 		public RhinoConnectedMember(RhinoMember member, RhinoBeamData beamData, string originalModelId, bool isContinuous = false, bool isBearing = false)
