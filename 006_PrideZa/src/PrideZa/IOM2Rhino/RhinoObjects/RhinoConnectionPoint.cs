@@ -187,6 +187,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             {
                 _weldStorage.GetOrAdd(x);
             }
+            _isConnectionDataSet = false;
         }
 
         public void AddBoltGrids(List<RhinoBoltGrid> bolts, bool append)
@@ -195,6 +196,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             {
                 _boltGridStorage.GetOrAdd(x);
             }
+            _isConnectionDataSet = false;
         }
 
         public void AddPinGrids(List<RhinoPinGrid> pins, bool append)
@@ -203,6 +205,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             {
                 _pinGridStorage.GetOrAdd(x);
             }
+            _isConnectionDataSet = false;
         }
 
         public void AddAnchorGrids(List<RhinoAnchorGrid> anchors, bool append)
@@ -211,6 +214,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             {
                 _anchorGridStorage.GetOrAdd(x);
             }
+            _isConnectionDataSet = false;
         }
 
         public void AddPlates(List<RhinoPlate> plateData, bool append)
@@ -219,6 +223,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             {
                 _plateStorage.GetOrAdd(x);
             }
+            _isConnectionDataSet = false;
         }
 
         public void AddCuts(List<RhinoCut> cuts, bool append)
@@ -227,6 +232,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             {
                 _cutStorage.GetOrAdd(x);
             }
+            _isConnectionDataSet = false;
         }
 
         public void AddPlaneCuts(List<RhinoCutByPlane> cuts)
@@ -408,9 +414,10 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             {
                 foreach (var iomConMem in _iomObject.ConnectedMembers)
                 {
-                    // Without connection data the member name is used as the key as it stands,
-                    // with no fallback for an empty name.
-                    _connectedMembers.Add((iomConMem.MemberId.Element as Member1D).Name, (new RhinoConnectedMember(iomConMem, null, memberStorage, materialStorage)));
+                    // Without connection data the member name is used as the key, with the same
+                    // fallback for an empty name.
+                    var member = iomConMem.MemberId.Element as Member1D;
+                    _connectedMembers.Add(String.IsNullOrEmpty(member.Name) ? $"{member.GetType().Name}-{member.Id}" : member.Name, (new RhinoConnectedMember(iomConMem, null, memberStorage, materialStorage)));
                 }
             }
         }
