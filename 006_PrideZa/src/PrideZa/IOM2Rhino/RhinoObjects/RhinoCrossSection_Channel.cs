@@ -157,7 +157,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         internal override void SetCrossSectionShape(CrossSectionParameter css)
         {
             // Radii go back to the model, but the outline above is drawn with square corners.
-            CrossSectionFactory.FillRolledChannel(css, B, D, tw, tf, rw, rf, 0.0, false);
+            CrossSectionFactory.FillRolledChannel(css, B, D, tw, tf, rw, rf, tapperF, false);
         }
 
         #endregion
