@@ -28,6 +28,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         public RhinoLoadCombination(CombiInput loadCombo, List<RhinoLoadCombinationItem> comboItems) : base(loadCombo, loadCombo.Name)
         {
             Items = comboItems;
+            Description = loadCombo.Description;
         }
 
         /// <summary>
