@@ -61,6 +61,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         {
             _crossSection = css;
             _elements = elements;
+            _type = iomMember.Member1DType;
         }
 
         /// <summary>
@@ -229,9 +230,10 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
                 segment.BakeToRhino(doc, options);
             }
 
-            // Only the first volume is added; a member with no outlines has no volumes, so this
-            // line throws.
-            doc.Objects.AddBrep(Volumes[0], GetObjectAttributes(doc));
+            // Only the first volume is added; a member with no outlines has no volumes, so none
+            // is added.
+            if (Volumes.Count > 0)
+                doc.Objects.AddBrep(Volumes[0], GetObjectAttributes(doc));
         }
 
         internal override void SetIomObject()
