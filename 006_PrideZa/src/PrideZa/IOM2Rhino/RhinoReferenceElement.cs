@@ -45,6 +45,8 @@ namespace PrideZa.IOM2Rhino
 
             if (searchType == ReferenceType.Name)
                 Name = search;
+            else if (searchType == ReferenceType.Uid)
+                Uid = Guid.Parse(search);
         }
 
         public RhinoReferenceElement(string typeName, Guid guid)
