@@ -43,18 +43,18 @@ namespace VeltaLio.GHGoo
         /// <param name="mz">The list of bending moments around Z-axis.</param>
         public void UpdateMemberLoads(List<int> memberId, List<ConLoadEffectPositionEnum> position, List<double?> n, List<double?> vy, List<double?> vz, List<double?> mx, List<double?> my, List<double?> mz)
         {
-            // The row count follows the longer of the id and position lists; missing force lists
+            // The row count follows the shorter of the id and position lists; missing force lists
             // are padded with null, which leaves those forces unchanged. Example: 3 ids, 2
-            // positions, 1 N gives length 3 and N becomes [n0, null, null].
-            int length = Math.Max(memberId?.Count ?? 0, position?.Count ?? 0);
+            // positions, 1 N gives length 2 and N becomes [n0, null].
+            int length = Math.Min(memberId?.Count ?? 0, position?.Count ?? 0);
             resizeList(ref n, length);
             resizeList(ref vy, length);
             resizeList(ref vz, length);
             resizeList(ref mx, length);
             resizeList(ref my, length);
             resizeList(ref mz, length);
-            // memberId and position are not resized, so a shorter one of the two throws when
-            // indexed here.
+            // memberId and position are not resized; rows beyond the shorter of the two are
+            // ignored.
             for (int i = 0; i < length; i++)
             {
                 updateSectionLoad(memberId[i], position[i], n[i], vy[i], vz[i], mx[i], my[i], mz[i]);
