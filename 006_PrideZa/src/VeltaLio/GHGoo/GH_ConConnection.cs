@@ -73,8 +73,8 @@ namespace VeltaLio.GHGoo
         public GH_ConProject Project { get; }
 
         /// <summary>
-        /// Throws when the connection was built without a project, as the parameterless and copy
-        /// constructors do.
+        /// Throws when the connection was built without a project, as the parameterless
+        /// constructor does.
         /// </summary>
         public Guid ConProjectId => this.Project.Value.ProjectId;
         #endregion Properties
@@ -91,10 +91,11 @@ namespace VeltaLio.GHGoo
         }
 
         /// <summary>
-        /// Project is not carried over, so ConProjectId and Duplicate fail on the copy.
+        /// Project is carried over from the source connection.
         /// </summary>
         public GH_ConConnection(GH_ConConnection ghConnection) : base(ghConnection.Value)
         {
+            this.Project = ghConnection.Project;
         }
 
         #endregion Constructors
@@ -109,7 +110,7 @@ namespace VeltaLio.GHGoo
         {
             // The project is duplicated along with the connection so the copy does not share the
             // project wrapper.
-            return new GH_ConConnection(DeepCopyHelper.DeepCopyJson(Value), (GH_ConProject)this.Project.Duplicate());
+            return new GH_ConConnection(DeepCopyHelper.DeepCopyJson(Value), (GH_ConProject)this.Project?.Duplicate());
         }
         #endregion Methods
         
