@@ -103,7 +103,7 @@ namespace VeltaLio.GHGoo
         #region Methods
         public override string ToString()
         {
-            return Value.ToString();
+            return Value?.ToString() ?? "Null";
         }
 
         public override Grasshopper.Kernel.Types.IGH_Goo Duplicate()
@@ -115,7 +115,7 @@ namespace VeltaLio.GHGoo
 
         #endregion Methods
 
-        public override bool IsValid => true;
+        public override bool IsValid => Value != null;
 
         public override string TypeDescription => "Load Effect of a Connection";
 
