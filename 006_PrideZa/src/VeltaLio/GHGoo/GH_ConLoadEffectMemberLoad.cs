@@ -104,9 +104,9 @@ namespace VeltaLio.GHGoo
 
         public GH_ConLoadEffectMemberLoad(ConLoadEffectMemberLoad memberLoad) : base(memberLoad)
         {
-            // Replaces any SectionLoad already on the passed load, so its existing forces are
-            // reset and the caller's object is changed too.
-            Value.SectionLoad = new ConLoadEffectSectionLoad();
+            // Creates a SectionLoad only when the passed load has none, so existing forces are kept.
+            if (Value.SectionLoad == null)
+                Value.SectionLoad = new ConLoadEffectSectionLoad();
         }
 
         /// <summary>
@@ -127,8 +127,8 @@ namespace VeltaLio.GHGoo
 
         public override IGH_Goo Duplicate()
         {
-            // Goes through the ConLoadEffectMemberLoad constructor, which replaces the copied
-            // SectionLoad with a new one.
+            // Goes through the ConLoadEffectMemberLoad constructor, which keeps the copied
+            // SectionLoad.
             return new GH_ConLoadEffectMemberLoad(Tools.DeepCopyHelper.DeepCopyJson(Value));
         }
         #endregion Methods
