@@ -56,7 +56,7 @@ namespace VeltaLio.GHGoo
 
         public override string ToString()
         {
-            return Value.ToString();
+            return Value?.ToString() ?? string.Empty;
         }
 
         public override Grasshopper.Kernel.Types.IGH_Goo Duplicate()
