@@ -82,7 +82,7 @@ namespace VeltaLio.GHGoo
         {
         }
 
-        public override string ToString() => Value.ToString();
+        public override string ToString() => Value?.ToString() ?? string.Empty;
 
         /// <summary>
         /// Duplicate makes an independent copy through a JSON round trip, so edits to the copy
