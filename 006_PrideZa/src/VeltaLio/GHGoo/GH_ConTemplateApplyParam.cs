@@ -38,9 +38,11 @@ namespace VeltaLio.GHGoo
 
         public override string TypeDescription => "Parameters required for applying a Template to a connection";
 
-        public override IGH_Goo Duplicate() => new GH_ConTemplateApplyParam(new ConTemplateApplyParam()
+        public override IGH_Goo Duplicate() => new GH_ConTemplateApplyParam(this.Value)
         {
-        });
+            Template = this.Template,
+            TemplateConversions = this.TemplateConversions
+        };
 
         public override string ToString() => TypeName;
     }
