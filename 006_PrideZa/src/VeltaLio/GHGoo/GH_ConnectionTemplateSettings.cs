@@ -39,9 +39,8 @@ namespace VeltaLio.GHGoo
 
         public override IGH_Goo Duplicate()
         {
-            // Returns an empty wrapper with no settings, so a duplicate does not carry the
-            // source's settings.
-            return new GH_ConnectionTemplateSettings();
+            // Returns a wrapper that carries the source's settings.
+            return new GH_ConnectionTemplateSettings(this);
         }
 
         public override bool IsValid => true;
