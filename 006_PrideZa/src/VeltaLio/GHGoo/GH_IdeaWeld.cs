@@ -77,7 +77,7 @@ namespace VeltaLio.GHGoo
         /// A box spanning the two end points; for a line this covers the whole curve. It throws if
         /// Centre is null, as it is after the parameterless constructor.
         /// </summary>
-        public override BoundingBox Boundingbox => new BoundingBox(Centre.PointAtStart, Centre.PointAtEnd);
+        public override BoundingBox Boundingbox => new BoundingBox(new Point3d[] { Centre.PointAtStart, Centre.PointAtEnd });
 
         public override bool Read(GH_IReader reader)
         {
