@@ -79,7 +79,7 @@ namespace VeltaLio.GHGoo
         {
         }
 
-        public override string ToString() => Value.ToString();
+        public override string ToString() => Value?.ToString() ?? string.Empty;
 
         /// <summary>
         /// Copies through data-contract serialization, so the duplicate does not share state with
