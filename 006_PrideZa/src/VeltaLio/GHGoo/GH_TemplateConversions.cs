@@ -57,7 +57,7 @@ namespace VeltaLio.GHGoo
 
         public override string TypeDescription => "Holder of all Conversion in the Template.";
 
-        public override IGH_Goo Duplicate() => new GH_TemplateConversions(new TemplateConversions() { });
+        public override IGH_Goo Duplicate() => new GH_TemplateConversions(Value);
 
         public override string ToString() => TypeName;
 
