@@ -108,7 +108,7 @@ namespace VeltaLio.GHGoo.RcsModels
         /// <value>
         /// The project metadata as a <see cref="GH_RcsProjectData"/> object.
         /// </value>
-        [GHProperty(readOnly: true)]
+        [GHProperty(readOnly: false)]
         public GH_RcsProjectData ProjectData
         {
             // Each get wraps the same data object, so edits made through the wrapper reach this
