@@ -54,7 +54,7 @@ namespace VeltaLio.GHGoo.Tools
                 };
                 // Example: with the project "P1" and the connection point "C1", the file name is
                 // "P1_C1_OpenModelContainer.xml".
-                string projectFile = ConstructProjectFileName(oModel.OriginSettings.ProjectName, requestedName, "OpenModelContainer", ".xml");
+                string projectFile = ConstructProjectFileName(oModel.OriginSettings.ProjectName, requestedName, "OpenModelContainer", ".xml", suffixtoAdd);
                 PathToSave = Path.Combine(directory, projectFile);
 
                 try
@@ -64,6 +64,7 @@ namespace VeltaLio.GHGoo.Tools
                 catch (Exception)
                 {
                     refComponent.AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Error with saving Open Model XML file");
+                    PathToSave = "";
                 }
             }
 
