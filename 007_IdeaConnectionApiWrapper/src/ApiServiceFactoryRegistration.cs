@@ -45,10 +45,10 @@ namespace IdeaConnectionApiWrapper
 
             var client = new ConnectionApiClientAdapter(await serviceFactory.CreateApiClient());
             // The check runs after the client is created and only looks for a local process by
-            // name, so attaching to a remote address also fails unless the service runs on this
-            // machine.
-            if (Process.GetProcessesByName(ConnectionApiServiceName).Length == 0)
+            // name, so it applies only when the service was started on this machine.
+            if (serviceFactory is ConnectionApiServiceRunner && Process.GetProcessesByName(ConnectionApiServiceName).Length == 0)
             {
+                client.Dispose();
                 throw new InvalidOperationException("Failed to start Connection API service.");
             }
 
@@ -73,10 +73,11 @@ namespace IdeaConnectionApiWrapper
             }
 
             var client = new RcsApiClientAdapter(await serviceFactory.CreateApiClient());
-            // Checked only after the client exists; when this throws, the created client is not
-            // disposed.
-            if (Process.GetProcessesByName(RcsApiServiceName).Length == 0)
+            // Checked only after the client exists, and only for a service started on this machine;
+            // when this throws, the created client is disposed first.
+            if (serviceFactory is RcsApiServiceRunner && Process.GetProcessesByName(RcsApiServiceName).Length == 0)
             {
+                client.Dispose();
                 throw new InvalidOperationException("Failed to start RCS API service.");
             }
 
