@@ -1,6 +1,7 @@
 using PrideZa.Api.Common;
 using PrideZa.ConnectionApi;
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 namespace IdeaConnectionApiWrapper
 {
@@ -57,13 +58,20 @@ namespace IdeaConnectionApiWrapper
                 }
             }
 
-            _client = await GetClientAsync();
+            var created = await _factory.CreateApiClient();
+            var existing = Interlocked.CompareExchange(ref _client, created, null);
+            if (existing is not null)
+            {
+                created.Dispose();
+                return existing;
+            }
 
             // The check is by process name only, so any running service process on the machine
-            // passes it.
-            if (!IsProcessRunning())
+            // passes it; it applies only when the service was started on this machine.
+            if (_factory is ConnectionApiServiceRunner && !IsProcessRunning())
             {
                 // Setup is undone before throwing so a later call can retry with different input.
+                _client.Dispose();
                 _client = null;
                 _factory = null;
                 _isInitialized = false;
