@@ -122,7 +122,7 @@ namespace PrideZa.ConnectionApi.Api
         /// <returns>ConAddOperationResult</returns>
         public PrideZa.Api.Connection.Model.Operations.ConAddOperationResult AddAnchorGridOperation(Guid projectId, int connectionId, PrideZa.Api.Connection.Model.Operations.ConAnchorGridOperation conAnchorGridOperation = default(PrideZa.Api.Connection.Model.Operations.ConAnchorGridOperation), int operationIndex = 0)
         {
-            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddAnchorGridOperationWithHttpInfo(projectId, connectionId, conAnchorGridOperation);
+            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddAnchorGridOperationWithHttpInfo(projectId, connectionId, conAnchorGridOperation, null, operationIndex);
             return localVarResponse.Data;
         }
 
@@ -241,7 +241,7 @@ namespace PrideZa.ConnectionApi.Api
         /// <returns>ConAddOperationResult</returns>
         public PrideZa.Api.Connection.Model.Operations.ConAddOperationResult AddBoltGridOperation(Guid projectId, int connectionId, PrideZa.Api.Connection.Model.Operations.ConBoltGridOperation conBoltGridOperation = default(PrideZa.Api.Connection.Model.Operations.ConBoltGridOperation), int operationIndex = 0)
         {
-            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddBoltGridOperationWithHttpInfo(projectId, connectionId, conBoltGridOperation);
+            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddBoltGridOperationWithHttpInfo(projectId, connectionId, conBoltGridOperation, null, operationIndex);
             return localVarResponse.Data;
         }
 
@@ -360,7 +360,7 @@ namespace PrideZa.ConnectionApi.Api
         /// <returns>ConAddOperationResult</returns>
         public PrideZa.Api.Connection.Model.Operations.ConAddOperationResult AddContactGridOperation(Guid projectId, int connectionId, PrideZa.Api.Connection.Model.Operations.ConContactGridOperation conContactGridOperation = default(PrideZa.Api.Connection.Model.Operations.ConContactGridOperation), int operationIndex = 0)
         {
-            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddContactGridOperationWithHttpInfo(projectId, connectionId, conContactGridOperation);
+            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddContactGridOperationWithHttpInfo(projectId, connectionId, conContactGridOperation, null, operationIndex);
             return localVarResponse.Data;
         }
 
@@ -479,7 +479,7 @@ namespace PrideZa.ConnectionApi.Api
         /// <returns>ConAddOperationResult</returns>
         public PrideZa.Api.Connection.Model.Operations.ConAddOperationResult AddContactOperation(Guid projectId, int connectionId, PrideZa.Api.Connection.Model.Operations.ConContactOperation conContactOperation = default(PrideZa.Api.Connection.Model.Operations.ConContactOperation), int operationIndex = 0)
         {
-            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddContactOperationWithHttpInfo(projectId, connectionId, conContactOperation);
+            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddContactOperationWithHttpInfo(projectId, connectionId, conContactOperation, null, operationIndex);
             return localVarResponse.Data;
         }
 
@@ -598,7 +598,7 @@ namespace PrideZa.ConnectionApi.Api
         /// <returns>ConAddOperationResult</returns>
         public PrideZa.Api.Connection.Model.Operations.ConAddOperationResult AddCutOperation(Guid projectId, int connectionId, PrideZa.Api.Connection.Model.Operations.ConCutOperation conCutOperation = default(PrideZa.Api.Connection.Model.Operations.ConCutOperation), int operationIndex = 0)
         {
-            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddCutOperationWithHttpInfo(projectId, connectionId, conCutOperation);
+            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddCutOperationWithHttpInfo(projectId, connectionId, conCutOperation, null, operationIndex);
             return localVarResponse.Data;
         }
 
@@ -717,7 +717,7 @@ namespace PrideZa.ConnectionApi.Api
         /// <returns>ConAddOperationResult</returns>
         public PrideZa.Api.Connection.Model.Operations.ConAddOperationResult AddNegativeMemberOperation(Guid projectId, int connectionId, PrideZa.Api.Connection.Model.Operations.ConNegativeMemberOperation conNegativeMemberOperation = default(PrideZa.Api.Connection.Model.Operations.ConNegativeMemberOperation), int operationIndex = 0)
         {
-            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddNegativeMemberOperationWithHttpInfo(projectId, connectionId, conNegativeMemberOperation);
+            PrideZa.ConnectionApi.Client.ApiResponse<PrideZa.Api.Connection.Model.Operations.ConAddOperationResult> localVarResponse = AddNegativeMemberOperationWithHttpInfo(projectId, connectionId, conNegativeMemberOperation, null, operationIndex);
             return localVarResponse.Data;
         }
     }
