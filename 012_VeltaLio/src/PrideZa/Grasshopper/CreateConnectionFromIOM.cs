@@ -64,12 +64,13 @@ namespace PrideZa.Grasshopper
             if (runCon)
             {
                 // Directory is optional. When it is missing the Grasshopper file's folder is used,
-                // and when that also fails spath stays empty after the error is added.
+                // and when that also fails the error is added and nothing is written.
                 if (!DA.GetData(3, ref spath))
                 {
                     if (!Tools.GetGhFileDirectory(this, ref spath))
                     {
                         this.AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "No directory provided. Provide Directory string or save grasshopper file to enable default.");
+                        return;
                     }
                 }
 
