@@ -40,7 +40,7 @@ namespace PrideZa.Grasshopper
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             IGH_IdeaOpenObject item = null;
-            DA.GetData(0, ref item);
+            if (!DA.GetData(0, ref item)) return;
             // The outputs follow the order in which they were registered: name, then Id, then UId.
             DA.SetData(0, item.Name);
             DA.SetData(1, item.Id);
