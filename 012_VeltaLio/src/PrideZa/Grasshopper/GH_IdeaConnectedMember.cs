@@ -26,7 +26,7 @@ namespace PrideZa.Grasshopper
     {
         /// <summary>
         /// Breps copied by reference from the wrapped member's Volume; null for instances made by
-        /// the parameterless or copy constructor.
+        /// the parameterless constructor.
         /// </summary>
         private List<Brep> _centreBreps;
         /// <summary>
@@ -46,10 +46,12 @@ namespace PrideZa.Grasshopper
         }
 
         /// <summary>
-        /// Reuses the source's Value and does not fill _centreBreps or _centreLine.
+        /// Reuses the source's Value and takes its _centreBreps and _centreLine.
         /// </summary>
         public GH_IdeaConnectedMember(GH_IdeaConnectedMember ghConnectedMember) : base(ghConnectedMember.Value)
         {
+            _centreBreps = ghConnectedMember._centreBreps;
+            _centreLine = ghConnectedMember._centreLine;
         }
         #endregion
 
