@@ -24,7 +24,7 @@ namespace PrideZa.Grasshopper
     {
         /// <summary>
         /// Breps taken from the member's Volumes by the value constructor; null when an instance
-        /// comes from the parameterless or copy constructor.
+        /// comes from the parameterless constructor.
         /// </summary>
         internal List<Brep> _centreBreps;
         /// <summary>
@@ -43,11 +43,13 @@ namespace PrideZa.Grasshopper
         }
 
         /// <summary>
-        /// Passes the source's Value to the base constructor and does not run GetBreps or
-        /// GetCentreLine.
+        /// Passes the source's Value to the base constructor and copies the source's cached
+        /// volumes and centre line.
         /// </summary>
         public GH_IdeaMember1d(GH_IdeaMember1d ghMember) : base(ghMember.Value)
         {
+            _centreBreps = ghMember._centreBreps;
+            _centreLine = ghMember._centreLine;
         }
         #endregion
 
@@ -81,7 +83,7 @@ namespace PrideZa.Grasshopper
             // IGH_Goo gets the GH_Brep of the first volume, and T = int skips the three Goo
             // branches and receives the raw Id. The Brep branch needs _centreBreps to hold at
             // least one Brep, and it returns only the first one.
-            if (typeof(T).IsAssignableFrom(GH_TypeLib.t_gh_brep))
+            if (typeof(T).IsAssignableFrom(GH_TypeLib.t_gh_brep) && _centreBreps != null && _centreBreps.Count > 0)
             {
                 object brp = new GH_Brep(this._centreBreps[0]);
                 target = (T)brp;
