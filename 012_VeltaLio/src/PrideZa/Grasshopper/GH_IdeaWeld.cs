@@ -119,8 +119,9 @@ namespace PrideZa.Grasshopper
         /// </summary>
         public override BoundingBox Boundingbox
         {
-            // The line's start and end points are passed directly as the two corners of the box.
-            get { return new BoundingBox(Centre.PointAtStart, Centre.PointAtEnd); }
+            // The line's start and end points are passed as a point set, so the box takes their
+            // per-axis minimum and maximum as its corners.
+            get { return new BoundingBox(new Point3d[] { Centre.PointAtStart, Centre.PointAtEnd }); }
         }
         #endregion
 
