@@ -23,7 +23,7 @@ namespace PrideZa.Grasshopper
         }
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
-            pManager.AddGenericParameter("Materials", "M", "Materials in the Connection Project.", GH_ParamAccess.item);
+            pManager.AddGenericParameter("Materials", "M", "Materials in the Connection Project.", GH_ParamAccess.list);
             pManager.AddGenericParameter("Cross Sections", "S", "Cross Sections in the Connection Project", GH_ParamAccess.list);
             pManager.AddGenericParameter("Bolt Assemblies", "B", "Bolt Assemblies in Connection Project", GH_ParamAccess.list);
         }
@@ -38,12 +38,12 @@ namespace PrideZa.Grasshopper
             {
                 IdeaConnection connection = gHIdeaConnection.Value;
 
-                // This runs before any of the three collections is read, so the outputs show the
-                // collections as this call leaves them.
-                connection.GetLibraries();
-
                 if (connection != null)
                 {
+                    // This runs before any of the three collections is read, so the outputs show the
+                    // collections as this call leaves them.
+                    connection.GetLibraries();
+
                     // Each entry is wrapped one by one, so an empty collection gives an empty
                     // output list.
                     DA.SetDataList(0, connection.Materials.Select(x => new GH_IdeaLibraryItem(x)));
