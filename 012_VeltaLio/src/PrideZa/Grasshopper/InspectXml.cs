@@ -35,7 +35,7 @@ namespace PrideZa.Grasshopper
             // Reading the input through this interface lets one component serve every model object
             // type that can write itself out as text.
             IGH_XmlOutputObject item = null;
-            DA.GetData(0, ref item);
+            if (!DA.GetData(0, ref item) || item == null) return;
 
             string xml = "";
             xml = item.GetXmlString(false);
