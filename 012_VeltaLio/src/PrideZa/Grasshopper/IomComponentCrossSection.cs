@@ -45,6 +45,11 @@ namespace PrideZa.Grasshopper
             DA.GetData(0, ref name);
             DA.GetDataList(1, components);
             DA.GetData(2, ref plane);
+            if (components.Count == 0)
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "No cross-section components were provided.");
+                return;
+            }
             // The first argument is passed as null, and the material is taken from components[0].
             // For example, a list with a steel section followed by a timber section gives the
             // whole cross-section the steel material.
