@@ -74,7 +74,7 @@ namespace PrideZa.Grasshopper
 		protected override void SolveInstance(IGH_DataAccess DA)
         {
 			GH_IdeaConnectionPoint ghIomConnPt = null;
-            DA.GetData(0, ref ghIomConnPt);
+            if (!DA.GetData(0, ref ghIomConnPt) || ghIomConnPt == null) return;
 
 			// Edits are made on this newly constructed point, and the input wrapper's Value is
 			// used only as its source.
