@@ -74,8 +74,8 @@ namespace PrideZa.Grasshopper
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             GH_IdeaConnectionPoint ghIomConnPt = null;
-            // GetData fills the wrapper from input 0, and its bool result is discarded.
-            _ = DA.GetData(0, ref ghIomConnPt);
+            // GetData fills the wrapper from input 0, and nothing is output when it fails.
+            if (!DA.GetData(0, ref ghIomConnPt) || ghIomConnPt == null) return;
 
             RhinoConnectionPoint iomConnPt = ghIomConnPt.Value;
 
