@@ -67,7 +67,7 @@ namespace PrideZa.Grasshopper
 		protected override void SolveInstance(IGH_DataAccess DA)
 		{
 			GH_IdeaConnectionPoint ghIomConnPt = null;
-			_ = DA.GetData(0, ref ghIomConnPt);
+			if (!DA.GetData(0, ref ghIomConnPt)) return;
 
 			// Only the wrapped Value is used from here on; the wrapper itself is not output again.
 			RhinoConnectionPoint iomConnPt = ghIomConnPt.Value;
