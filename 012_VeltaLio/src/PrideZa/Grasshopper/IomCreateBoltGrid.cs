@@ -38,7 +38,8 @@ namespace PrideZa.Grasshopper
             // does no unit conversion.
             pManager.AddNumberParameter("Length", "L", "Indicative Bolt Length", GH_ParamAccess.item,0.05);
             pManager.AddTextParameter("Name", "N", "Name", GH_ParamAccess.item);
-            // Only the name at index 5 is marked optional here.
+            // Only the plate-or-plane at index 1 and the name at index 5 are marked optional here.
+            pManager[1].Optional = true;
             pManager[5].Optional = true;
         }
 
