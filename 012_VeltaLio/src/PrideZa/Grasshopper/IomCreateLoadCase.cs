@@ -76,7 +76,7 @@ namespace PrideZa.Grasshopper
             // The name is the gate: without a name, no load case is output for this solve.
             if (DA.GetData(0, ref name))
             {
-                DA.GetData(1, ref loadGroup);
+                if (!DA.GetData(1, ref loadGroup) || loadGroup == null) return;
                 int caseType = 0;
                 int caseSubType = 0;
                 int caseVarType = 0;
