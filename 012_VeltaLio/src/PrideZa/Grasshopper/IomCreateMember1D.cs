@@ -126,12 +126,14 @@ namespace PrideZa.Grasshopper
 				}
 				else
 				{
-					// Execution continues after this message with lines left empty.
+					// Solving stops after this message and no member is output.
 					AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Curve input must be linear. Either line-like curve or linear Polyline");
+					return;
 				}
 
 				GH_IdeaCrossSection ghIomCrossSec = null;
-				DA.GetData(1, ref ghIomCrossSec);
+				if (!DA.GetData(1, ref ghIomCrossSec))
+					return;
 				DA.GetData(2, ref lcsVector);
 				// The integer is cast directly to Member1DType when the member is built.
 				DA.GetData(6, ref type);
