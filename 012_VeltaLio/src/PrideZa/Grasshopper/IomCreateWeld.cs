@@ -59,7 +59,7 @@ namespace PrideZa.Grasshopper
                 IGH_ConnectedPart part2 = null;
                 DA.GetData(1, ref part1);
                 DA.GetData(2, ref part2);
-                DA.GetData(3, ref Prop);
+                if (!DA.GetData(3, ref Prop) || Prop == null) { AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Provide Weld Property"); return; }
 
                 IConnectedPart obj1; IConnectedPart obj2;
                 // Plane.Unset stays in place when the optional plane input is not wired, because
