@@ -303,6 +303,13 @@ namespace Rhino.Geometry
 
         public Plane Plane { get; set; }
         public double Radius { get; set; }
+
+        public bool Transform(Transform xform)
+        {
+            Plane = new Plane(xform * Plane.Origin, xform * Plane.XAxis, xform * Plane.YAxis);
+            return true;
+        }
+
         internal Point3d PointAt(double angle) => Plane.PointAt(Radius * Math.Cos(angle), Radius * Math.Sin(angle));
     }
 

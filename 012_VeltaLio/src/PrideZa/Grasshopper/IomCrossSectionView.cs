@@ -9,6 +9,7 @@ using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
 using Rhino.Geometry.Intersect;
 using System;
+using System.Collections.Generic;
 using PrideZa.IOM2Rhino;
 
 namespace PrideZa.Grasshopper
@@ -45,23 +46,26 @@ namespace PrideZa.Grasshopper
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             IGH_Goo GH_cs = null;
+            Plane plane = Plane.WorldXY;
+            DA.GetData(1, ref plane);
+            var xform = Transform.PlaneToPlane(Plane.WorldXY, plane);
 
             if (DA.GetData(0, ref GH_cs))
             {
 
                 if (GH_cs is GH_IdeaCrossSectionShape)
                 {
-                    DA.SetDataList(0, ((GH_IdeaCrossSectionShape)GH_cs).Value.Outlines);
+                    DA.SetDataList(0, ToPlane(((GH_IdeaCrossSectionShape)GH_cs).Value.Outlines, xform));
                 }
                 else if (GH_cs is GH_IdeaCrossSection)
                 {
-                    DA.SetDataList(0, ((GH_IdeaCrossSection)GH_cs).Value.Outlines);
+                    DA.SetDataList(0, ToPlane(((GH_IdeaCrossSection)GH_cs).Value.Outlines, xform));
                 }
                 else if (GH_cs is GH_IdeaCrossSectionComponent)
                 {
                     // A cross-section component holds a cross-section, so its outlines come from
                     // that inner CrossSection.
-                    DA.SetDataList(0, ((GH_IdeaCrossSectionComponent)GH_cs).Value.CrossSection.Outlines);
+                    DA.SetDataList(0, ToPlane(((GH_IdeaCrossSectionComponent)GH_cs).Value.CrossSection.Outlines, xform));
                 }
                 else if (GH_cs is GH_IdeaReinforcedCrossSection)
                 {
@@ -71,14 +75,14 @@ namespace PrideZa.Grasshopper
 
                     // The outlines come from the embedded cross-section, while the bars and
                     // stirrups come from the reinforced section's own methods.
-                    DA.SetDataList(0, rhinoSection.CrossSection.Outlines);
+                    DA.SetDataList(0, ToPlane(rhinoSection.CrossSection.Outlines, xform));
 
-                    DA.SetDataList(1, rhinoSection.GetBarOutlines());
+                    DA.SetDataList(1, ToPlane(rhinoSection.GetBarOutlines(), xform));
 
-                    DA.SetDataList(2, rhinoSection.GetStirrupOutlines());
+                    DA.SetDataList(2, ToPlane(rhinoSection.GetStirrupOutlines(), xform));
 
                     var surfaces = rhinoSection.GetStirrupSurfaces();
-                    DA.SetDataList(3, rhinoSection.GetStirrupSurfaces());
+                    DA.SetDataList(3, ToPlane(rhinoSection.GetStirrupSurfaces(), xform));
                 }
                 else
                 {
@@ -90,6 +94,18 @@ namespace PrideZa.Grasshopper
         }
 
 
+
+        private static List<object> ToPlane(System.Collections.IEnumerable items, Transform xform)
+        {
+            var result = new List<object>();
+            if (items == null) return result;
+            foreach (var item in items)
+            {
+                var goo = GH_Convert.ToGeometricGoo(item);
+                result.Add(goo == null ? item : goo.DuplicateGeometry().Transform(xform));
+            }
+            return result;
+        }
 
         protected override System.Drawing.Bitmap Icon => VeltaLio.Properties.Resources.plate_eye;
 

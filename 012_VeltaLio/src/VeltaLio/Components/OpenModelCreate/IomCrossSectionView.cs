@@ -51,10 +51,11 @@ public class IomCrossSectionView : GH_Component
         Plane plane = Plane.WorldXY;
         DA.GetData(1, ref plane);
         // The outlines lie in the section's own plane, world XY: copies of them are moved onto the plane given.
+        var xform = Transform.PlaneToPlane(Plane.WorldXY, plane);
         List<Curve> Placed(List<PolyCurve> outlines) => outlines.ConvertAll(x =>
         {
             Curve placed = x.DuplicateCurve();
-            placed.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
+            placed.Transform(xform);
             return placed;
         });
 
@@ -80,9 +81,9 @@ public class IomCrossSectionView : GH_Component
         {
             var rcsShape = rcs.Value;
             DA.SetDataList(0, Placed(rcsShape.CrossSection.Outlines));
-            DA.SetDataList(1, rcsShape.GetBarOutlines());
-            DA.SetDataList(2, rcsShape.GetStirrupOutlines());
-            DA.SetDataList(3, rcsShape.GetStirrupSurfaces());
+            DA.SetDataList(1, rcsShape.GetBarOutlines().ConvertAll(x => { x.Transform(xform); return x; }));
+            DA.SetDataList(2, Placed(rcsShape.GetStirrupOutlines()));
+            DA.SetDataList(3, rcsShape.GetStirrupSurfaces().ConvertAll(x => { Brep placed = x.DuplicateBrep(); placed.Transform(xform); return placed; }));
             return;
         }
 
