@@ -42,7 +42,8 @@ namespace PrideZa.Grasshopper
             GH_IdeaCut cut = null;
             // The cut wrapper is read by parameter name, so this name has to match the input
             // registered as Cut.
-            DA.GetData<GH_IdeaCut>("Cut", ref cut);
+            if (!DA.GetData<GH_IdeaCut>("Cut", ref cut) || cut == null)
+                return;
             ICuttingObject co = cut.Value.CuttingObject;
             ICuttingObject mo = cut.Value.ModifedObject;
             // Plate is tested first, and the connected-member test runs only when this as-cast
