@@ -45,7 +45,7 @@ namespace PrideZa.Grasshopper
 
             // Each getter's result is converted with ConvertAll, a List<T> method that builds a
             // new list of wrappers. An empty list in the model gives an empty output list.
-            DA.GetData(0, ref m);
+            if (!DA.GetData(0, ref m)) return;
             // JOINTS
             DA.SetDataList(0, m.Value.GetPoints().ConvertAll(x => new GH_IdeaPoint(x)));
             // MATERIALS
