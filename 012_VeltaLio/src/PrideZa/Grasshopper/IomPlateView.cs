@@ -51,7 +51,7 @@ namespace PrideZa.Grasshopper
                 // viewport preview at registration.
                 DA.SetData(0, plate.Value.Centre);
                 DA.SetData(1, plate.Value.Volume);
-                DA.SetData(2, plate.Value.Outline);
+                DA.SetData(2, plate.Value.BasePlane);
                 // The front and back planes are computed by calls on the plate at each solve
                 // rather than read from stored properties.
                 DA.SetData(3, plate.Value.GetCutPlaneFront());
