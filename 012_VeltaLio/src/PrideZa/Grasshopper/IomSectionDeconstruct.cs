@@ -501,7 +501,11 @@ namespace PrideZa.Grasshopper
             GH_IdeaMaterial material = null;
             DA.GetData(0, ref thickness);
             DA.GetData(1, ref type);
-            DA.GetData(2, ref material);
+            if (!DA.GetData(2, ref material) || material == null)
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Provide a valid Weld Material");
+                return;
+            }
 
             // The integer is cast to IOMWELDTYPE without a range check, and the material is read
             // through the wrapper's Value before construction.
