@@ -32,7 +32,7 @@ namespace PrideZa.Grasshopper
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             IGH_XmlOutputObject item = null;
-            DA.GetData(0, ref item);
+            if (!DA.GetData(0, ref item) || item == null) return;
 
             string json = "";
             // Passing true selects JSON from the same method that returns XML when given false.
