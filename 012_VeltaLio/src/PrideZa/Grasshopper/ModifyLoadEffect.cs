@@ -144,6 +144,8 @@ namespace PrideZa.Grasshopper
                         {
                             int tempId = tempIds[i];
                             int tempPo = tempPos[i];
+                            tempActionTypes = new List<ForceAction>();
+                            tempForces = new List<double>();
                             if (actN)
                             {
                                 tempActionTypes.Add(ForceAction.effectN);
