@@ -3,8 +3,8 @@
  * point and optional results to XML in the system temp folder. It then updates a new
  * IdeaConnection built from the input connection with those files and outputs it. The Save As
  * Suffix and the value of input 4 are forwarded to UpdateConnectionFromIOM, which receives empty
- * paths when the model input has no data. When the model XML landed under the temp folder, both
- * XML files are deleted after the update.
+ * paths when the model input has no data. When the model XML landed under the temp folder, it is
+ * deleted after the update, as is the results XML when it also landed there.
  */
 using System;
 using System.Collections.Generic;
@@ -128,9 +128,9 @@ namespace PrideZa.Grasshopper
                     if (deleteTemp)
                     {
                         if (File.Exists(omFilepath)) File.Delete(omFilepath);
-                        // The results file is deleted under the same flag, which is set from the
-                        // model path alone.
-                        if (File.Exists(omResultsFilepath)) File.Delete(omResultsFilepath);
+                        // The results file is deleted under the same flag, and only when it was
+                        // also written to the temp folder.
+                        if (omResultsFilepath.Contains(Path.GetTempPath()) && File.Exists(omResultsFilepath)) File.Delete(omResultsFilepath);
                     }
                 }
             }
