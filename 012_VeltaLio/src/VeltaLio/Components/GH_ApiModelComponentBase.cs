@@ -215,6 +215,13 @@ namespace VeltaLio.Components
         {
             int outputIndex = OutputSettings.StartIndex;
 
+            // A list of items is collected per property
+            if (dynamicItem is IList)
+            {
+                AssignOutputValues(DA, ((IList)dynamicItem).Cast<dynamic>().ToList());
+                return;
+            }
+
             // Handle generic item
             dynamic stuff = dynamicItem is IList ? GetAllProperties(dynamicItem[0].GetType()) : GetAllProperties(dynamicItem.GetType());
             
