@@ -34,7 +34,8 @@ namespace VeltaLio.Components.OpenModel
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             IGH_IdeaOpenObject openObject = null;
-            DA.GetData<IGH_IdeaOpenObject>(0, ref openObject);
+            if (!DA.GetData<IGH_IdeaOpenObject>(0, ref openObject) || openObject == null)
+                return;
             DA.SetData(0, openObject.Name);
             DA.SetData(1, openObject.Id);
             DA.SetData(2, openObject.UId);
