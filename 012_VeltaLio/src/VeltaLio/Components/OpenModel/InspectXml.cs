@@ -34,7 +34,7 @@ namespace VeltaLio.Components.OpenModel
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             IGH_XmlOutputObject modelItem = null;
-            DA.GetData<IGH_XmlOutputObject>(0, ref modelItem);
+            if (!DA.GetData<IGH_XmlOutputObject>(0, ref modelItem) || modelItem == null) return;
             string xml = "";
             xml = modelItem.GetXmlString(false);
             DA.SetData(0, xml);
