@@ -41,7 +41,7 @@ namespace VeltaLio.Components.OpenModel
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             GH_IdeaModel ggh_iom = null;
-            DA.GetData<GH_IdeaModel>(0, ref ggh_iom);
+            if (!DA.GetData<GH_IdeaModel>(0, ref ggh_iom) || ggh_iom == null) return;
             RhinoModel rm = new RhinoModel(ggh_iom.Value);
 
             List<GH_IdeaConnectionPoint> cpGoo = new List<GH_IdeaConnectionPoint>();
