@@ -34,7 +34,11 @@ namespace VeltaLio.Components.OpenModel
         protected override void SolveInstance(IGH_DataAccess DA)
         {
             IGH_XmlOutputObject modelItem = null;
-            DA.GetData<IGH_XmlOutputObject>(0, ref modelItem);
+            if (!DA.GetData<IGH_XmlOutputObject>(0, ref modelItem) || modelItem == null)
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Input could not be read as an Open Model object.");
+                return;
+            }
             string json = "";
 
             json = modelItem.GetXmlString(true);
