@@ -48,6 +48,12 @@ namespace VeltaLio.Components.OpenModelCreate
             DA.GetDataList(1, components);
             DA.GetData(2, ref origin);
 
+            if (components.Count == 0)
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "No components supplied");
+                return;
+            }
+
             RhinoComponentCrossSection rCs = new RhinoComponentCrossSection(origin, components.Select(x => x.Value).ToList(), components[0].Value.CrossSection.Material, name);
 
             DA.SetData(0, new GH_IdeaCrossSection(rCs));
