@@ -37,7 +37,7 @@ namespace VeltaLio.Components.OpenModelCreate
             {
                 DA.SetData(0, new GH_IdeaMember1d(connectedMember.Value.Member));
 
-                if (connectedMember.Value.Member != null)
+                if (connectedMember.Value.CutPlanes != null)
                     DA.SetDataList(1, connectedMember.Value.CutPlanes);
 
                 if (connectedMember.Value.Plates != null) 
