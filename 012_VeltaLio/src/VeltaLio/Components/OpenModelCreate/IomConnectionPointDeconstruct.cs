@@ -47,7 +47,7 @@ public class IomConnectionPointDeconstruct : GH_Component
     protected override void SolveInstance(IGH_DataAccess DA)
     {
         GH_IdeaConnectionPoint m = null!;
-        _ = DA.GetData(0, ref m);
+        if (!DA.GetData(0, ref m) || m is null) return;
 
         RhinoConnectionPoint cp = m.Value;
         DA.SetData(0, new GH_IdeaPoint(cp.ReferencePoint));
