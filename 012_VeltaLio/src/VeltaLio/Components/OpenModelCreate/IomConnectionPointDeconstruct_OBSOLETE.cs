@@ -31,7 +31,7 @@ public class IomConnectionPointDeconstruct_OBSOLETE : GH_Component
     {
         pManager.AddTextParameter("Node Reference", "N", "Identifier of the Connection Point Node Reference in the Model", GH_ParamAccess.item);
         pManager.AddPointParameter("Location", "L", "Location of the Connection Point", GH_ParamAccess.item);
-        pManager.AddGenericParameter("Connected Members", "M", "List of Connected Members with Associated Member Data", GH_ParamAccess.item);
+        pManager.AddGenericParameter("Connected Members", "M", "List of Connected Members with Associated Member Data", GH_ParamAccess.list);
         pManager.AddGenericParameter("Plates", "J", "List of Plates in the Connection", GH_ParamAccess.list);
         pManager.AddGenericParameter("Bolt Grids", "M", "List of Bolt Grids in the Connection", GH_ParamAccess.list);
         pManager.AddGenericParameter("Welds", "W", "List of Welds in the Connection", GH_ParamAccess.list);
