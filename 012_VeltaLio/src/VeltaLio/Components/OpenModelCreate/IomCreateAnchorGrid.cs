@@ -42,7 +42,7 @@ namespace VeltaLio.Components.OpenModelCreate
             pManager.AddNumberParameter("Hook Length", "H", "Hook Length, where applicable", GH_ParamAccess.item, 1.5);
             pManager.AddNumberParameter("Length", "L", "Anchor Length", GH_ParamAccess.item, 0.05);
             pManager.AddTextParameter("Name", "N", "Name of Anchor Grid", GH_ParamAccess.item, "");
-            pManager[3].Optional = pManager[4].Optional = true;
+            pManager[1].Optional = pManager[3].Optional = pManager[4].Optional = true;
         }
 
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
