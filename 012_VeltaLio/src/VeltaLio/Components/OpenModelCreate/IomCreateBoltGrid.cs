@@ -29,6 +29,7 @@ namespace VeltaLio.Components.OpenModelCreate
             pManager.AddGenericParameter("Parts Connected", "C", "Plates and Connection Members which are to be connected by Weld", GH_ParamAccess.list);
             pManager.AddNumberParameter("Length", "L", "Indicative Bolt Length", GH_ParamAccess.item, 0.05);
             pManager.AddTextParameter("Name", "N", "Name", GH_ParamAccess.item);
+            pManager[1].Optional = true;
             pManager[5].Optional = true;
         }
 
