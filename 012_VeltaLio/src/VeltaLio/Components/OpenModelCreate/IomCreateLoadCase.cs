@@ -47,7 +47,7 @@ namespace VeltaLio.Components.OpenModelCreate
             GH_IdeaLoadGroup loadGroup = null;
 
             if(DA.GetData(0,ref name)){
-                DA.GetData(1, ref loadGroup);
+                if (!DA.GetData(1, ref loadGroup) || loadGroup == null) return;
 
                 int type = 0, subType = 0, varType = 0;
                 string description = "";
