@@ -82,10 +82,11 @@ public class IomCreateMember1D_OBSOLETE : GH_Component
             else
             {
                 AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Curve input must be linear. Either line-like curve or linear Polyline");
+                return;
             }
 
             GH_IdeaCrossSection cs = null!;
-            _ = DA.GetData(1, ref cs);
+            if (!DA.GetData(1, ref cs) || cs == null) return;
             _ = DA.GetData(2, ref v); // local axis correction (optional)
             _ = DA.GetData(6, ref t); //Member1DType (optional)
             _ = DA.GetData(7, ref name); //Name (optional)
