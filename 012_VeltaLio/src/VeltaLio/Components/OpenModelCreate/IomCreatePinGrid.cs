@@ -31,6 +31,7 @@ namespace VeltaLio.Components.OpenModelCreate
         {
             pManager.AddPointParameter("Positions", "P", "List of Pin Positions in 3D Space", GH_ParamAccess.list);
             pManager.AddGenericParameter("Plate or Plane", "Pl", "Optional Primary Connection Plate or Plane to Project Positions onto. If no plate or plane is provided the plane will be detected from input Points. If plate is provided, it is automatically added to the connected parts list.", GH_ParamAccess.item);
+            pManager[1].Optional = true;
             pManager.AddGenericParameter("Pin", "P", "Pin to be assigned to Pin Grid", GH_ParamAccess.item);
             pManager.AddGenericParameter("Parts Connected", "C", "", GH_ParamAccess.list);
             pManager.AddBooleanParameter("Is Replaceable", "R", "Is Replaceable", GH_ParamAccess.item, false);
@@ -68,10 +69,10 @@ namespace VeltaLio.Components.OpenModelCreate
                     plane = new Plane(platePrimary.Value.BasePlane);
                     parts_connected.Add(platePrimary.Value);}
              else if (primary_plate is GH_Plane planePrimary) { plane = new Plane(planePrimary.Value); }
-             else if(points.Count > 2){plane = Plane.Unset;}else { AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Please provide PLATE or PLANE or more than 2 Positions"); }
+             else if(points.Count > 2){plane = Plane.Unset;}else { AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Please provide PLATE or PLANE or more than 2 Positions"); return; }
                 }
 
-            DA.GetData(2, ref pin);
+            if (!DA.GetData(2, ref pin) || pin == null) return;
             List<IGH_ConnectedPart> parts = new List<IGH_ConnectedPart>();
             DA.GetDataList(3, parts);
             DA.GetData(4, ref is_replaceable);
