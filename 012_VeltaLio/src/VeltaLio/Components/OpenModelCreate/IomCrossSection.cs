@@ -50,8 +50,16 @@ namespace VeltaLio.Components.OpenModelCreate
             bool principleAxis = false;
 
             DA.GetData(0, ref name);
-            DA.GetData(1, ref shape);
-            DA.GetData(2, ref material);
+            if (!DA.GetData(1, ref shape) || shape == null)
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Shape input could not be read");
+                return;
+            }
+            if (!DA.GetData(2, ref material) || material == null)
+            {
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Material input could not be read");
+                return;
+            }
             DA.GetData(3, ref mirrorY);
             DA.GetData(4, ref mirrorZ);
             DA.GetData(5, ref principleAxis);
