@@ -44,7 +44,10 @@ namespace VeltaLio.Components.OpenModelCreate
             Vector3d pos = Vector3d.Unset;
             int phase = 0;
 
-            DA.GetData(0, ref cs);
+            if (!DA.GetData(0, ref cs) || cs == null)
+            {
+                return;
+            }
             RhinoComponentPositioning positioning = new();
             if (DA.GetData(1, ref pos))
             {
