@@ -48,6 +48,11 @@ namespace VeltaLio.Components.OpenModelCreate
             if (co != null)
             {
                 RhinoCrossSectionParameteric co1 = co.Value as RhinoCrossSectionParameteric;
+                if (co1 == null)
+                {
+                    AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Cross-section is not a parametric cross-section");
+                    return;
+                }
 
                 DA.SetData(0, co1.Name);
                 DA.SetData(1, new GH_IdeaMaterial(co1.Material));
@@ -112,6 +117,11 @@ namespace VeltaLio.Components.OpenModelCreate
             if (co != null)
             {
                 RhinoCrossSectionParameteric co1 = co.Value as RhinoCrossSectionParameteric;
+                if (co1 == null)
+                {
+                    AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Cross-section is not a parametric cross-section");
+                    return;
+                }
 
                 DA.SetData(0, co1.Name);
                 DA.SetData(1, new GH_IdeaMaterial(co1.Material));
