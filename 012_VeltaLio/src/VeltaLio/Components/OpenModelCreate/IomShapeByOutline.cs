@@ -80,6 +80,11 @@ namespace VeltaLio.Components.OpenModelCreate
                     else
                     {
                         outlinePoly = outline.ToArcsAndLines(0.001, 0.1, 0.025, 1);
+                        if (outlinePoly == null)
+                        {
+                            AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Perimeter Curve could not be converted to arcs and lines");
+                            return;
+                        }
                         if (!outlinePoly.TryGetPlane(out plane))
                         {
                             AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Perimeter Curve is Not Planar. Ensure Curves are Planar");
@@ -95,6 +100,7 @@ namespace VeltaLio.Components.OpenModelCreate
                 else
                 {
                     AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Ensure curve is a closed curve");
+                    return;
                 }
 
 
@@ -121,6 +127,11 @@ namespace VeltaLio.Components.OpenModelCreate
                     {
                         plane = cspPlane;
                     }
+                }
+
+                if (!plane.IsValid)
+                {
+                    return;
                 }
 
                 var outLine = new RhinoCrossSectionShapeByOutline(outlinePoly, openingsPoly, plane);
