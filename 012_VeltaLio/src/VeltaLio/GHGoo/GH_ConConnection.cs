@@ -70,7 +70,7 @@ namespace VeltaLio.GHGoo
 		 /// <param name="connection"></param>
         public GH_ConConnection(IC.ConConnection connection, GH_ConProject project) : base(connection) { Project = project; }
 
-        public GH_ConConnection(GH_ConConnection ghConnection) : base(ghConnection.Value) { }
+        public GH_ConConnection(GH_ConConnection ghConnection) : base(ghConnection.Value) { Project = ghConnection.Project; }
         #endregion constructors
 
         #region methods
