@@ -25,13 +25,13 @@ namespace VeltaLio.GHGoo
 
         public void UpdateMemberLoads(List<int> memberId, List<ConLoadEffectPositionEnum> position, List<double?> n, List<double?> vy, List<double?> vz, List<double?> mx, List<double?> my, List<double?> mz)
         {
-            int _length = Math.Max(memberId?.Count ?? 0, position?.Count ?? 0);
-            dx(n, _length);
-            dx(vy, _length);
-            dx(vz, _length);
-            dx(mx, _length);
-            dx(my, _length);
-            dx(mz, _length);
+            int _length = Math.Min(memberId?.Count ?? 0, position?.Count ?? 0);
+            dx(n ?? (n = new List<double?>()), _length);
+            dx(vy ?? (vy = new List<double?>()), _length);
+            dx(vz ?? (vz = new List<double?>()), _length);
+            dx(mx ?? (mx = new List<double?>()), _length);
+            dx(my ?? (my = new List<double?>()), _length);
+            dx(mz ?? (mz = new List<double?>()), _length);
 
             for (int i = 0; i < _length; i++)
             {
