@@ -40,13 +40,13 @@ public class GH_ConOperation : GH_Goo<ConOperation>
 
     public GH_ConOperation(GH_ConOperation conOperation) : base(conOperation.Value) { }
 
-    public override bool IsValid => true;
+    public override bool IsValid => Value != null;
     public override string TypeDescription => "Connection Operation";
     public override string TypeName => "Connection Operation";
 
     public override string ToString()
     {
-        return Value.ToString();
+        return Value?.ToString() ?? string.Empty;
     }
 
     public override IGH_Goo Duplicate()
