@@ -33,13 +33,13 @@ public class GH_ConOperationCommonProperties : GH_Goo<ConOperationCommonProperti
 
     public GH_ConOperationCommonProperties(GH_ConOperationCommonProperties conOperationCommonProperties) : base(conOperationCommonProperties.Value) { }
 
-    public override bool IsValid => true;
+    public override bool IsValid => Value != null;
     public override string TypeDescription => "Connection Operation Common Properties";
     public override string TypeName => "Connection Operation Common Properties";
 
     public override string ToString()
     {
-        return Value.ToString();
+        return Value?.ToString() ?? "Null";
     }
 
     public override IGH_Goo Duplicate()
