@@ -58,7 +58,7 @@ namespace VeltaLio.GHGoo
 
         public override IGH_Goo Duplicate()
         {
-            return new GH_ConTemplateApplyParam(new ConTemplateApplyParam() );
+            return new GH_ConTemplateApplyParam(Value) { Template = Template, TemplateConversions = TemplateConversions };
         }
 
         /// <summary>
