@@ -43,12 +43,12 @@ namespace VeltaLio.GHGoo
         public override string TypeDescription => "ConTemplateMappingGetParam";
 
         /// <summary>
-        /// The copy carries only the template text; FilePath is not passed on.
+        /// The copy carries the template text and FilePath.
         /// </summary>
         public override IGH_Goo Duplicate() => new GH_ConTemplateMappingGetParam(new ConTemplateMappingGetParam()
             {
             Template = this.Value.Template,
-            });
+            }) { FilePath = this.FilePath };
 
         /// <summary>
         /// For a null or empty FilePath, Path.GetFileName returns it unchanged, so the text ends

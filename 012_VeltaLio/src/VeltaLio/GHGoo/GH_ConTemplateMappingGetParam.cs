@@ -58,7 +58,7 @@ namespace VeltaLio.GHGoo
 
         public override IGH_Goo Duplicate()
         {
-            return new GH_ConTemplateMappingGetParam(new ConTemplateMappingGetParam() {  Template = Value.Template});
+            return new GH_ConTemplateMappingGetParam(new ConTemplateMappingGetParam() {  Template = Value.Template}) { FilePath = FilePath };
         }
 
         /// <summary>
