@@ -371,7 +371,7 @@ public class GH_ConnectionSetup : GH_Goo<ConnectionSetup>
         return new GH_ConnectionSetup(DeepCopyHelper.DeepCopyJson(Value));
     }
 
-    public override bool IsValid => true;
+    public override bool IsValid => Value != null;
     public override string TypeDescription => "Connection Setup";
     public override string TypeName => "Connection Setup";
 
