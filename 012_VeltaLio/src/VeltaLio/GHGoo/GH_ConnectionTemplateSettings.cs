@@ -30,7 +30,7 @@ namespace VeltaLio.GHGoo
 
         public override IGH_Goo Duplicate()
         {
-            return new GH_ConnectionTemplateSettings();
+            return new GH_ConnectionTemplateSettings(this);
         }
 
         public override bool IsValid => true;
