@@ -32,7 +32,10 @@ namespace VeltaLio.GHGoo
         }
 
         public GH_IdeaConnectedMember(GH_IdeaConnectedMember ghConnectedMember) : base(ghConnectedMember.Value)
-        { }
+        {
+            GetBreps();
+            GetCentreLine();
+        }
 
         #endregion
 
