@@ -82,8 +82,12 @@ namespace VeltaLio.GHGoo
         {
             if (typeof(T).IsAssignableFrom(GH_TypeLib.t_gh_brep))
             {
-                // Only the first solid is returned; the member must have at least one, or this
-                // throws.
+                // Only the first solid is returned; with none, the cast fails.
+                if (_centreBreps == null || _centreBreps.Count == 0)
+                {
+                    target = default;
+                    return false;
+                }
                 object temp = new GH_Brep(_centreBreps[0]);
 
                 target = (T)temp;

@@ -82,9 +82,14 @@ namespace VeltaLio.GHGoo
 
         public override bool CastTo<T>(out T target)
         {
-            // Only the first solid is returned; this throws if the list is null or empty.
+            // Only the first solid is returned; with none, the cast fails.
             if (typeof(T).IsAssignableFrom(GH_TypeLib.t_gh_brep))
             {
+                if (_centreBreps == null || _centreBreps.Count == 0)
+                {
+                    target = default;
+                    return false;
+                }
                 object b = new GH_Brep(_centreBreps[0]);
                 target = (T)b;
                 return true;

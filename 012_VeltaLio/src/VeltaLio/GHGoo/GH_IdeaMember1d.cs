@@ -58,6 +58,11 @@ namespace VeltaLio.GHGoo
         {
             if (typeof(T).IsAssignableFrom(GH_TypeLib.t_gh_brep))
             {
+                if (_centreBreps == null || _centreBreps.Count == 0)
+                {
+                    target = default;
+                    return false;
+                }
                 object brepTemp = new GH_Brep(_centreBreps[0]);
                 target = (T)brepTemp;
                 return true;
