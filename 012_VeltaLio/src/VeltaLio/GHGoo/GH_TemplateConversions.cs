@@ -56,7 +56,7 @@ namespace VeltaLio.GHGoo
 
         public override IGH_Goo Duplicate()
         {
-            return new GH_TemplateConversions(new TemplateConversions() );
+            return new GH_TemplateConversions(Value);
         }
 
         /// <summary>
