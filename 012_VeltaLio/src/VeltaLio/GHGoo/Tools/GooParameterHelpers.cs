@@ -31,14 +31,14 @@ public static class GooParameterHelpers {
                 OpenModel = model,
                 OpenModelResult = modelResult
             };
-            var fileName = ConstructProjectFileName(model.OriginSettings.ProjectName, cpName, "OpenModelContainer", ".xml");
+            var fileName = ConstructProjectFileName(model.OriginSettings.ProjectName, cpName, "OpenModelContainer", ".xml", suffixtoAdd);
             filePath = Path.Combine(directory, fileName);
             try {
                 container.OpenModelContainerToFile(filePath);
             }
             catch (Exception) {
                 refComponent.AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Error with saving Open Model XML file");
-
+                filePath = "";
             }
         }
 
