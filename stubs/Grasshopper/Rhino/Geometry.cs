@@ -19,6 +19,7 @@ namespace Rhino.Geometry
     {
         public Point3d(double x, double y, double z) { X = x; Y = y; Z = z; }
         public Point3d(Point3d point) : this(point.X, point.Y, point.Z) { }
+        public Point3d(Vector3d vector) : this(vector.X, vector.Y, vector.Z) { }
 
         public double X { get; set; }
         public double Y { get; set; }
@@ -302,6 +303,13 @@ namespace Rhino.Geometry
 
         public Plane Plane { get; set; }
         public double Radius { get; set; }
+
+        public bool Transform(Transform xform)
+        {
+            Plane = new Plane(xform * Plane.Origin, xform * Plane.XAxis, xform * Plane.YAxis);
+            return true;
+        }
+
         internal Point3d PointAt(double angle) => Plane.PointAt(Radius * Math.Cos(angle), Radius * Math.Sin(angle));
     }
 
