@@ -21,8 +21,9 @@ namespace VeltaLio.Tests
 {
 	/// <summary>
 	/// Diagnostics (002) and the out-of-process crash reporter (009). One class, as the diagnostics
-	/// are one per process.
+	/// are one per process; the plug-in's tests, whose SAF conversion logs to them, do not run beside these.
 	/// </summary>
+	[Collection("Diagnostics")]
 	public class DiagnosticsTests
 	{
 		/// <summary>
