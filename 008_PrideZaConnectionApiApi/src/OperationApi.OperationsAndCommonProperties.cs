@@ -9,7 +9,7 @@ using PrideZa.ConnectionApi.Model;
 namespace PrideZa.ConnectionApi.Api
 {
     /// <summary>
-    /// The operations that the other two parts declare or call and don't hold.
+    /// The operations list, their common properties and deletion, and the calls that the other parts declare or call and don't hold.
     /// </summary>
     public partial class OperationApi
     {

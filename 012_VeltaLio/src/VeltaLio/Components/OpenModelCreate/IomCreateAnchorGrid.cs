@@ -60,14 +60,14 @@ namespace VeltaLio.Components.OpenModelCreate
             int anchorTypeIndex = 0;
 
             double washerSize = 0.0;
-            double length = 0.0;
+            double hookLength = 0.0;
             double anchoringEmbedmentLength = 0.0;
 
             GH_IdeaBoltAssembly boltAssembly = null;
             List<Point3d> p3d = new List<Point3d>();
             List<IConnectedPart> ips = new List<IConnectedPart>();
 
-            double hookLength = 0.05;
+            double length = 0.05;
 
             string name = "";
 
@@ -125,16 +125,16 @@ namespace VeltaLio.Components.OpenModelCreate
             DA.GetData(7, ref anchorTypeIndex);
 
             DA.GetData(8, ref washerSize); // [m]
-            DA.GetData(9, ref length); // [m]
-            DA.GetData(10, ref hookLength); // [m]
+            DA.GetData(9, ref hookLength); // [m]
+            DA.GetData(10, ref length); // [m]
 
             DA.GetData(11, ref name);
 
             plane.Flip();
 
             var anchorGrid = new RhinoAnchorGrid(null, plane, shearInThread, null, (AnchorType)anchorTypeIndex,
-                washerSize, anchoringEmbedmentLength, length, boltAssembly.Value,
-                p3d, ips, name, hookLength);
+                washerSize, anchoringEmbedmentLength, hookLength, boltAssembly.Value,
+                p3d, ips, name, length);
 
             DA.SetData(0, new GH_IdeaAnchorGrid(anchorGrid));
         }
