@@ -223,9 +223,9 @@ namespace VeltaLio.Components
             }
 
             // Handle generic item
-            dynamic stuff = dynamicItem is IList ? GetAllProperties(dynamicItem[0].GetType()) : GetAllProperties(dynamicItem.GetType());
+            dynamic properties = GetAllProperties(dynamicItem.GetType());
             
-            foreach (PropertyInfo propInfo in stuff)
+            foreach (PropertyInfo propInfo in properties)
             {
                 if (Params.Output.Count <= outputIndex)
                 {
@@ -281,9 +281,9 @@ namespace VeltaLio.Components
 
             foreach (var item in items)
             {
-                dynamic stuff = GetAllProperties(item.GetType());
+                dynamic properties = GetAllProperties(item.GetType());
 
-                foreach (PropertyInfo propInfo in stuff)
+                foreach (PropertyInfo propInfo in properties)
                 {
                     string propertyName = propInfo.Name;
 
