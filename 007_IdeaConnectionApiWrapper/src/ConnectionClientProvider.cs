@@ -102,7 +102,7 @@ namespace IdeaConnectionApiWrapper
         {
             lock(_lock)
             {
-                ((IDisposable)_client)?.Dispose();
+                _client?.Dispose();
                 _client = null;
                 _isInitialized = false;
                 _factory = null;
