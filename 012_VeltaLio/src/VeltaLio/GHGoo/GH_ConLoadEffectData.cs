@@ -26,12 +26,12 @@ namespace VeltaLio.GHGoo
         public void UpdateMemberLoads(List<int> memberId, List<ConLoadEffectPositionEnum> position, List<double?> n, List<double?> vy, List<double?> vz, List<double?> mx, List<double?> my, List<double?> mz)
         {
             int _length = Math.Min(memberId?.Count ?? 0, position?.Count ?? 0);
-            dx(n ?? (n = new List<double?>()), _length);
-            dx(vy ?? (vy = new List<double?>()), _length);
-            dx(vz ?? (vz = new List<double?>()), _length);
-            dx(mx ?? (mx = new List<double?>()), _length);
-            dx(my ?? (my = new List<double?>()), _length);
-            dx(mz ?? (mz = new List<double?>()), _length);
+            resizeList(n ?? (n = new List<double?>()), _length);
+            resizeList(vy ?? (vy = new List<double?>()), _length);
+            resizeList(vz ?? (vz = new List<double?>()), _length);
+            resizeList(mx ?? (mx = new List<double?>()), _length);
+            resizeList(my ?? (my = new List<double?>()), _length);
+            resizeList(mz ?? (mz = new List<double?>()), _length);
 
             for (int i = 0; i < _length; i++)
             {
@@ -77,7 +77,7 @@ namespace VeltaLio.GHGoo
             }
         }
 
-        internal static void dx<T>(List<T> list, int length, T defaultValue = default(T))
+        internal static void resizeList<T>(List<T> list, int length, T defaultValue = default(T))
         {
             if (list == null)
             {
