@@ -81,7 +81,6 @@ namespace PrideZa.Grasshopper
 
                     DA.SetDataList(2, ToPlane(rhinoSection.GetStirrupOutlines(), xform));
 
-                    var surfaces = rhinoSection.GetStirrupSurfaces();
                     DA.SetDataList(3, ToPlane(rhinoSection.GetStirrupSurfaces(), xform));
                 }
                 else
