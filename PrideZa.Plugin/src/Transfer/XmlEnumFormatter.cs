@@ -74,17 +74,13 @@ namespace PrideZa.Plugin.Transfer
             var flag = Convert.ToUInt64(known.Value);
             return flag != 0 && (bits & flag) == flag;
           })
-          .Select(known => known.Name);
-        var covered = this.values
-          .Select(known => Convert.ToUInt64(known.Value))
-          .Where(flag => flag != 0 && (bits & flag) == flag)
-          .Aggregate(0UL, (all, flag) => all | flag);
-        if (covered != bits)
+          .ToList();
+        if (names.Aggregate(0UL, (all, known) => all | Convert.ToUInt64(known.Value)) != bits)
         {
           throw new MessagePackSerializationException($"{value} is not a value of {typeof(T)} XML can write.");
         }
 
-        writer.Write(string.Join(" ", names.Select(utf8 => Encoding.UTF8.GetString(utf8))));
+        writer.Write(string.Join(" ", names.Select(known => Encoding.UTF8.GetString(known.Name))));
         return;
       }
 
