@@ -60,7 +60,8 @@ namespace VeltaLio.Tests
 			cp.AddBoltGrids(new List<RhinoBoltGrid> { new RhinoBoltGrid(cp, false, BoltShearType.Bearing, bolts, platePlane, new List<Point3d> { platePlane.PointAt(0.05, 0.05), platePlane.PointAt(0.15, 0.05) }, new List<IConnectedPart> { plate, columnEnd }, "BG1", 0.05) }, true);
 			var pin = new RhinoPin("PIN20", steel, 0.02, 0.022, false, 0, 0, 0, false);
 			cp.AddPinGrids(new List<RhinoPinGrid> { new RhinoPinGrid(cp, platePlane, true, pin, new List<Point3d> { platePlane.PointAt(0.1, 0.2) }, new List<IConnectedPart> { plate, beamEnd }, "PG1", 0.04) }, true);
-			cp.AddAnchorGrids(new List<RhinoAnchorGrid> { new RhinoAnchorGrid(cp, platePlane, false, null, default(AnchorType), 0.05, 0.3, 0, bolts, new List<Point3d> { platePlane.PointAt(0.1, 0.35) }, new List<IConnectedPart> { plate }, "AG1", 0.4) }, true);
+			var block = new RhinoConcreteBlock(1, 0.8, 0.5, new RhinoMaterialByName("C30/37", CountryCode.ECEN, MaterialType.Concrete));
+			cp.AddAnchorGrids(new List<RhinoAnchorGrid> { new RhinoAnchorGrid(cp, platePlane, false, block, default(AnchorType), 0.05, 0.3, 0, bolts, new List<Point3d> { platePlane.PointAt(0.1, 0.35) }, new List<IConnectedPart> { plate }, "AG1", 0.4) }, true);
 			var weld = new RhinoWeld.RhinoWeldProperty(0.006, new RhinoMaterialByName("S355", CountryCode.ECEN, MaterialType.Welding), RhinoWeld.IOMWELDTYPE.DoubleFillet);
 			cp.AddWelds(new List<RhinoWeld> { new RhinoWeld(new LineCurve(platePlane.PointAt(0, 0), platePlane.PointAt(0.2, 0)), platePlane, weld, plate, beamEnd, "W1") }, true);
 			cp.AddCuts(new List<RhinoCut> { new RhinoCut(beamEnd, plate, default(CutMethod), true, default(CutOrientation), default(CutPart), 0, false, null, "CUT1") }, true);
@@ -69,6 +70,7 @@ namespace VeltaLio.Tests
 
 			// The loading goes in as the Modify Open Model component puts it: into a copy of the model.
 			model = new RhinoModel(model);
+			Assert.Empty(model.Model.LoadCase);
 			var group = new RhinoLoadGroup(0, "LG1", Relation.Single, LoadGroupType.Permanent, 1.35, 0.85, 1, 1.35);
 			var dead = new RhinoLoadCase(0, "LC1", group, LoadCaseType.Basic, LoadCaseSubType.Dead, VariableType.Other, "self weight");
 			model.UpdateLoadCase(dead);
@@ -100,6 +102,7 @@ namespace VeltaLio.Tests
 				Assert.Equal("8.8", grid.BoltAssembly.BoltGrade.Name);
 				Assert.Equal(0.02, cp._pinGridStorage.Values.Single().Pin.Diameter);
 				Assert.Equal(0.3, cp._anchorGridStorage.Values.Single().AnchoringLength);
+				Assert.Equal((1, 0.8, 0.5), (cp._anchorGridStorage.Values.Single().ConcreteBlock.Lenght, cp._anchorGridStorage.Values.Single().ConcreteBlock.Width, cp._anchorGridStorage.Values.Single().ConcreteBlock.Height));
 				Assert.Equal(RhinoWeld.IOMWELDTYPE.DoubleFillet, cp.GetWelds().Single().WeldProperty.Type);
 				Assert.True(cp.GetCuts().Single().ExtendBeforeCut);
 				Assert.Equal(VariableType.Other, back.GetLoadCase("LC1").VariableType);
@@ -111,6 +114,20 @@ namespace VeltaLio.Tests
 			{
 				File.Delete(path);
 			}
+		}
+
+		[Fact]
+		public void WhatIsAddedOrUpdatedAfterTheModelIsReadIsInItsNextRead()
+		{
+			var model = new RhinoModel(new OriginSettings { CountryCode = CountryCode.ECEN });
+			Assert.Empty(model.Model.Point3D);
+			// A point without a name is added under a name of its own.
+			model.UpdatePoint(new RhinoPoint(new Point3d(1, 2, 3), null));
+			Assert.Equal("Node-1", model.Model.Point3D.Single().Name);
+			var ipe = RhinoCrossSectionFactory.CreateFromRhino(new RhinoMaterialByName("S355", CountryCode.ECEN, MaterialType.Steel), new RhinoCrossSectionShapeByName("IPE300"), false, false, false, "IPE300");
+			var node = new RhinoPoint(new Point3d(0, 0, 3), "N1");
+			model.GetConnectionPoint(new RhinoConnectionPoint(node, new List<RhinoMember> { Member("C1", new Point3d(0, 0, 0), node.Location, ipe) }, "CP1"));
+			Assert.Equal(("CP1", "C1"), (model.Model.ConnectionPoint.Single().Name, model.Model.Member1D.Single().Name));
 		}
 
 		[Fact]
@@ -143,6 +160,8 @@ namespace VeltaLio.Tests
 			Assert.Equal(new[] { "IPE300" }, sections.GetGroupItems(CrossSectionDBTypes.I, "IPE", "D > 0.25"));
 			Assert.True(sections.TryGetItemByName("RHS200x100x6.3", out DatabaseShape rhs));
 			Assert.Single(new RhinoCrossSectionShapeByName(rhs).Outlines);
+			// A name that is not in the database gets the default outline.
+			Assert.Single(new RhinoCrossSectionShapeByName("no such section").Outlines);
 
 			var bolts = BoltAssemblyDatabase.Instance;
 			Assert.Equal(new[] { "10.9", "8.8" }, bolts.GetCountryBoltGrades(CountryCode.ECEN));
@@ -200,6 +219,13 @@ namespace VeltaLio.Tests
 				Assert.Equal(type.Key, back.CrossSectionType);
 				Assert.Equal(values, back.GetParameterValues().Take(values.Count));
 			}
+
+			// An angle given new dimensions is drawn about its new centroid.
+			var angle = (RhinoCrossSectionShapeParametric)RhinoCrossSectionShapeFactory.CreateShape(CrossSectionType.Angle, new List<double> { 0.1, 0.1, 0.01, 0, 0 });
+			Assert.Single(angle.Outlines);
+			angle.FromRhino(new List<double> { 0.2, 0.1, 0.01, 0, 0 });
+			angle.SetOutlines();
+			Assert.Equal(0, AreaMassProperties.Compute(angle.Outlines.Single()).Centroid.DistanceTo(Point3d.Origin), 9);
 		}
 
 		[Fact]

@@ -563,6 +563,7 @@ namespace PrideZa.IOM2Rhino
         /// <returns>RhinoCrossSection</returns>
         public RhinoCrossSection GetCrossSection(RhinoCrossSection css)
         {
+            _modelModified = true;
             return _crossSectionStorage.GetOrAdd(css);
         }
 
@@ -585,6 +586,7 @@ namespace PrideZa.IOM2Rhino
         {
             // The cast picks the SimpleStorage GetOrAdd, so a matching stored point is returned
             // instead of a new one.
+            _modelModified = true;
             return ((SimpleStorage<RhinoPoint>)_pointStorage).GetOrAdd(point);
         }
 
@@ -626,6 +628,7 @@ namespace PrideZa.IOM2Rhino
         /// <returns>RhinoMember</returns>
         public RhinoMember GetMember(RhinoMember member)
         {
+            _modelModified = true;
             return _memberStorage.GetOrAdd(member);
         }
 
@@ -661,6 +664,7 @@ namespace PrideZa.IOM2Rhino
             // Validation runs on the stored instance that GetOrAdd returned, which may not be the
             // object passed in.
             validateConnectionPoint(connPt);
+            _modelModified = true;
 
             return connPt;
         }
@@ -674,9 +678,7 @@ namespace PrideZa.IOM2Rhino
 
             validateConnectionPoint(connPt);
 
-            // Only connection point updates set the flag. Point, member, load case and combination
-            // updates leave it alone, so a model already built stays as it was until another
-            // rebuild.
+            // Each addition and update sets the flag, so the next read of Model rebuilds it.
             _modelModified = true;
         }
 
@@ -688,6 +690,7 @@ namespace PrideZa.IOM2Rhino
         public void UpdatePoint(RhinoPoint rhinoPoint)
         {
             _pointStorage.UpdateOrAdd(rhinoPoint);
+            _modelModified = true;
         }
 
         /// <summary>
@@ -697,16 +700,19 @@ namespace PrideZa.IOM2Rhino
         public void UpdateMember(RhinoMember rhinoMember)
         {
             _memberStorage.UpdateOrAdd(rhinoMember);
+            _modelModified = true;
         }
 
         public void UpdateLoadCase(RhinoLoadCase loadCase)
         {
             _loadCaseStorage.UpdateOrAdd(loadCase);
+            _modelModified = true;
         }
 
         public void UpdateLoadCombination(RhinoLoadCombination loadCombination)
         {
             _loadCombinationStorage.UpdateOrAdd(loadCombination);
+            _modelModified = true;
         }
 
         /// <summary>

@@ -128,7 +128,7 @@ namespace PrideZa.IOM2Rhino.Factories
         /// </summary>
         public T UpdateOrAdd(T toUpdate)
         {
-            var key = toUpdate.Name;
+            var key = toUpdate.Name ?? "";
             var p = TryGetValue(key, out T value);
             if (value is not null)
             {

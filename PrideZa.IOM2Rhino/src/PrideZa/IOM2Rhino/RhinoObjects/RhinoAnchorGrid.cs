@@ -99,8 +99,8 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
         {
             _iomObject.BoltAssembly = new ReferenceElement(BoltAssembly.IomObject);
             _iomObject.ShearInThread = ShearInThread;
-            // Writes a fixed 0.6 by 0.6 by 0.6 block, not the dimensions held in ConcreteBlock.
-            _iomObject.ConcreteBlock = new ConcreteBlock()
+            // Writes the grid's concrete block, or a 0.6 by 0.6 by 0.6 block when it has none.
+            _iomObject.ConcreteBlock = ConcreteBlock?.IomObject ?? new ConcreteBlock()
             {
                 Height = 0.600,
                 Lenght = 0.600,

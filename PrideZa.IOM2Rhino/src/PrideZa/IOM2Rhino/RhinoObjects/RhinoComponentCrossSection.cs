@@ -541,8 +541,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
                     };
                     break;
 
-                // Unknown types leave _shape null, so SetOutlines leaves the outline unset and
-                // Outlines returns null.
+                // Unknown types leave _shape null, so SetOutlines draws the default shape.
                 default:
 
                     break;
@@ -570,6 +569,10 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
             if (_shape != null)
             {
                 _outline = _shape.Outlines;
+            }
+            else
+            {
+                base.SetOutlines();
             }
         }
     }

@@ -21,8 +21,7 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
     public class RhinoCrossSection_Angle : RhinoCrossSectionShapeParametric
     {
         /// <summary>
-        /// Centroid offsets, measured from the outer corner of the legs. A value of zero means "not
-        /// yet computed".
+        /// Centroid offsets, measured from the outer corner of the legs.
         /// </summary>
         private double Xc, Yc;
 
@@ -94,13 +93,9 @@ namespace PrideZa.IOM2Rhino.RhinoObjects
 
         public override void SetOutlines()
         {
-            // The offsets are computed only while one of them is still zero. Once set, later edits
-            // to D, B or t do not refresh them.
-            if (this.Xc == 0 || this.Yc == 0)
-            {
-                CalculateXc();
-                CalculateYc();
-            }
+            // The offsets are computed from the current D, B and t on each call.
+            CalculateXc();
+            CalculateYc();
 
             double Yc1 = this.D - this.Yc;
             double Xc1 = this.B - this.Xc;
