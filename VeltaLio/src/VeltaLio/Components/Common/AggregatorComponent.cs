@@ -57,14 +57,14 @@ namespace VeltaLio.Components.Common
             if (ShouldResetCache(reset, totalRows))
             {
                 ResetCache(totalRows);
-                return;
+                if (reset) return;
             }
 
             UpdateCache(outputsList);
 
             if (write)
             {
-                WriteToCsv(path, inputsTree, totalRows);
+                write = WriteToCsv(path, inputsTree, totalRows);
             }
 
             Push(write, path, DA);
@@ -151,7 +151,7 @@ namespace VeltaLio.Components.Common
             }
         }
 
-        private void WriteToCsv(string pathIn, GH_Structure<IGH_Goo> inputsTree, int rowCount)
+        private bool WriteToCsv(string pathIn, GH_Structure<IGH_Goo> inputsTree, int rowCount)
         {
             try
             {
@@ -166,10 +166,12 @@ namespace VeltaLio.Components.Common
                         sw.WriteLine($"{rowText},{outText}");
                     }
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 AddRuntimeMessage(GH_RuntimeMessageLevel.Error, ex.Message);
+                return false;
             }
         }
 

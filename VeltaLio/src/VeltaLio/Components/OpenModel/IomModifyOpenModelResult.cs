@@ -39,20 +39,18 @@ namespace VeltaLio.Components.OpenModel
             List<GH_IdeaMember1dLoadingResult> oMemResults = new List<GH_IdeaMember1dLoadingResult>();
             GH_IdeaModelResult oModelRes = null;
 
-            if (DA.GetData<GH_IdeaModelResult>(0, ref oModelRes))
-            {
-                RhinoModelResult modelResult = new RhinoModelResult(oModelRes.Value);
+            // Without an existing result, a new one is made from the member results.
+            RhinoModelResult modelResult = DA.GetData<GH_IdeaModelResult>(0, ref oModelRes) ? new RhinoModelResult(oModelRes.Value) : new RhinoModelResult((SyneLin.OpenModel.Result.OpenModelResult)null);
 
-                if (DA.GetDataList<GH_IdeaMember1dLoadingResult>(1, oMemResults))
+            if (DA.GetDataList<GH_IdeaMember1dLoadingResult>(1, oMemResults))
+            {
+                foreach (GH_IdeaMember1dLoadingResult memResult in oMemResults)
                 {
-                    foreach (GH_IdeaMember1dLoadingResult memResult in oMemResults)
-                    {
-                        // Add our result, Should overwrite our result                     
-                        modelResult.AddorUpdateMemberLoadingResult(memResult.Value);
-                    }
-                    DA.SetData(0, new GH_IdeaModelResult(modelResult));
-                    DA.SetDataList(1, modelResult.GetMemberResults().ConvertAll(x => new GH_IdeaMember1dResult(x)));
+                    // Add our result, Should overwrite our result                     
+                    modelResult.AddorUpdateMemberLoadingResult(memResult.Value);
                 }
+                DA.SetData(0, new GH_IdeaModelResult(modelResult));
+                DA.SetDataList(1, modelResult.GetMemberResults().ConvertAll(x => new GH_IdeaMember1dResult(x)));
             }
         }
 
