@@ -136,6 +136,8 @@ namespace PrideZa.FileLocking
 			while (true)
 			{
 				var result = CreateFileSafe();
+				// Read at once: the logger's own calls may change the last error.
+				int lastWin32Error = Native.GetLastError();
 
 				if(_logger != null)
 				{
@@ -163,8 +165,6 @@ namespace PrideZa.FileLocking
 
 
 				// failed to lock -> examine reason
-				int lastWin32Error = Native.GetLastError();
-
 				if (_logger != null)
 				{
 					_logger("Error " + lastWin32Error);
