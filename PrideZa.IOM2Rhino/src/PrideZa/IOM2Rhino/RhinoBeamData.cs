@@ -86,6 +86,12 @@ namespace PrideZa.IOM2Rhino
             _Plates.Add(plate);
         }
 
+        internal void AddCutsAndPlates(RhinoBeamData beamData)
+        {
+            _cutPlanes.AddRange(beamData._cutPlanes);
+            _Plates.AddRange(beamData._Plates);
+        }
+
         internal override void SetIomObject()
         {
             _iomObject.Id = Id;

@@ -118,6 +118,7 @@ namespace PrideZa.IOM2Rhino
             _iomObject = new ConnectedMember();
 
             _beamData = new RhinoBeamData(this, originalModelId, member.Name);
+            _beamData.AddCutsAndPlates(beamData);
             _member = member;
             _isContinous = isContinuous;
 

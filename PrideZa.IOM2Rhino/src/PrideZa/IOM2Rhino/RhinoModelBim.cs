@@ -112,5 +112,5 @@ namespace PrideZa.IOM2Rhino
             }
         }
     }
-}
 #endif
+}

@@ -100,6 +100,11 @@ namespace PrideZa.Grasshopper
                         // The position list is indexed with the same i as the ids, so it must hold
                         // at least as many entries.
                         DA.GetDataList(4, tempPos);
+                        if (tempPos.Count < tempIds.Count)
+                        {
+                            AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Provide a Position for each Member Id.");
+                            return;
+                        }
                         List<ForceAction> tempActionTypes = new List<ForceAction>();
                         List<double> tempForces = new List<double>();
                         bool actN = false;
