@@ -124,10 +124,13 @@ namespace VeltaLio.Tests
 			// A point without a name is added under a name of its own.
 			model.UpdatePoint(new RhinoPoint(new Point3d(1, 2, 3), null));
 			Assert.Equal("Node-1", model.Model.Point3D.Single().Name);
+			// Moved, it is the point found at its new place.
+			model.UpdatePoint(new RhinoPoint(new Point3d(0, 0, 3), "Node-1"));
 			var ipe = RhinoCrossSectionFactory.CreateFromRhino(new RhinoMaterialByName("S355", CountryCode.ECEN, MaterialType.Steel), new RhinoCrossSectionShapeByName("IPE300"), false, false, false, "IPE300");
 			var node = new RhinoPoint(new Point3d(0, 0, 3), "N1");
 			model.GetConnectionPoint(new RhinoConnectionPoint(node, new List<RhinoMember> { Member("C1", new Point3d(0, 0, 0), node.Location, ipe) }, "CP1"));
 			Assert.Equal(("CP1", "C1"), (model.Model.ConnectionPoint.Single().Name, model.Model.Member1D.Single().Name));
+			Assert.Equal(new[] { "Node-1", "Node-2" }, model.Model.Point3D.Select(p => p.Name));
 		}
 
 		[Fact]

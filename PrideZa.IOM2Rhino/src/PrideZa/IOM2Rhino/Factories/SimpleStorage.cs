@@ -126,7 +126,7 @@ namespace PrideZa.IOM2Rhino.Factories
         /// On a name match the new item takes the old Id and replaces the stored entry under the
         /// same key; otherwise it goes through Add, which may rename it.
         /// </summary>
-        public T UpdateOrAdd(T toUpdate)
+        public virtual T UpdateOrAdd(T toUpdate)
         {
             var key = toUpdate.Name ?? "";
             var p = TryGetValue(key, out T value);
@@ -391,6 +391,14 @@ namespace PrideZa.IOM2Rhino.Factories
             var pt = base.Add(toAdd);
             _list.Add(pt.Location);
             _listNames.Add(pt.Name);
+            return pt;
+        }
+
+        // A point updated under a stored name takes its new location into the lookup list too.
+        public override RhinoPoint UpdateOrAdd(RhinoPoint toUpdate)
+        {
+            var pt = base.UpdateOrAdd(toUpdate);
+            _list[_listNames.IndexOf(pt.Name)] = pt.Location;
             return pt;
         }
 
